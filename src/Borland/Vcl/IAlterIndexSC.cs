@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Borland.Vcl
+{
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [Guid("0C733AA6-2A1C-11CE-ADE5-00AA0044773D")]
+    public interface IAlterIndexSC
+    {
+        void AlterIndex(ref DBID pTableID, ref DBID pIndexID, IntPtr pNewIndexId,
+            uint cPropertySets, IntPtr rgPropertySet);
+    }
+}

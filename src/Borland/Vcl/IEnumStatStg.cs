@@ -1,0 +1,31 @@
+namespace Borland.Vcl
+{
+  using System;
+  using System.Runtime.InteropServices;
+  using System.Runtime.CompilerServices;
+  using Borland.Delphi;
+
+  [ComImport]
+  [Guid("0000000D-0000-0000-C000-000000000046")]
+  [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  public interface IEnumStatStg
+  {
+    [MethodImplAttribute(MethodImplOptions.PreserveSig)]
+    [return: HRESULT]
+    int Next(int celt,
+      [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=0)] tagSTATSTG[] rgelt,
+      out int pceltFetched);
+
+    [MethodImplAttribute(MethodImplOptions.PreserveSig)]
+    [return: HRESULT]
+    int Skip(int celt);
+
+    [MethodImplAttribute(MethodImplOptions.PreserveSig)]
+    [return: HRESULT]
+    int Reset();
+
+    [MethodImplAttribute(MethodImplOptions.PreserveSig)]
+    [return: HRESULT]
+    int Clone([Out] out IEnumStatStg enm);
+  }
+}

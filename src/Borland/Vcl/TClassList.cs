@@ -1,0 +1,90 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Borland.Delphi;
+
+namespace Borland.Vcl;
+
+[TUnitName("Borland.Vcl.Contnrs")]
+public class TClassList : TList {
+    [return: TAliasType(typeof(ClassReference))]
+    protected internal ClassReference GetItems(int Index) {
+        ClassReference Result = Borland.Delphi.Units.System.cox(base[Index]);
+        return Result;
+    }
+
+    protected internal void SetItems(int Index, [TAliasType(typeof(ClassReference))] ClassReference AClass) => base[Index] = AClass;
+    public int Add([TAliasType(typeof(ClassReference))] ClassReference AClass) {
+        int Result = base.Add(AClass);
+        return Result;
+    }
+
+    [return: TAliasType(typeof(ClassReference))]
+    public ClassReference Extract([TAliasType(typeof(ClassReference))] ClassReference Item) {
+        ClassReference Result = Borland.Delphi.Units.System.cox(base.Extract(Item));
+        return Result;
+    }
+
+    public int Remove([TAliasType(typeof(ClassReference))] ClassReference AClass) {
+        int Result = base.Remove(AClass);
+        return Result;
+    }
+
+    public int IndexOf([TAliasType(typeof(ClassReference))] ClassReference AClass) {
+        int Result = base.IndexOf(AClass);
+        return Result;
+    }
+
+    [return: TAliasType(typeof(ClassReference))]
+    public ClassReference First() {
+        ClassReference Result = Borland.Delphi.Units.System.cox(base.First());
+        return Result;
+    }
+
+    [return: TAliasType(typeof(ClassReference))]
+    public ClassReference Last() {
+        ClassReference Result = Borland.Delphi.Units.System.cox(base.Last());
+        return Result;
+    }
+
+    public void Insert(int Index, [TAliasType(typeof(ClassReference))] ClassReference AClass) => base.Insert(Index, AClass);
+    [IndexerName("Items")]
+    [BrowsableAttribute(false)]
+    public ClassReference this[int Index] {
+        [return: TAliasType(typeof(ClassReference))]
+        get {
+            ClassReference Result = GetItems(Index);
+            return Result;
+        }
+
+        [param: TAliasType(typeof(ClassReference))]
+        set => SetItems(Index, value);
+    }
+
+    static TClassList() {
+        RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Contnrs).TypeHandle);
+    }
+
+    #region Class/Record Members
+
+    [ComVisibleAttribute(false)]
+    [CLSCompliantAttribute(false)]
+    public class ClassListClass : TList.lr {
+        public ClassListClass() {
+            FInstanceTypeHandle = typeof(TClassList).TypeHandle;
+            FClassParent = TList.lr.blk;
+        }
+
+        public virtual object CreateInstance() => new TClassList();
+
+        public static ClassListClass Instance;
+        static ClassListClass() {
+            Instance = new ClassListClass();
+            RuntimeHelpers.RunClassConstructor(typeof(TClassList).TypeHandle);
+        }
+
+    }
+
+    #endregion
+}

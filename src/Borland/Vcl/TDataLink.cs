@@ -1,0 +1,756 @@
+namespace Borland.Vcl
+{
+	using System;
+	using System.ComponentModel;
+	using System.Reflection;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+
+	using Borland.Delphi;
+
+	[TUnitName("Borland.Vcl.Db")]
+	public class TDataLink : MarshalByRefObject, IDisposable, IPersistentOwner
+	{
+		internal TDataSource FDataSource;
+
+		internal TDataLink FNext;
+
+		internal int FBufferCount;
+
+		internal int FFirstRecord;
+
+		internal bool FReadOnly;
+
+		internal bool FActive;
+
+		internal bool FVisualControl;
+
+		internal bool FEditing;
+
+		internal bool FUpdating;
+
+		internal bool FDataSourceFixed;
+
+		[CLSCompliant(false), ComVisible(false)]
+		public class DataLinkFactory : ClassReference
+		{
+			public static TDataLink.DataLinkFactory DataLinkInstance;
+
+			public DataLinkFactory()
+			{
+				this.FInstanceTypeHandle = typeof(TDataLink).TypeHandle;
+			}
+
+			static DataLinkFactory()
+			{
+				TDataLink.DataLinkFactory.DataLinkInstance = new TDataLink.DataLinkFactory();
+				RuntimeHelpers.RunClassConstructor(typeof(TDataLink).TypeHandle);
+			}
+
+			public virtual object CreateDataLink()
+			{
+				object obj = new TDataLink();
+				return obj;
+			}
+		}
+
+		protected internal bool Disposed_;
+
+		internal TDataSet GetDataSet()
+		{
+			TDataSet dataSet;
+			if (this.DataSource != null)
+			{
+				dataSet = this.DataSource.DataSet;
+			}
+			else
+			{
+				dataSet = null;
+			}
+			return dataSet;
+		}
+
+		internal void SetActive(bool Value)
+		{
+			if (this.FActive != Value)
+			{
+				this.FActive = Value;
+				if (!Value)
+				{
+					this.FFirstRecord = 0;
+				}
+				else
+				{
+					this.UpdateRange();
+				}
+				this.ActiveChanged();
+			}
+			return;
+		}
+
+		internal void SetDataSource(TDataSource ADataSource)
+		{
+			if (!object.Equals(this.FDataSource, ADataSource))
+			{
+				if (this.FDataSourceFixed)
+				{
+					Borland.Vcl.Units.Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SDataSourceChange"), this.FDataSource);
+				}
+				if (this.FDataSource != null)
+				{
+					this.FDataSource.RemoveDataLink(this);
+				}
+				if (ADataSource != null)
+				{
+					ADataSource.AddDataLink(this);
+				}
+			}
+			return;
+		}
+
+		internal void SetEditing(bool Value)
+		{
+			if (this.FEditing != Value)
+			{
+				this.FEditing = Value;
+				this.EditingChanged();
+			}
+			return;
+		}
+
+		internal void SetReadOnly(bool Value)
+		{
+			if (this.FReadOnly != Value)
+			{
+				this.FReadOnly = Value;
+				this.UpdateState();
+			}
+			return;
+		}
+
+		internal void UpdateRange()
+		{
+			int num;
+			int num1 = this.DataSet.FActiveRecord - this.FBufferCount + 1;
+			if (num1 < 0)
+			{
+				num1 = 0;
+			}
+			num = this.DataSet.FRecordCount - this.FBufferCount;
+			if (num < 0)
+			{
+				num = 0;
+			}
+			if (num > this.DataSet.FActiveRecord)
+			{
+				num = this.DataSet.FActiveRecord;
+			}
+			if (this.FFirstRecord < num1)
+			{
+				this.FFirstRecord = num1;
+			}
+			if (this.FFirstRecord > num)
+			{
+				this.FFirstRecord = num;
+			}
+			if (this.FFirstRecord != 0)
+			{
+				if ((this.DataSet.FActiveRecord - this.FFirstRecord) < (this.FBufferCount - 1))
+				{
+					this.FFirstRecord--;
+				}
+			}
+			return;
+		}
+
+		internal void UpdateState()
+		{
+			int num;
+			if (this.DataSource != null && (this.DataSource.State != TDataSetState.dsInactive))
+			{
+				num = 1;
+			}
+			else
+			{
+				num = 0;
+			}
+			this.SetActive(num != 0);
+			if ((this.DataSource != null) && ((this.DataSource.State >= TDataSetState.dsEdit) && ((this.DataSource.State < TDataSetState.dsCalcFields) && !this.FReadOnly)))
+			{
+				num = 1;
+			}
+			else
+			{
+				num = 0;
+			}
+			this.SetEditing(num != 0);
+			return;
+		}
+
+		protected internal virtual void ActiveChanged()
+		{
+			return;
+		}
+
+		protected internal virtual void CheckBrowseMode()
+		{
+			return;
+		}
+
+		protected internal virtual void DataEvent(TDataEvent Event, object Info)
+		{
+			if (Event == TDataEvent.deUpdateState)
+			{
+				this.UpdateState();
+			}
+			else if (this.FActive)
+			{
+				switch (Event)
+				{
+					case TDataEvent.deFieldChange:
+					case TDataEvent.deRecordChange:
+					{
+						if (!this.FUpdating)
+						{
+							this.RecordChanged((TField)Info);
+						}
+						break;
+					}
+					case TDataEvent.deDataSetChange:
+					case TDataEvent.deDataSetScroll:
+					case TDataEvent.deLayoutChange:
+					{
+						int num = 0;
+						if (this.DataSource.State != TDataSetState.dsSetKey)
+						{
+							int fFirstRecord = this.DataSource.DataSet.FActiveRecord;
+							int value = this.FFirstRecord + (int)Info;
+							int num1 = (value + this.FBufferCount) - 1;
+							if (fFirstRecord <= num1)
+							{
+								if (fFirstRecord < value)
+								{
+									num = fFirstRecord - value;
+								}
+							}
+							else
+							{
+								num = fFirstRecord - num1;
+							}
+							this.FFirstRecord = value + num;
+						}
+						switch (Event)
+						{
+							case TDataEvent.deDataSetChange:
+							{
+								this.DataSetChanged();
+								break;
+							}
+							case TDataEvent.deDataSetScroll:
+							{
+								this.DataSetScrolled(num);
+								break;
+							}
+							case TDataEvent.deLayoutChange:
+							{
+								this.LayoutChanged();
+								break;
+							}
+						}
+						break;
+					}
+					case TDataEvent.deUpdateRecord:
+					{
+						this.UpdateRecord();
+						break;
+					}
+					case TDataEvent.deCheckBrowseMode:
+					{
+						this.CheckBrowseMode();
+						break;
+					}
+					case TDataEvent.deFocusControl:
+					{
+						this.FocusControl((TField)Info);
+						break;
+					}
+				}
+			}
+			return;
+		}
+
+		protected internal virtual void DataSetChanged()
+		{
+			this.RecordChanged(null);
+			return;
+		}
+
+		protected internal virtual void DataSetScrolled(int Distance)
+		{
+			this.DataSetChanged();
+			return;
+		}
+
+		protected internal virtual void EditingChanged()
+		{
+			return;
+		}
+
+		protected internal virtual void FocusControl([In] TField Field)
+		{
+			return;
+		}
+
+		protected internal virtual int GetActiveRecord()
+		{
+			int num;
+			if (this.DataSource.State != TDataSetState.dsSetKey)
+			{
+				num = this.DataSource.DataSet.FActiveRecord - this.FFirstRecord;
+			}
+			else
+			{
+				num = 0;
+			}
+			return num;
+		}
+
+		protected internal virtual bool GetBOF()
+		{
+			bool bof = this.DataSet.Bof;
+			return bof;
+		}
+
+		protected internal virtual int GetBufferCount()
+		{
+			int fBufferCount = this.FBufferCount;
+			return fBufferCount;
+		}
+
+		protected internal virtual bool GetEOF()
+		{
+			bool eof = this.DataSet.Eof;
+			return eof;
+		}
+
+		protected internal virtual int GetRecordCount()
+		{
+			int num;
+			if (this.DataSource.State != TDataSetState.dsSetKey)
+			{
+				num = this.DataSource.DataSet.FRecordCount;
+				if (num > this.FBufferCount)
+				{
+					num = this.FBufferCount;
+				}
+			}
+			else
+			{
+				num = 1;
+			}
+			return num;
+		}
+
+		protected internal virtual void LayoutChanged()
+		{
+			this.DataSetChanged();
+			return;
+		}
+
+		protected internal virtual int MoveBy(int Distance)
+		{
+			int num = this.DataSet.MoveBy(Distance);
+			return num;
+		}
+
+		protected internal virtual void RecordChanged(TField Field)
+		{
+			return;
+		}
+
+		protected internal virtual void SetActiveRecord(int Value)
+		{
+			if (this.DataSource.State != TDataSetState.dsSetKey)
+			{
+				this.DataSource.DataSet.FActiveRecord = Value + this.FFirstRecord;
+			}
+			return;
+		}
+
+		protected internal virtual void SetBufferCount(int Value)
+		{
+			if (this.FBufferCount != Value)
+			{
+				this.FBufferCount = Value;
+				if (this.Active)
+				{
+					this.UpdateRange();
+					this.DataSet.UpdateBufferCount();
+					this.UpdateRange();
+				}
+			}
+			return;
+		}
+
+		protected internal virtual void UpdateData()
+		{
+			return;
+		}
+
+		protected internal bool VisualControl
+		{
+			get
+			{
+				bool fVisualControl = this.FVisualControl;
+				return fVisualControl;
+			}
+			set
+			{
+				this.FVisualControl = value;
+				return;
+			}
+		}
+
+		public TDataLink()
+		{
+			TPersistentHelper.Create(this);
+			this.FBufferCount = 1;
+		}
+
+		public virtual void Dispose()
+		{
+			if (!this.Disposed_)
+			{
+				this.FActive = false;
+				this.FEditing = false;
+				this.FDataSourceFixed = false;
+				this.SetDataSource(null);
+				this.Disposed_ = true;
+			}
+			return;
+		}
+
+		public bool Edit()
+		{
+			if (!this.FReadOnly && (this.DataSource != null))
+			{
+				this.DataSource.Edit();
+			}
+			bool fEditing = this.FEditing;
+			return fEditing;
+		}
+
+		public virtual bool ExecuteAction(TBasicAction Action)
+		{
+			bool flag;
+			if (!Action.HandlesTarget(this.DataSource))
+			{
+				flag = false;
+			}
+			else
+			{
+				Action.ExecuteTarget(this.DataSource);
+				flag = true;
+			}
+			return flag;
+		}
+
+		public virtual bool UpdateAction(TBasicAction Action)
+		{
+			bool flag;
+			if (!Action.HandlesTarget(this.DataSource))
+			{
+				flag = false;
+			}
+			else
+			{
+				Action.UpdateTarget(this.DataSource);
+				flag = true;
+			}
+			return flag;
+		}
+
+		public void UpdateRecord()
+		{
+			this.FUpdating = true;
+			try
+			{
+				this.UpdateData();
+			}
+			finally
+			{
+				this.FUpdating = false;
+			}
+			return;
+		}
+
+		[Browsable(false)]
+		public bool Active
+		{
+			get
+			{
+				bool fActive = this.FActive;
+				return fActive;
+			}
+		}
+
+		[Browsable(false)]
+		public int ActiveRecord
+		{
+			get
+			{
+				int activeRecord = this.GetActiveRecord();
+				return activeRecord;
+			}
+			set
+			{
+				this.SetActiveRecord(value);
+				return;
+			}
+		}
+
+		[Browsable(false)]
+		public bool BOF
+		{
+			get
+			{
+				bool bOF = this.GetBOF();
+				return bOF;
+			}
+		}
+
+		[Browsable(false)]
+		public int BufferCount
+		{
+			get
+			{
+				int fBufferCount = this.FBufferCount;
+				return fBufferCount;
+			}
+			set
+			{
+				this.SetBufferCount(value);
+				return;
+			}
+		}
+
+		[Browsable(false)]
+		public TDataSet DataSet
+		{
+			get
+			{
+				TDataSet dataSet = this.GetDataSet();
+				return dataSet;
+			}
+		}
+
+		[Browsable(false)]
+		public TDataSource DataSource
+		{
+			get
+			{
+				TDataSource fDataSource = this.FDataSource;
+				return fDataSource;
+			}
+			set
+			{
+				this.SetDataSource(value);
+				return;
+			}
+		}
+
+		[Browsable(false)]
+		public bool DataSourceFixed
+		{
+			get
+			{
+				bool fDataSourceFixed = this.FDataSourceFixed;
+				return fDataSourceFixed;
+			}
+			set
+			{
+				this.FDataSourceFixed = value;
+				return;
+			}
+		}
+
+		[Browsable(false)]
+		public bool Editing
+		{
+			get
+			{
+				bool fEditing = this.FEditing;
+				return fEditing;
+			}
+		}
+
+		[Browsable(false)]
+		public bool Eof
+		{
+			get
+			{
+				bool eOF = this.GetEOF();
+				return eOF;
+			}
+		}
+
+		[Browsable(false)]
+		public bool ReadOnly
+		{
+			get
+			{
+				bool fReadOnly = this.FReadOnly;
+				return fReadOnly;
+			}
+			set
+			{
+				this.SetReadOnly(value);
+				return;
+			}
+		}
+
+		[Browsable(false)]
+		public int RecordCount
+		{
+			get
+			{
+				int recordCount = this.GetRecordCount();
+				return recordCount;
+			}
+		}
+
+		protected internal virtual void AssignTo(MarshalByRefObject Dest)
+		{
+			TPersistentHelper.AssignTo(this, Dest);
+			return;
+		}
+
+		void IPersistentOwner.AssignTo(MarshalByRefObject Dest)
+		{
+			this.AssignTo(Dest);
+			return;
+		}
+
+		protected internal virtual void DefineProperties(TFiler Filer)
+		{
+			TPersistentHelper.DefineProperties(this, Filer);
+			return;
+		}
+
+		void IPersistentOwner.DefineProperties(TFiler Filer)
+		{
+			this.DefineProperties(Filer);
+			return;
+		}
+
+		protected internal virtual MarshalByRefObject GetOwner()
+		{
+			MarshalByRefObject owner = TPersistentHelper.GetOwner(this);
+			return owner;
+		}
+
+		MarshalByRefObject IPersistentOwner.GetOwner()
+		{
+			MarshalByRefObject owner = this.GetOwner();
+			return owner;
+		}
+
+		public virtual void Assign(MarshalByRefObject Source)
+		{
+			TPersistentHelper.Assign(this, Source);
+			return;
+		}
+
+		public virtual string GetNamePath()
+		{
+			string namePath = TPersistentHelper.GetNamePath(this);
+			return namePath;
+		}
+
+		public virtual IDesignerNotify GetRootDesigner()
+		{
+			IDesignerNotify rootDesigner = TPersistentHelper.GetRootDesigner(this);
+			return rootDesigner;
+		}
+
+		public void Free()
+		{
+			TObjectHelper.Free(this);
+			return;
+		}
+
+		[return: TAliasType(typeof(ClassReference))]
+		public ClassReference ClassType()
+		{
+			ClassReference mVar = TObjectHelper.ClassType(this);
+			return mVar;
+		}
+
+		[TMethod(TMethodKind.Fields)]
+		public static string ClassName(TDataLink.DataLinkFactory Self)
+		{
+			string str = TObjectHelper.ClassName(Self);
+			return str;
+		}
+
+		[TMethod(TMethodKind.Fields)]
+		public static bool ClassNameIs(TDataLink.DataLinkFactory Self, [In] string Name)
+		{
+			bool className = TObjectHelper.ClassNameIs(Self, Name);
+			return className;
+		}
+
+		[TMethod(TMethodKind.Fields)]
+		[return: TAliasType(typeof(ClassReference))]
+		public static ClassReference ClassParent(TDataLink.DataLinkFactory Self)
+		{
+			ClassReference mVar = TObjectHelper.ClassParent(Self);
+			return mVar;
+		}
+
+		[TMethod(TMethodKind.Fields)]
+		public static Type ClassInfo(TDataLink.DataLinkFactory Self)
+		{
+			Type type = TObjectHelper.ClassInfo(Self);
+			return type;
+		}
+
+		[TMethod(TMethodKind.Fields)]
+		public static bool InheritsFrom(TDataLink.DataLinkFactory Self, ClassReference AClass)
+		{
+			bool b = TObjectHelper.InheritsFrom(Self, AClass);
+			return b;
+		}
+
+		[TMethod(TMethodKind.Fields)]
+		public static MemberInfo MethodAddress(TDataLink.DataLinkFactory Self, [In] string AName)
+		{
+			MemberInfo memberInfo = TObjectHelper.MethodAddress(Self, AName);
+			return memberInfo;
+		}
+
+		[TMethod(TMethodKind.Fields)]
+		public static string MethodName(TDataLink.DataLinkFactory Self, MemberInfo ACode)
+		{
+			string str = TObjectHelper.MethodName(Self, ACode);
+			return str;
+		}
+
+		public object FieldAddress([In] string AName)
+		{
+			object obj = TObjectHelper.FieldAddress(this, AName);
+			return obj;
+		}
+
+		public void Dispatch(ref object Message)
+		{
+			TObjectHelper.Dispatch(this, ref Message);
+			return;
+		}
+
+		static TDataLink()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Db).TypeHandle);
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace Borland.Vcl
+{
+using Borland.Delphi;
+
+public enum TFillMode : byte
+{
+    fmAlternate = 0,
+    fmWinding = 1
+}
+}

@@ -1,0 +1,6 @@
+namespace Borland.Vcl
+{
+    using System;
+
+    public delegate void TFindComponentInstanceEvent( TReader Reader, String Name, ref Object Instance);
+}

@@ -1,0 +1,7 @@
+namespace Borland.Vcl
+{
+using System.ComponentModel;
+using Borland.Delphi;
+
+public delegate Component TFindGlobalComponent(string Name);
+}

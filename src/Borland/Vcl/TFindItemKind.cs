@@ -1,0 +1,11 @@
+namespace Borland.Vcl
+{
+using Borland.Delphi;
+
+public enum TFindItemKind : byte
+{
+    fkCommand = 0,
+    fkHandle = 1,
+    fkShortCut = 2
+}
+}

@@ -1,0 +1,7 @@
+namespace Borland.Vcl
+{
+    using System;
+    using Borland.Delphi;
+
+    public delegate void TFindMethodNameEvent( TWriter Writer, TMethod Method, ref String MethodName);
+}

@@ -1,0 +1,166 @@
+namespace Borland.Vcl
+{
+	using System;
+	using System.ComponentModel;
+	using System.Runtime.InteropServices;
+	using System.Runtime.CompilerServices;
+
+	using Borland.Delphi;
+
+	[TUnitName("Borland.Vcl.Db")]
+	public abstract class TFlatList : TStringList
+	{
+		internal TDataSet FDataSet;
+
+		internal bool FLocked;
+
+		internal bool FUpdated;
+
+		[CLSCompliant(false), ComVisible(false)]
+		public class FlatListFactory : rz
+		{
+			public static TFlatList.FlatListFactory FlatListInstance;
+
+			public FlatListFactory()
+			{
+				this.FInstanceTypeHandle = typeof(TFlatList).TypeHandle;
+				this.FClassParent = TStringList.rz.brh;
+			}
+
+			static FlatListFactory()
+			{
+				TFlatList.FlatListFactory.FlatListInstance = new TFlatList.FlatListFactory();
+				RuntimeHelpers.RunClassConstructor(typeof(TFlatList).TypeHandle);
+			}
+
+			public virtual object CreateFlatList(TDataSet ADataSet)
+			{
+				object obj = Activator.CreateInstance(typeof(TFlatList), new object[] { ADataSet });
+				return obj;
+			}
+		}
+
+		protected internal void ListChanging(object Sender)
+		{
+			if (this.Locked)
+			{
+				Borland.Vcl.Units.Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SReadOnlyProperty"), this.DataSet);
+			}
+			return;
+		}
+
+		protected internal abstract void UpdateList();
+
+		protected internal object FindItem([In] string Name, bool MustExist)
+		{
+			if (!this.Updated)
+			{
+				this.Update();
+			}
+			int num = this.IndexOf(Name);
+			object obj;
+			if (num > -1)
+			{
+				obj = this.GetObject(num);
+			}
+			else
+			{
+				if (MustExist)
+				{
+					string str = Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SFieldNotFound");
+					object[] objArray = new object[1] { Name };
+					Borland.Vcl.Units.Db.DatabaseErrorFmt(str, objArray, this.DataSet);
+				}
+				obj = null;
+			}
+			return obj;
+		}
+
+		protected internal override int GetCount()
+		{
+			if (!this.Updated)
+			{
+				this.Update();
+			}
+			int count = base.GetCount();
+			return count;
+		}
+
+		protected internal virtual bool GetUpdated()
+		{
+			bool fUpdated = this.FUpdated;
+			return fUpdated;
+		}
+
+		protected internal bool Updated
+		{
+			get
+			{
+				bool b = this.GetUpdated();
+				return b;
+			}
+			set
+			{
+				this.FUpdated = value;
+				return;
+			}
+		}
+
+		protected internal bool Locked
+		{
+			get
+			{
+				bool fLocked = this.FLocked;
+				return fLocked;
+			}
+			set
+			{
+				this.FLocked = value;
+				return;
+			}
+		}
+
+		public TFlatList(TDataSet ADataSet)
+		{
+			this.FDataSet = ADataSet;
+			this.set_OnChanging(new TNotifyEvent(this.ListChanging));
+			this.FLocked = true;
+		}
+
+		public void Update()
+		{
+			if (!this.Updated)
+			{
+				this.Locked = false;
+				this.BeginUpdate();
+				try
+				{
+					this.Clear();
+					this.UpdateList();
+					this.FUpdated = true;
+				}
+				finally
+				{
+					this.EndUpdate();
+					this.Locked = true;
+				}
+			}
+			return;
+		}
+
+		[Browsable(false)]
+		public TDataSet DataSet
+		{
+			get
+			{
+				TDataSet fDataSet = this.FDataSet;
+				return fDataSet;
+			}
+		}
+
+		static TFlatList()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Db).TypeHandle);
+		}
+	}
+}

@@ -1,0 +1,4 @@
+namespace Borland.Vcl
+{
+public delegate void TForEachZoneProc(TDockZone Zone);
+}

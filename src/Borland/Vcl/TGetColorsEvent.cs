@@ -1,0 +1,6 @@
+namespace Borland.Vcl
+{
+using Borland.Delphi;
+
+public delegate void TGetColorsEvent(TCustomColorBox Sender, TStrings Items);
+}

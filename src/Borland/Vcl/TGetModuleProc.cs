@@ -1,0 +1,5 @@
+namespace Borland.Vcl
+{
+public delegate void TGetModuleProc(string FileName, string UnitName, string FormName, 
+    string DesignClass, TStrings CoClasses);
+}

@@ -1,0 +1,6 @@
+namespace Borland.Vcl
+{
+    using System;
+
+    public delegate void THintEvent( ref String HintStr, ref Boolean CanShow);
+}

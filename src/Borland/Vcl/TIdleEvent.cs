@@ -1,0 +1,6 @@
+namespace Borland.Vcl
+{
+    using System;
+
+    public delegate void TIdleEvent( Object Sender, ref Boolean Done);
+}

@@ -1,0 +1,10 @@
+namespace Borland.Vcl
+{
+using Borland.Delphi;
+
+public enum TImageType : byte
+{
+    itImage = 0,
+    itMask = 1
+}
+}

@@ -1,0 +1,4 @@
+namespace Borland.Vcl
+{
+public delegate void TIncludeItemEvent([TOFNotifyEx] Borland.Vcl._OFNOTIFYEX  OFN, ref bool Include);
+}

@@ -1,0 +1,6 @@
+namespace Borland.Vcl
+{
+using System;
+
+public delegate Boolean TIsUniqueGlobalComponentName(string Name);
+}

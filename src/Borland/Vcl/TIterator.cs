@@ -1,0 +1,6 @@
+namespace Borland.Vcl
+{
+    using System;
+
+    internal delegate Boolean TIterator( TMenuItem MenuItem);
+}

@@ -1,0 +1,4 @@
+namespace Borland.Vcl
+{
+public delegate void TKeyPressEvent(object Sender, ref char Key);
+}

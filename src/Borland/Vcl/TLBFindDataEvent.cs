@@ -1,0 +1,4 @@
+namespace Borland.Vcl
+{
+public delegate int TLBFindDataEvent(TWinControl Control, string FindString);
+}

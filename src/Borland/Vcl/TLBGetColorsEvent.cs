@@ -1,0 +1,6 @@
+namespace Borland.Vcl
+{
+using Borland.Delphi;
+
+public delegate void TLBGetColorsEvent(TCustomColorListBox Sender, TStrings Items);
+}

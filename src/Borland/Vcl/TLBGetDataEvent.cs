@@ -1,0 +1,6 @@
+namespace Borland.Vcl
+{
+using System;
+
+public delegate void TLBGetDataEvent(TWinControl Control, int Index, ref string Data);
+}

@@ -1,0 +1,6 @@
+namespace Borland.Vcl
+{
+    using System;
+
+    public delegate void TMessageEvent( ref tagMSG Msg, ref Boolean Handled);
+}

@@ -1,0 +1,4 @@
+namespace Borland.Vcl
+{
+public delegate void TMouseMoveEvent(object Sender, TShiftState Shift, int X, int Y);
+}

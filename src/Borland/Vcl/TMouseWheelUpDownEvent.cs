@@ -1,0 +1,5 @@
+namespace Borland.Vcl
+{
+public delegate void TMouseWheelUpDownEvent(object Sender, TShiftState Shift, TPoint MousePos, 
+    ref bool Handled);
+}

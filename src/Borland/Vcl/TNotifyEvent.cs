@@ -1,0 +1,4 @@
+namespace Borland.Vcl
+{
+public delegate void TNotifyEvent(object Sender);
+}

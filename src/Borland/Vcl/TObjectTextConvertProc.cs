@@ -1,0 +1,4 @@
+namespace Borland.Vcl
+{
+    internal delegate void TObjectTextConvertProc(TStream Input, TStream Output);
+}

@@ -1,0 +1,8 @@
+namespace Borland.Vcl
+{
+    public enum TOperation : byte
+    {
+        opInsert = 0,
+        opRemove = 1
+    }
+}

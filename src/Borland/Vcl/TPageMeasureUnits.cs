@@ -1,0 +1,11 @@
+namespace Borland.Vcl
+{
+using Borland.Delphi;
+
+public enum TPageMeasureUnits : byte
+{
+    pmDefault = 0,
+    pmMillimeters = 1,
+    pmInches = 2
+}
+}

@@ -1,0 +1,5 @@
+namespace Borland.Vcl
+{
+public delegate void TPageSetupBeforePaintEvent(object Sender, short PaperSize, 
+    TPrinterOrientation Orientation, TPageType PageType, ref bool DoneDrawing);
+}

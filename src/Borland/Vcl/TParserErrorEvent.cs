@@ -1,0 +1,4 @@
+namespace Borland.Vcl
+{
+public delegate void TParserErrorEvent(object Sender, string Message, ref bool Handled);
+}

@@ -1,0 +1,10 @@
+namespace Borland.Vcl
+{
+using Borland.Delphi;
+
+public enum TPaymentTime : byte
+{
+    ptEndOfPeriod = 0,
+    ptStartOfPeriod = 1
+}
+}

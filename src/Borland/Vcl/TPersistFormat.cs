@@ -1,0 +1,10 @@
+namespace Borland.Vcl
+{
+using Borland.Delphi;
+
+public enum TPersistFormat : byte
+{
+    pfADTG = 0,
+    pfXML = 1
+}
+}

@@ -1,0 +1,15 @@
+namespace Borland.Vcl
+{
+	using System;
+	using Borland.Delphi;
+	
+	[TAliasAttribute(typeof(string))]
+	public class TEditMask : TUniqueTypeModifier
+	{
+		public static Type GetImplType()
+		{
+			Type Result = typeof(string);
+			return Result;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace WebReference {
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:schemas-sc-jp:mfp:osa-1-1")]
+    public enum E_JOB_MARK_TYPE : byte {
+        
+        reserved,
+        
+        completed,
+    }
+}
