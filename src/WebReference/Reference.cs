@@ -415,7 +415,7 @@ namespace WebReference {
                 : base()
             {
                 base.FInstanceTypeHandle = typeof(JOB_STATUS_DETAILS_FINISHED_TYPE).TypeHandle;
-                base.FClassParent = JOB_STATUS_DETAILS_ABSTRACT_TYPE.AbstractStatusMetaclass.can;
+                base.FClassParent = JOB_STATUS_DETAILS_ABSTRACT_TYPE.AbstractStatusMetaclass.Prototype;
             }
             static FinishedDetailsDescriptor()
             {
