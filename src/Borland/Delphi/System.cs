@@ -171,6 +171,26 @@ namespace Borland.Delphi
         }
     }
 
+    /// <summary>Delphi's four-byte boolean of the Windows API: any value but zero is true.</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct LongBool
+    {
+        public int Value;
+
+        public static implicit operator bool(LongBool B) { return B.Value != 0; }
+        public static implicit operator LongBool(bool B) { return new LongBool { Value = B ? -1 : 0 }; }
+    }
+
+    /// <summary>Delphi's two-byte boolean of COM: any value but zero is true.</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct WordBool
+    {
+        public short Value;
+
+        public static implicit operator bool(WordBool B) { return B.Value != 0; }
+        public static implicit operator WordBool(bool B) { return new WordBool { Value = (short)(B ? -1 : 0) }; }
+    }
+
     public enum MethodKind
     {
         mkStaticProcedure,
@@ -332,10 +352,8 @@ namespace Borland.Delphi
     }
 
     // Marker attributes: they name the Delphi type of a value that .NET holds as a plain type.
-    [AttributeUsage(AttributeTargets.All)] public class HRESULTAttribute : Attribute { }
     [AttributeUsage(AttributeTargets.All)] public class TResourceKeyStringAttribute : Attribute { }
     [AttributeUsage(AttributeTargets.All)] public class TOleEnumAttribute : Attribute { }
-    [AttributeUsage(AttributeTargets.All)] public class OleVariantAttribute : Attribute { }
     [AttributeUsage(AttributeTargets.All)] public class VariantAttribute : Attribute { }
     [AttributeUsage(AttributeTargets.All)] public class ExtendedAttribute : Attribute { }
     [AttributeUsage(AttributeTargets.All)] public class IInterfaceAttribute : Attribute { }
@@ -343,7 +361,9 @@ namespace Borland.Delphi
 
 namespace Borland.Vcl
 {
-    // Marker attributes of the Windows, Classes, Controls, ImgList and CommDlg units.
+    // Marker attributes of the Windows, ActiveX, Classes, Controls, ImgList and CommDlg units.
+    [AttributeUsage(AttributeTargets.All)] public class HRESULTAttribute : Attribute { }
+    [AttributeUsage(AttributeTargets.All)] public class OleVariantAttribute : Attribute { }
     [AttributeUsage(AttributeTargets.All)] public class HWNDAttribute : Attribute { }
     [AttributeUsage(AttributeTargets.All)] public class HDCAttribute : Attribute { }
     [AttributeUsage(AttributeTargets.All)] public class HKEYAttribute : Attribute { }
