@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
-using Borland.Delphi.System;
 using Borland.Vcl;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

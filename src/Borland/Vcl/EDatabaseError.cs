@@ -4,14 +4,7 @@ using System.Runtime.InteropServices;
 using System.Reflection;
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using Borland.Delphi.Classes;
 using Borland.Vcl;
-using Borland.Vcl.Controls;
-using Borland.Vcl.Forms;
-using Borland.Vcl.Graphics;
-using Borland.Vcl.Menus;
-using Borland.Vcl.StdCtrls;
-using Borland.Win32.Windows;
 using Borland.Vcl.Units;
 
 namespace Borland.Vcl

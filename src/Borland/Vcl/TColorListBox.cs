@@ -2,17 +2,8 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-using Borland.Delphi.System;
 using Borland.Vcl;
-using Borland.Vcl.Classes;
-using Borland.Vcl.ComCtrls;
-using Borland.Vcl.Controls;
-using Borland.Vcl.Design;
-using Borland.Vcl.Dialogs;
-using Borland.Vcl.Menus;
-using Borland.Vcl.Stdctrls;
 using Borland.Vcl.Units;
-using Borland.Vcl.Windows;
 using BorRadSys = Borland.Delphi.Rtl;
 
 namespace Borland.Vcl

@@ -5,16 +5,9 @@ namespace Borland.Vcl
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 
-	using Borland.Vcl.Design;
 	using Borland.Vcl.Units;
 
 	using Borland.Delphi;
-	using Borland.Delphi.System;
-	using Borland.Vcl.SysUtils;
-	using Borland.Vcl.Classes;
-	using Borland.Vcl.Controls;
-	using Borland.Vcl.Forms;
-	using Borland.Vcl.Dialogs;
 
 	[TUnitName("Borland.Vcl.StdActns")]
     public class TFileSaveAs : Borland.Vcl.TFileAction

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Borland.Delphi;
-using Borland.Delphi.System;
 using System.Runtime.InteropServices;
 using Borland.Vcl;
 

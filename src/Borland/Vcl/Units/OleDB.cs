@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using Borland.Delphi.Classes;
 
 namespace Borland.Vcl.Units
 {

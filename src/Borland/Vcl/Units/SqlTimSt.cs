@@ -1,6 +1,3 @@
-using Borland.Delphi.Data;
-using Borland.Delphi.Internal;
-using Borland.Delphi.System;
 using System;
 using System.Runtime.CompilerServices;
 
