@@ -7,7 +7,6 @@ using Borland.Vcl;
 namespace Borland.Vcl.Units {
   using Borland.Delphi;
   using Borland.Delphi.Units;
-  using Borland.Delphi.Units.IE5;
   using Borland.Vcl.Units;
 
   internal sealed class ShlObj {
