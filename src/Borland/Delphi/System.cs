@@ -260,6 +260,10 @@ namespace Borland.Delphi
         public TMethodAttribute(TMethodImplementationFlags Flags) : this((uint)Flags)
         {
         }
+
+        public TMethodAttribute(Borland.Vcl.TMethodKind Kind) : this((uint)Kind)
+        {
+        }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]

@@ -312,4 +312,17 @@ namespace Borland.Vcl
     public interface IContinueCallback
     {
     }
+    [StructLayout(LayoutKind.Sequential)]
+    public struct tagEXCEPINFO
+    {
+        public ushort wCode;
+        public ushort wReserved;
+        [MarshalAs(UnmanagedType.BStr)] public string bstrSource;
+        [MarshalAs(UnmanagedType.BStr)] public string bstrDescription;
+        [MarshalAs(UnmanagedType.BStr)] public string bstrHelpFile;
+        public uint dwHelpContext;
+        public IntPtr pvReserved;
+        public IntPtr pfnDeferredFillIn;
+        [HRESULT] public int scode;
+    }
 }

@@ -1,3 +1,4 @@
+using Borland.Delphi;
 namespace Borland.Vcl {
     [Borland.Delphi.TUnitName("Borland.Vcl.ExtCtrls")]
     public class TTrayIcon : TCustomTrayIcon {

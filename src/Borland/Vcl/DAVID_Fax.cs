@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using Borland.Delphi;
 using System.Web;
 using System.Web.Services;
 

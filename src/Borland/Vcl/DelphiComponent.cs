@@ -53,6 +53,7 @@ internal class DelphiComponent : Component, IComponentLifecycle, IPersistentOwne
     }
 
     protected internal virtual void SetName([In] [TComponentName] string NewName) => TComponentHelper.SetName(this, NewName);
+    void IComponentLifecycle.set_Name(string NewName) => SetName(NewName);
     void IComponentLifecycle.SetName(string NewName) {
         SetName(NewName);
     }

@@ -38,7 +38,7 @@ namespace Borland.Vcl
         FGraphic.Free();
         FGraphic = null;
         FGraphic = GraphicType.__n44d8890f883820620ec58307() as TGraphic;
-        FGraphic.set_OnChange(new Borland.Vcl.TNotifyEvent(Changed));
+        FGraphic.set_OnChange(new Borland.Delphi.TNotifyEvent(Changed));
         FGraphic.set_OnProgress(new Borland.Vcl.TProgressEvent(Progress));
         Changed(this);
       }
@@ -124,7 +124,7 @@ namespace Borland.Vcl
       FGraphic = LGraphic;
       if (LGraphic != null)
       {
-        LGraphic.set_OnChange(new Borland.Vcl.TNotifyEvent(Changed));
+        LGraphic.set_OnChange(new Borland.Delphi.TNotifyEvent(Changed));
         LGraphic.set_OnProgress(new Borland.Vcl.TProgressEvent(Progress));
       }
       Changed(this);
@@ -142,7 +142,7 @@ namespace Borland.Vcl
       {
         NewValue = (Value.ClassType() as TGraphic.GraphicClass).__n44d8890f883820620ec58307() as TGraphic;
         NewValue.Assign(Value);
-        NewValue.set_OnChange(new Borland.Vcl.TNotifyEvent(Changed));
+        NewValue.set_OnChange(new Borland.Delphi.TNotifyEvent(Changed));
         NewValue.set_OnProgress(new Borland.Vcl.TProgressEvent(Progress));
       }
       try
@@ -340,7 +340,7 @@ namespace Borland.Vcl
       }
       FGraphic.Free();
       FGraphic = LGraphic;
-      FGraphic.set_OnChange(new Borland.Vcl.TNotifyEvent(Changed));
+      FGraphic.set_OnChange(new Borland.Delphi.TNotifyEvent(Changed));
       Changed(this);
     }
 
@@ -376,7 +376,7 @@ namespace Borland.Vcl
       }
       FGraphic.Free();
       FGraphic = LGraphic;
-      FGraphic.set_OnChange(new Borland.Vcl.TNotifyEvent(Changed));
+      FGraphic.set_OnChange(new Borland.Delphi.TNotifyEvent(Changed));
       Changed(this);
     }
 

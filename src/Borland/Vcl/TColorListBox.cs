@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
-using BorRadSys = Borland.Delphi.Rtl;
 
 namespace Borland.Vcl
 {

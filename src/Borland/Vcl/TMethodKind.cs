@@ -13,6 +13,7 @@ public enum TMethodKind : byte
     mkClassConstructor = 6,
     mkOperatorOverload = 7,
     mkSafeProcedure = 8,
-    mkSafeFunction = 9
+    mkSafeFunction = 9,
+    Fields = 10
 }
 }

@@ -1,4 +1,4 @@
-namespace Borland.Vcl
+namespace Borland.Delphi
 {
 public delegate void TNotifyEvent(object Sender);
 }

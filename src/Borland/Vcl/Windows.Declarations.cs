@@ -77,4 +77,24 @@ namespace Borland.Vcl
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)] public string cFileName;
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 14)] public string cAlternateFileName;
     }
+    [StructLayout(LayoutKind.Sequential)]
+    public struct _OVERLAPPED
+    {
+        public uint Internal;
+        public uint InternalHigh;
+        public uint Offset;
+        public uint OffsetHigh;
+        public uint hEvent;
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public struct tagHELPINFO
+    {
+        public uint cbSize;
+        public int iContextType;
+        public int iCtrlId;
+        public uint hItemHandle;
+        public uint dwContextId;
+        public tagPOINT MousePos;
+    }
 }

@@ -1,0 +1,71 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using Borland.Delphi;
+
+namespace Borland.Vcl.Units
+{
+    /// <summary>The unit class of Borland.Vcl.Classes: the queue of calls that threads hand to the main thread.</summary>
+    [TUnitName("Borland.Vcl.Classes")]
+    public sealed class Classes
+    {
+        internal static TList SyncList;
+        internal static readonly object ThreadLock = new object();
+        internal static readonly ManualResetEvent SyncEvent = new ManualResetEvent(false);
+        internal static readonly ThreadPriority[] Priorities =
+        {
+            ThreadPriority.Lowest, ThreadPriority.BelowNormal, ThreadPriority.Normal, ThreadPriority.AboveNormal, ThreadPriority.Highest
+        };
+
+        /// <summary>Called when a thread has queued a call for the main thread.</summary>
+        public static TNotifyEvent WakeMainThread;
+
+        static Classes()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+        }
+
+        internal static void SignalSyncEvent()
+        {
+            SyncEvent.Set();
+        }
+
+        /// <summary>Runs on the main thread the calls that other threads queued; true when there were any.</summary>
+        public static bool CheckSynchronize(int Timeout = 0)
+        {
+            if (Thread.CurrentThread != Borland.Delphi.Units.System.MainThread())
+                throw EThread.CreateFmt(EThread.ThreadErrorKind.bry, Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SCheckSynchronizeError),
+                    Thread.CurrentThread.ManagedThreadId);
+            if (Timeout > 0)
+                SyncEvent.WaitOne(Timeout);
+            TList LocalSyncList;
+            lock (ThreadLock)
+            {
+                SyncEvent.Reset();
+                LocalSyncList = SyncList;
+                SyncList = null;
+            }
+            if (LocalSyncList == null || LocalSyncList.Count == 0)
+                return false;
+            for (int I = 0; I < LocalSyncList.Count; I++)
+            {
+                SyncEntry SyncProc = (SyncEntry)LocalSyncList[I];
+                try
+                {
+                    SyncProc.SyncRec.FMethod();
+                }
+                catch (Exception E)
+                {
+                    if (SyncProc.Queued)
+                        throw;
+                    SyncProc.SyncRec.FSynchronizeException = E;
+                }
+                finally
+                {
+                    SyncProc.Signal?.Set();
+                }
+            }
+            return true;
+        }
+    }
+}
