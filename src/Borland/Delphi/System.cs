@@ -26,6 +26,15 @@ namespace Borland.Delphi
         {
             return Activator.CreateInstance(InstanceType(), true);
         }
+
+        /// <summary>The virtual constructor of component classes: an instance owned by AOwner.</summary>
+        public virtual object CreateInstance(System.ComponentModel.Component AOwner)
+        {
+            return Activator.CreateInstance(InstanceType(), AOwner);
+        }
+
+        public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) => CreateInstance(AOwner);
+        public virtual object __n44d8890f883820620ec58307() => CreateInstance();
     }
 
     /// <summary>The TObject methods that every class of the RTL and VCL hands on to.</summary>

@@ -12,8 +12,30 @@ namespace Borland.Vcl
     public delegate TBasicAction ActionCreator(Component AOwner, TBasicAction.ActionClass ActionClass);
 
     [TUnitName("Borland.Vcl.Classes")]
-    public partial class TBasicAction : Component
+    public partial class TBasicAction : DelphiComponent, IDisposable
     {
+        public TBasicAction(Component AOwner) : base(AOwner)
+        {
+        }
+
+        public new virtual void Dispose()
+        {
+            base.Dispose();
+        }
+
+        public virtual bool HandlesTarget(object Target)
+        {
+            return false;
+        }
+
+        public virtual void ExecuteTarget(object Target)
+        {
+        }
+
+        public virtual void UpdateTarget(object Target)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class ActionClass : ClassReference
@@ -33,11 +55,15 @@ namespace Borland.Vcl
     }
 
     [TUnitName("Borland.Vcl.Classes")] public partial class TBasicActionLink { }
-    [TUnitName("Borland.Vcl.ActnList")] public partial class TContainedAction : TBasicAction { }
+    [TUnitName("Borland.Vcl.ActnList")] public partial class TContainedAction : TBasicAction { public TContainedAction(Component AOwner) : base(AOwner) { } }
 
     [TUnitName("Borland.Vcl.ActnList")]
     public partial class TCustomAction : TContainedAction
     {
+        public TCustomAction(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class CustomActionFactory : TBasicAction.ActionClass
@@ -59,9 +85,9 @@ namespace Borland.Vcl
         }
     }
 
-    [TUnitName("Borland.Vcl.ActnList")] public partial class TAction : TCustomAction { }
-    [TUnitName("Borland.Vcl.ActnList")] public partial class TCustomActionList : Component { }
-    [TUnitName("Borland.Vcl.ActnList")] public partial class TActionList : TCustomActionList { }
+    [TUnitName("Borland.Vcl.ActnList")] public partial class TAction : TCustomAction { public TAction(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.ActnList")] public partial class TCustomActionList : DelphiComponent { public TCustomActionList(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.ActnList")] public partial class TActionList : TCustomActionList { public TActionList(Component AOwner) : base(AOwner) { } }
     [TUnitName("Borland.Vcl.ActnList")] public partial class TActionLink : TBasicActionLink { }
     [TUnitName("Borland.Vcl.ActnList")] public partial class TActionListEnumerator { }
     [TUnitName("Borland.Vcl.ActnList")] public partial class TShortCutList : TStringList { }
@@ -69,6 +95,15 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.StdActns")]
     public partial class TCommonDialogAction : TCustomAction
     {
+        public TCommonDialogAction(Component AOwner) : base(AOwner)
+        {
+        }
+
+        protected internal virtual TCommonDialog.DialogClass GetDialogClass()
+        {
+            return null;
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class CommonDialogActionClass : TCustomAction.CustomActionFactory
@@ -93,6 +128,15 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.StdActns")]
     public partial class TFileAction : TCustomAction
     {
+        public TFileAction(Component AOwner) : base(AOwner)
+        {
+        }
+
+        protected internal virtual TCommonDialog.DialogClass GetDialogClass()
+        {
+            return null;
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class FileActionClass : TCustomAction.CustomActionFactory

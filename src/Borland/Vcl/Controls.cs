@@ -156,18 +156,73 @@ namespace Borland.Vcl
     }
 
     [TUnitName("Borland.Vcl.Controls")]
-    public partial class TControl : Component
+    public partial class TControl : DelphiComponent, IDisposable
     {
+        public TControl(Component AOwner) : base(AOwner)
+        {
+        }
+
+        public new virtual void Dispose()
+        {
+            base.Dispose();
+        }
+
+        public virtual void FlipChildren(bool AllLevels)
+        {
+        }
+
+        protected internal virtual void KeyDown(ref ushort Key, TShiftState Shift)
+        {
+        }
+
+        protected internal virtual void KeyPress(ref char Key)
+        {
+        }
+
+        protected internal virtual void MouseDown(TMouseButton Button, TShiftState Shift, int X, int Y)
+        {
+        }
+
+        protected internal virtual void MouseMove(TShiftState Shift, int X, int Y)
+        {
+        }
+
+        protected internal virtual void MouseUp(TMouseButton Button, TShiftState Shift, int X, int Y)
+        {
+        }
+
+        protected internal virtual void RequestAlign()
+        {
+        }
     }
 
     [TUnitName("Borland.Vcl.Controls")]
     public partial class TWinControl : TControl
     {
+        public TWinControl(Component AOwner) : base(AOwner)
+        {
+        }
+
+        protected internal virtual void CreateParams(ref TCreateParams Params)
+        {
+        }
+
+        protected internal virtual void ShowControl(TControl AControl)
+        {
+        }
     }
 
     [TUnitName("Borland.Vcl.Controls")]
     public partial class TCustomControl : TWinControl
     {
+        public TCustomControl(Component AOwner) : base(AOwner)
+        {
+        }
+
+        protected internal virtual void Paint()
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class qa : ClassReference
@@ -201,6 +256,14 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Controls")]
     public partial class TGraphicControl : TControl
     {
+        public TGraphicControl(Component AOwner) : base(AOwner)
+        {
+        }
+
+        protected internal virtual void Paint()
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class aic : ClassReference

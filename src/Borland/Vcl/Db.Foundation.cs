@@ -258,8 +258,61 @@ namespace Borland.Vcl
     public delegate bool SessionFilterProc(Component ASession);
 
     [TUnitName("Borland.Vcl.Db")]
-    public partial class TField : Component
+    public partial class TField : DelphiComponent, IDisposable
     {
+        public TField(Component AOwner) : base(AOwner)
+        {
+        }
+
+        public new virtual void Dispose()
+        {
+            base.Dispose();
+        }
+
+        /// <summary>Raises the error for reading or writing the field as a type it does not convert to.</summary>
+        protected internal void AccessError([In] string TypeName)
+        {
+            Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), Borland.Vcl.Units.DBConsts.SFieldAccessError),
+                new object[] { DisplayName, TypeName }, this);
+        }
+
+        protected internal virtual bool GetAsBoolean() { AccessError("Boolean"); return false; }
+        protected internal virtual void SetAsBoolean(bool Value) => AccessError("Boolean");
+        protected internal virtual Currency GetAsCurrency() { return (Currency)GetAsFloat(); }
+        protected internal virtual void SetAsCurrency(Currency Value) => SetAsFloat((double)Value);
+        protected internal virtual TDateTime GetAsDateTime() { AccessError("DateTime"); return default(TDateTime); }
+        protected internal virtual void SetAsDateTime(TDateTime Value) => AccessError("DateTime");
+        protected internal virtual double GetAsFloat() { AccessError("Float"); return 0; }
+        protected internal virtual void SetAsFloat(double Value) => AccessError("Float");
+        protected internal virtual int GetAsInteger() { AccessError("Integer"); return 0; }
+        protected internal virtual void SetAsInteger(int Value) => AccessError("Integer");
+        protected internal virtual string GetAsString() { return GetClassDesc(); }
+        protected internal virtual void SetAsString([In] string Value) => AccessError("String");
+        protected internal virtual object GetAsVariant() { AccessError("Variant"); return null; }
+        protected internal virtual void SetVarValue([In] [Variant] object Value) => AccessError("Variant");
+        protected internal virtual TBcd GetAsBCD() { AccessError("BCD"); return default(TBcd); }
+        protected internal virtual void SetAsBCD([In] TBcd Value) => AccessError("BCD");
+        protected internal virtual TSQLTimeStamp GetAsSqlTimeStamp() { AccessError("SQLTimeStamp"); return default(TSQLTimeStamp); }
+        protected internal virtual void SetAsSQLTimeStamp([In] TSQLTimeStamp Value) => AccessError("SQLTimeStamp");
+        protected internal virtual byte[] GetAsByteArray() { AccessError("ByteArray"); return null; }
+        protected internal virtual void SetAsByteArray([In] byte[] Value) => AccessError("ByteArray");
+        protected internal virtual void GetText(ref string Text, bool DisplayText) { Text = GetAsString(); }
+        protected internal virtual void SetText([In] string Value) => SetAsString(Value);
+        protected internal virtual int GetDataSize() { return 0; }
+        protected internal virtual int GetDefaultWidth() { return 10; }
+        protected internal virtual int GetSize() { return FSize; }
+        protected internal virtual void SetSize(int Value) { FSize = Value; }
+        protected internal virtual void CopyData(IntPtr Source, IntPtr Dest) { }
+        public virtual bool IsValidChar(char InputChar) { return true; }
+        protected internal virtual bool GetCanModify() { return true; }
+        protected internal virtual bool GetHasConstraints() { return false; }
+        protected internal virtual string GetClassDesc() { return ""; }
+        protected internal virtual void Bind(bool Binding) { }
+        protected internal virtual void FreeBuffers() { }
+        protected internal virtual void SetDataSet(TDataSet ADataSet) { FDataSet = ADataSet; }
+        protected internal virtual void SetFieldKind(TFieldKind Value) { FFieldKind = Value; }
+        protected internal virtual void SetParentField(TObjectField AField) { }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class FieldClass : ClassReference
@@ -277,17 +330,38 @@ namespace Borland.Vcl
                 bvw = new TField.FieldClass();
                 Instance = bvw;
             }
+
+            /// <summary>Makes a field of this class owned by AOwner (the names the field classes override).</summary>
+            public virtual object CreateField(Component AOwner) => CreateInstance(AOwner);
+            public virtual object NewObjectField(Component AOwner) => CreateField(AOwner);
+
+            protected internal virtual void CheckTypeSize(int Value)
+            {
+            }
         }
     }
 
     [TUnitName("Borland.Vcl.Db")]
-    public partial class TDataSet : Component
+    public partial class TDataSet : DelphiComponent
     {
+        public TDataSet(Component AOwner) : base(AOwner)
+        {
+        }
+
     }
 
     [TUnitName("Borland.Vcl.Db")]
     public partial class TIntegerField : TNumericField
     {
+        public TIntegerField(Component AOwner) : base(AOwner)
+        {
+        }
+
+        protected internal virtual bool GetValue(ref int Value)
+        {
+            return false;
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class IntegerFieldMetaclass : TNumericField.NumericFieldFactory
@@ -309,6 +383,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Db")]
     public partial class TBlobField : TField
     {
+        public TBlobField(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class BlobFieldMetaclass : TField.FieldClass
@@ -331,6 +409,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Db")]
     public partial class TParam : TCollectionItem
     {
+        public TParam(TCollection Collection) : base(Collection)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class xw : TCollectionItem.nb
@@ -353,6 +435,14 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Db")]
     public partial class TFieldDefList : TFlatList
     {
+        public TFieldDefList(TDataSet ADataSet) : base(ADataSet)
+        {
+        }
+
+        protected internal override void UpdateList()
+        {
+        }
+
     }
 
     [TUnitName("Borland.Vcl.ADODB")]
@@ -381,8 +471,8 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Db")]
     public enum RecordUpdateKind : byte { rtModified, rtInserted, rtDeleted, rtUnmodified }
 
-    [TUnitName("Borland.Vcl.ADODB")] public partial class TADOConnection : Component { }
-    [TUnitName("Borland.Vcl.ADODB")] public partial class TCustomADODataSet : TDataSet { }
+    [TUnitName("Borland.Vcl.ADODB")] public partial class TADOConnection : DelphiComponent { public TADOConnection(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.ADODB")] public partial class TCustomADODataSet : TDataSet { public TCustomADODataSet(Component AOwner) : base(AOwner) { } }
 }
 
 namespace Borland.Vcl

@@ -565,7 +565,7 @@ namespace Borland.Vcl {
         /// </summary>
         protected internal override int GetAsInteger() {
             int Result = default(int);
-            Result = ((int)(checked(((long)(Math.Round(this.GetAsFloat()))))));
+            Result = ((int)(checked(((long)(global::System.Math.Round(this.GetAsFloat()))))));
             return Result;
         }
         

@@ -7,7 +7,7 @@ using Borland.Delphi;
 
 namespace Borland.Vcl;
 
-internal class DelphiComponent : Component, IComponentLifecycle, IPersistentOwner {
+public class DelphiComponent : Component, IComponentLifecycle, IPersistentOwner {
     internal TComponentListNexusEvent FOnFreeNotify;
 
     protected internal virtual void Notification(Component AComponent, TOperation Operation) {

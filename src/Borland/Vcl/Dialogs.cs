@@ -9,8 +9,12 @@ namespace Borland.Vcl
     public enum TPrinterOrientation : byte { poPortrait, poLandscape }
 
     [TUnitName("Borland.Vcl.Dialogs")]
-    public partial class TCommonDialog : Component
+    public partial class TCommonDialog : DelphiComponent
     {
+        public TCommonDialog(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class DialogClass : ClassReference
@@ -26,18 +30,16 @@ namespace Borland.Vcl
             {
                 Instance = new TCommonDialog.DialogClass();
             }
-
-            /// <summary>The virtual constructor of the dialog classes.</summary>
-            public virtual object __n44d8890f883820620ec58307(Component AOwner)
-            {
-                return Activator.CreateInstance(InstanceType(), AOwner);
-            }
         }
     }
 
     [TUnitName("Borland.Vcl.Dialogs")]
     public partial class TColorDialog : TCommonDialog
     {
+        public TColorDialog(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class ColorDialogKind : TCommonDialog.DialogClass
@@ -51,6 +53,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Dialogs")]
     public partial class TFontDialog : TCommonDialog
     {
+        public TFontDialog(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class FontDialogClass : TCommonDialog.DialogClass
@@ -64,6 +70,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Dialogs")]
     public partial class TPrintDialog : TCommonDialog
     {
+        public TPrintDialog(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class PrintDialogKind : TCommonDialog.DialogClass
@@ -77,6 +87,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Dialogs")]
     public partial class TPrinterSetupDialog : TCommonDialog
     {
+        public TPrinterSetupDialog(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class PrinterSetupDialogClass : TCommonDialog.DialogClass
@@ -90,6 +104,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Dialogs")]
     public partial class TPageSetupDialog : TCommonDialog
     {
+        public TPageSetupDialog(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class PageSetupDialogClasses : TCommonDialog.DialogClass
@@ -103,6 +121,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Dialogs")]
     public partial class TFindDialog : TCommonDialog
     {
+        public TFindDialog(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class FindDialogClasses : TCommonDialog.DialogClass
@@ -116,6 +138,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Dialogs")]
     public partial class TReplaceDialog : TFindDialog
     {
+        public TReplaceDialog(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class ReplaceDialogClass : TFindDialog.FindDialogClasses
@@ -129,6 +155,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Dialogs")]
     public partial class TSaveDialog : TCommonDialog
     {
+        public TSaveDialog(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class SaveDialogClass : TCommonDialog.DialogClass

@@ -68,6 +68,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.ExtCtrls")]
     public partial class TCustomColorBox : TCustomComboBox
     {
+        public TCustomColorBox(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class CustomColorBoxFactory : ClassReference
@@ -81,6 +85,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.ExtCtrls")]
     public partial class TCustomColorListBox : TCustomListBox
     {
+        public TCustomColorListBox(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class ami : ClassReference
@@ -94,6 +102,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.ExtCtrls")]
     public partial class TCustomGridPanel : TCustomControl
     {
+        public TCustomGridPanel(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class GridPanelClassBase : TCustomControl.qa
@@ -107,6 +119,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.ExtCtrls")]
     public partial class TCustomControlBar : TCustomControl
     {
+        public TCustomControlBar(Component AOwner) : base(AOwner)
+        {
+        }
+
     }
 
     /// <summary>The metaclass of TCustomControlBar.</summary>
@@ -120,8 +136,12 @@ namespace Borland.Vcl
     }
 
     [TUnitName("Borland.Vcl.ExtCtrls")]
-    public partial class TCustomTrayIcon : Component
+    public partial class TCustomTrayIcon : DelphiComponent
     {
+        public TCustomTrayIcon(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class wr : ClassReference
@@ -135,6 +155,15 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.ExtCtrls")]
     public partial class TCellCollection : TOwnedCollection
     {
+        public TCellCollection(MarshalByRefObject AOwner, TCollectionItem.nb ItemClass) : base(AOwner, ItemClass)
+        {
+        }
+
+        protected internal virtual string GetItemAttr(int Index, int ItemIndex)
+        {
+            return "";
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class CellCollectionMeta : TOwnedCollection.OwnedCollectionMetaclass
@@ -145,6 +174,6 @@ namespace Borland.Vcl
         }
     }
 
-    [TUnitName("Borland.Vcl.ExtCtrls")] public partial class TControlItem : TCollectionItem { }
-    [TUnitName("Borland.Vcl.ExtCtrls")] public partial class TControlCollection : TOwnedCollection { }
+    [TUnitName("Borland.Vcl.ExtCtrls")] public partial class TControlItem : TCollectionItem { public TControlItem(TCollection Collection) : base(Collection) { } }
+    [TUnitName("Borland.Vcl.ExtCtrls")] public partial class TControlCollection : TOwnedCollection { public TControlCollection(MarshalByRefObject AOwner, TCollectionItem.nb ItemClass) : base(AOwner, ItemClass) { } }
 }

@@ -1,10 +1,11 @@
 using System;
+using System.ComponentModel;
 using Borland.Delphi;
 
 namespace Borland.Vcl
 {
-    [TUnitName("Borland.Vcl.Forms")] public partial class TCustomForm : TWinControl { }
-    [TUnitName("Borland.Vcl.Forms")] public partial class TForm : TCustomForm { }
+    [TUnitName("Borland.Vcl.Forms")] public partial class TCustomForm : TWinControl { public TCustomForm(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.Forms")] public partial class TForm : TCustomForm { public TForm(Component AOwner) : base(AOwner) { } }
 
     [TSubrange, TInt32Subrange(0, 0xFFFF, typeof(ushort))]
     [TUnitName("Borland.Vcl.Menus")]
@@ -20,9 +21,9 @@ namespace Borland.Vcl
     {
     }
 
-    [TUnitName("Borland.Vcl.Menus")] public partial class TMenu : System.ComponentModel.Component { }
-    [TUnitName("Borland.Vcl.Menus")] public partial class TPopupMenu : TMenu { }
-    [TUnitName("Borland.Vcl.Menus")] public partial class TMenuItem : System.ComponentModel.Component { }
-    [TUnitName("Borland.Vcl.ImgList")] public partial class TCustomImageList : System.ComponentModel.Component { }
-    [TUnitName("Borland.Vcl.ImgList")] public partial class TImageList : TCustomImageList { }
+    [TUnitName("Borland.Vcl.Menus")] public partial class TMenu : DelphiComponent { public TMenu(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.Menus")] public partial class TPopupMenu : TMenu { public TPopupMenu(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.Menus")] public partial class TMenuItem : DelphiComponent { public TMenuItem(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.ImgList")] public partial class TCustomImageList : DelphiComponent { public TCustomImageList(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.ImgList")] public partial class TImageList : TCustomImageList { public TImageList(Component AOwner) : base(AOwner) { } }
 }

@@ -31,6 +31,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Graphics")]
     public partial class TResHandleWrapper : IDisposable
     {
+        public virtual void Dispose()
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class ResHandleWrapperClass : ClassReference
@@ -72,6 +76,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Graphics")]
     public partial class TCanvas : MarshalByRefObject, IDisposable
     {
+        public virtual void Dispose()
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class CanvasClass : ClassReference
@@ -93,6 +101,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Graphics")]
     public abstract partial class TGraphic : MarshalByRefObject, IDisposable
     {
+        public virtual void Dispose()
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class GraphicClass : ClassReference
@@ -107,12 +119,6 @@ namespace Borland.Vcl
             static GraphicClass()
             {
                 Instance = new TGraphic.GraphicClass();
-            }
-
-            /// <summary>The virtual constructor of the graphic classes.</summary>
-            public virtual object __n44d8890f883820620ec58307()
-            {
-                return CreateInstance();
             }
         }
     }

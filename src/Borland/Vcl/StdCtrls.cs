@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 
@@ -44,6 +45,10 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.StdCtrls")]
     public partial class TCustomGroupBox : TCustomControl
     {
+        public TCustomGroupBox(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class akb : TCustomControl.qa
@@ -63,31 +68,35 @@ namespace Borland.Vcl
         }
     }
 
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TGroupBox : TCustomGroupBox { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomLabel : TGraphicControl { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TLabel : TCustomLabel { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomEdit : TWinControl { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TEdit : TCustomEdit { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomMemo : TCustomEdit { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TMemo : TCustomMemo { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomComboBoxStrings : TStrings { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomCombo : TWinControl { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomComboBox : TCustomCombo { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TComboBox : TCustomComboBox { }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TGroupBox : TCustomGroupBox { public TGroupBox(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomLabel : TGraphicControl { public TCustomLabel(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TLabel : TCustomLabel { public TLabel(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomEdit : TWinControl { public TCustomEdit(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TEdit : TCustomEdit { public TEdit(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomMemo : TCustomEdit { public TCustomMemo(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TMemo : TCustomMemo { public TMemo(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public abstract partial class TCustomComboBoxStrings : TStrings { }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomCombo : TWinControl { public TCustomCombo(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomComboBox : TCustomCombo { public TCustomComboBox(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TComboBox : TCustomComboBox { public TComboBox(Component AOwner) : base(AOwner) { } }
     [TUnitName("Borland.Vcl.StdCtrls")] public partial class TButtonActionLink : TActionLink { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TButtonControl : TWinControl { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TButton : TButtonControl { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomCheckBox : TButtonControl { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCheckBox : TCustomCheckBox { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomListBox : TWinControl { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TListBox : TCustomListBox { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TScrollBar : TWinControl { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomStaticText : TWinControl { }
-    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TStaticText : TCustomStaticText { }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TButtonControl : TWinControl { public TButtonControl(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TButton : TButtonControl { public TButton(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomCheckBox : TButtonControl { public TCustomCheckBox(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCheckBox : TCustomCheckBox { public TCheckBox(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomListBox : TWinControl { public TCustomListBox(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TListBox : TCustomListBox { public TListBox(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TScrollBar : TWinControl { public TScrollBar(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TCustomStaticText : TWinControl { public TCustomStaticText(Component AOwner) : base(AOwner) { } }
+    [TUnitName("Borland.Vcl.StdCtrls")] public partial class TStaticText : TCustomStaticText { public TStaticText(Component AOwner) : base(AOwner) { } }
 
     [TUnitName("Borland.Vcl.StdCtrls")]
     public partial class TRadioButton : TButtonControl
     {
+        public TRadioButton(Component AOwner) : base(AOwner)
+        {
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class akp : ClassReference

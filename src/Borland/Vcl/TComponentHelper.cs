@@ -435,7 +435,7 @@ namespace Borland.Vcl
                 FSelf = ASelf;
             }
 
-            public void set_Name(string NewName) => SetName(FSelf, NewName);
+            public void set_Name(string NewName) => TComponentHelper.SetName(FSelf, NewName);
             public void SetName(string NewName) => TComponentHelper.SetName(FSelf, NewName);
             public bool UpdateAction(TBasicAction Action) => TComponentHelper.UpdateAction(FSelf, Action);
             public bool ExecuteAction(TBasicAction Action) => TComponentHelper.ExecuteAction(FSelf, Action);

@@ -265,7 +265,7 @@ namespace Borland.Vcl
         /// <summary>Tfield method</summary>
         protected internal override int GetAsInteger()
         {
-            int result = (int) checked((long) Math.Round(this.GetAsFloat()));
+            int result = (int) checked((long) global::System.Math.Round(this.GetAsFloat()));
             return result;
         }
 

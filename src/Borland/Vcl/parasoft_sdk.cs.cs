@@ -754,7 +754,7 @@ namespace Borland.Vcl
                 byte[] temp = Borland.Delphi.Units.System.BytesOf(Value);
                 if ((temp != null ? temp.Length : 0) != Size)
                 {
-                    Array.Resize(ref temp, Math.Max(Size, 0));
+                    Array.Resize(ref temp, global::System.Math.Max(Size, 0));
                 }
                 SetAsByteArray(temp);
             }

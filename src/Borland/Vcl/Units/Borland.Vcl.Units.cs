@@ -104,7 +104,7 @@ namespace Borland.Vcl.Units
 
             unchecked
             {
-                result = new byte[Math.Max(Marshal.SizeOf(typeof(BufferHeader)), 0)];
+                result = new byte[global::System.Math.Max(Marshal.SizeOf(typeof(BufferHeader)), 0)];
             }
 
             System.Buffer.BlockCopy(BitConverter.GetBytes(Value.Count), 0, result, 0, 2);

@@ -116,7 +116,7 @@ namespace Borland.Vcl.Units
                 case 'm':
                     {
                         double Value = Convert.ToDouble(Arg);
-                        string Digits = LocalizeNumber(Math.Abs(Value).ToString("N" + (Precision ?? CurrencyDecimals), CultureInfo.InvariantCulture));
+                        string Digits = LocalizeNumber(global::System.Math.Abs(Value).ToString("N" + (Precision ?? CurrencyDecimals), CultureInfo.InvariantCulture));
                         return (Value < 0 ? "-" : "") + CurrencyString + Digits;
                     }
                 case 'p':
