@@ -7,7 +7,7 @@ namespace Borland.Vcl.Units
 {
     /// <summary>The unit class of Borland.Vcl.Classes: the queue of calls that threads hand to the main thread.</summary>
     [TUnitName("Borland.Vcl.Classes")]
-    public sealed class Classes
+    public sealed partial class Classes
     {
         internal static TList SyncList;
         internal static readonly object ThreadLock = new object();
@@ -23,6 +23,17 @@ namespace Borland.Vcl.Units
         static Classes()
         {
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+        }
+
+        internal static readonly System.Collections.Generic.Dictionary<string, ClassReference> RegisteredClasses =
+            new System.Collections.Generic.Dictionary<string, ClassReference>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>Registers classes so that streamed components can be found by class name.</summary>
+        public static void RegisterClasses(params ClassReference[] AClasses)
+        {
+            lock (RegisteredClasses)
+                foreach (ClassReference AClass in AClasses)
+                    RegisteredClasses[TObjectHelper.ClassName(AClass)] = AClass;
         }
 
         internal static void SignalSyncEvent()
