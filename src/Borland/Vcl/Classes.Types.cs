@@ -146,16 +146,6 @@ namespace Borland.Delphi
             return CreateHelp(Self, Borland.Vcl.Units.SysUtils.Format(Msg, Args), AHelpContext);
         }
     }
-
-    [TUnitName("Borland.Delphi.System")]
-    public partial struct TDateTime
-    {
-    }
-
-    [TUnitName("Borland.Delphi.System")]
-    public partial struct Currency
-    {
-    }
 }
 
 namespace Borland.Vcl

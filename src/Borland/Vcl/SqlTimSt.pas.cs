@@ -22,7 +22,7 @@ namespace Borland.Vcl
 			while (((AValue.Month < 1) || (AValue.Month > 12)))
 			{
 				AValue.Year = checked((Int16)(AValue.Year + unchecked((Int16)(SqlTimSt.IncrementAmount[(Reverse) ? (1) : (0)]))));
-				AValue.Month = checked((UInt16)(AValue.Month + unchecked((UInt16)(SqlTimSt.AdjustMonthAmt[(Reverse) ? (1) : (0)]))));
+				AValue.Month = unchecked((UInt16)(AValue.Month + unchecked((UInt16)(SqlTimSt.AdjustMonthAmt[(Reverse) ? (1) : (0)]))));
 			}
 		}
 		
@@ -33,7 +33,7 @@ namespace Borland.Vcl
 			while (((AValue.Day < 1) || (AValue.Day > DaysInMonth)))
 			{
 				AValue.Month = checked((UInt16)(AValue.Month + unchecked((UInt16)(SqlTimSt.IncrementAmount[(Reverse) ? (1) : (0)]))));
-				if (Reverse)
+				if (!Reverse)
 				{
 					AValue.Day = checked((UInt16)((UInt32)(AValue.Day) - unchecked((UInt16)(DaysInMonth))));
 				}
@@ -52,7 +52,7 @@ namespace Borland.Vcl
 			while (((AValue.Hour > 23) || (AValue.Hour < 0)))
 			{
 				AValue.Day = checked((UInt16)(AValue.Day + unchecked((UInt16)(SqlTimSt.IncrementAmount[(Reverse) ? (1) : (0)]))));
-				AValue.Hour = checked((UInt16)(AValue.Hour + unchecked((UInt16)(SqlTimSt.AdjustHoursAmt[(Reverse) ? (1) : (0)]))));
+				AValue.Hour = unchecked((UInt16)(AValue.Hour + unchecked((UInt16)(SqlTimSt.AdjustHoursAmt[(Reverse) ? (1) : (0)]))));
 				AdjustDays(ref AValue, Reverse);
 			}
 		}
@@ -62,7 +62,7 @@ namespace Borland.Vcl
 			while (((AValue.Minute > 59) || (AValue.Minute < 0)))
 			{
 				AValue.Hour = checked((UInt16)(AValue.Hour + unchecked((UInt16)(SqlTimSt.IncrementAmount[(Reverse) ? (1) : (0)]))));
-				AValue.Minute = checked((UInt16)(AValue.Minute + unchecked((UInt16)(SqlTimSt.AdjustMinutesAmt[(Reverse) ? (1) : (0)]))));
+				AValue.Minute = unchecked((UInt16)(AValue.Minute + unchecked((UInt16)(SqlTimSt.AdjustMinutesAmt[(Reverse) ? (1) : (0)]))));
 				AdjustHours(ref AValue, Reverse);
 			}
 		}
@@ -72,7 +72,7 @@ namespace Borland.Vcl
 			while (((AValue.Second > 59) || (AValue.Second < 0)))
 			{
 				AValue.Minute = checked((UInt16)(AValue.Minute + unchecked((UInt16)(SqlTimSt.IncrementAmount[(Reverse) ? (1) : (0)]))));
-				AValue.Second = checked((UInt16)(AValue.Second + unchecked((UInt16)(SqlTimSt.AdjustSecondsAmt[(Reverse) ? (1) : (0)]))));
+				AValue.Second = unchecked((UInt16)(AValue.Second + unchecked((UInt16)(SqlTimSt.AdjustSecondsAmt[(Reverse) ? (1) : (0)]))));
 				AdjustMinutes(ref AValue, Reverse);
 			}
 		}
@@ -209,7 +209,7 @@ namespace Borland.Vcl
 					bool YearMonthDayInvalid = ((this.Year == 0) || ((this.Month == 0) || ((this.Day == 0) || ((this.Month > 31) || (this.Day > DateUtils.DaysInAMonth(checked((UInt16)(this.Year)), this.Month))))));
 					if (YearMonthDayInvalid)
 					{
-						throw new EConvertError(DBConsts.SInvalidSqlTimeStamp);
+						throw new EConvertError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SInvalidSqlTimeStamp));
 					}
 					
 				}
@@ -219,7 +219,7 @@ namespace Borland.Vcl
 					bool HourMinuteSecondInvalid = ((this.Hour > 23) || ((this.Second > 59) || (this.Minute > 59)));
 					if (HourMinuteSecondInvalid)
 					{
-						throw new EConvertError(DBConsts.SInvalidSqlTimeStamp);
+						throw new EConvertError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SInvalidSqlTimeStamp));
 					}
 					
 				}
@@ -265,7 +265,7 @@ namespace Borland.Vcl
 			TSQLTimeStamp Result = default(TSQLTimeStamp);
 			if (!TSQLTimeStamp.TryParse(AText, ref Result))
 			{
-				throw new EConvertError(DBConsts.SCouldNotParseTimeStamp);
+				throw new EConvertError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SCouldNotParseTimeStamp));
 			}
 			
 			return Result;

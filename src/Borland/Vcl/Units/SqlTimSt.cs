@@ -107,7 +107,7 @@ namespace Borland.Vcl.Units
 		
 		public static TSQLTimeStamp VarToSQLTimeStamp(object aValue)
 		{
-			TSQLTimeStamp Result = aValue;
+			TSQLTimeStamp Result = TSQLTimeStamp.op_Implicit(aValue);
 			return Result;
 		}
 		
