@@ -61,6 +61,8 @@ namespace Borland.Vcl.Units
                 return SysUtils.FloatToStrF(Convert.ToDouble(V), TFloatFormat.ffGeneral, 15, 0);
             if (V is bool)
                 return (bool)V ? "True" : "False";
+            if (V is TSQLTimeStamp)
+                return V.ToString();
             return Convert.ToString(V, System.Globalization.CultureInfo.InvariantCulture);
         }
 
