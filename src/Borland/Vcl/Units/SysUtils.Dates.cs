@@ -107,14 +107,15 @@ namespace Borland.Vcl.Units
                         break;
                     case 'A':
                         Count = AmPmLength(Format, I);
-                        string Spec = Format.Substring(I, global::System.Math.Max(Count, 1));
-                        if (Count == 4)
-                            SB.Append(Hour < 12 ? TimeAMString : TimePMString);
-                        else if (Count > 0)
-                            SB.Append(Spec.Substring(Hour < 12 ? 0 : Spec.IndexOf('/') + 1).Split('/')[0]);
-                        else
+                        if (Count == 0)
+                        {
                             SB.Append(Format[I]);
-                        Count = global::System.Math.Max(Count, 1);
+                            Count = 1;
+                        }
+                        else if (Count == 4)
+                            SB.Append(Hour < 12 ? TimeAMString : TimePMString);
+                        else
+                            SB.Append(Format.Substring(I, Count).Split('/')[Hour < 12 ? 0 : 1]);
                         break;
                     case '/':
                         SB.Append(DateSeparator);

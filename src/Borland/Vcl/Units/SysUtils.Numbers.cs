@@ -55,8 +55,7 @@ namespace Borland.Vcl.Units
                 Text = Fixed(Significant, Exponent, Digits, Format != TFloatFormat.ffFixed);
             Negative = Negative && Text.IndexOfAny("123456789".ToCharArray()) >= 0;
             if (Format == TFloatFormat.ffCurrency)
-                return (Negative ? NegCurrFormats[NegCurrFormat % 16] : PosCurrFormats[CurrencyFormat % 4]).Replace("1", "\u0001")
-                    .Replace("$", CurrencyString).Replace("\u0001", Text);
+                return (Negative ? NegCurrFormats[NegCurrFormat % 16] : PosCurrFormats[CurrencyFormat % 4]).Replace("1", Text).Replace("$", CurrencyString);
             return Negative ? "-" + Text : Text;
         }
 
