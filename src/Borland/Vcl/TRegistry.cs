@@ -671,8 +671,8 @@ namespace Borland.Vcl
                 GetData(Name, Buffer, (uint) Len, ref RegData);
                 if ((RegData == TRegDataType.rdString) || (RegData == TRegDataType.rdExpandString))
                 {
-                    var Text = new byte[Len - 1];
-                    Array.Copy(Buffer, Text, Len - 1);
+                    var Text = new byte[Len - 2];
+                    Array.Copy(Buffer, Text, Len - 2);
                     Result = Borland.Delphi.Units.System.PlatformStringOf(Text);
                 }
                 else
