@@ -1,7 +1,9 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
+using Borland.Vcl.Units;
 
 namespace Borland.Vcl
 {
@@ -257,61 +259,361 @@ namespace Borland.Vcl
     public delegate void CurrentIndexProc(int CurIndex);
     public delegate bool SessionFilterProc(Component ASession);
 
+    /// <summary>A column of a dataset: reads and writes its value in the dataset's active record buffer.</summary>
     [TUnitName("Borland.Vcl.Db")]
     public partial class TField : DelphiComponent, IDisposable
     {
+        internal TDataSet FDataSet;
+        internal TFields FFields;
+        internal TObjectField FParentField;
+        internal string FFieldName;
+        internal int FFieldNo;
+        internal TFieldKind FFieldKind;
+        internal TFieldType FDataType;
+        /// <summary>Where the field's null flag and data start in a record buffer; -1 while the field has no place there.</summary>
+        internal int FOffset = -1;
+        internal int FSize;
+        internal string FDisplayLabel;
+        internal int FDisplayWidth;
+        internal TAlignment FAlignment;
+        internal bool FReadOnly;
+        internal bool FRequired;
+        internal string FEditMask;
+        /// <summary>The characters a user may type into the field; null allows every single-byte character.</summary>
+        internal string FValidChars;
+        protected internal bool Disposed_;
+
         public TField(Component AOwner) : base(AOwner)
         {
         }
 
         public new virtual void Dispose()
         {
-            base.Dispose();
+            if (!Disposed_)
+            {
+                Disposed_ = true;
+                if (FDataSet != null)
+                {
+                    FDataSet.Close();
+                    if (FParentField != null)
+                        FParentField.Fields.Remove(this);
+                    else
+                        FDataSet.Fields.Remove(this);
+                }
+                base.Dispose();
+            }
         }
 
-        /// <summary>Raises the error for reading or writing the field as a type it does not convert to.</summary>
-        protected internal void AccessError([In] string TypeName)
+        /// <summary>The error for reading or writing the field as a type it does not convert to.</summary>
+        protected internal Exception AccessError([In] string TypeName)
         {
-            Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), Borland.Vcl.Units.DBConsts.SFieldAccessError),
-                new object[] { DisplayName, TypeName }, this);
+            return new EDatabaseError(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SFieldAccessError), DisplayName, TypeName));
         }
 
-        protected internal virtual bool GetAsBoolean() { AccessError("Boolean"); return false; }
-        protected internal virtual void SetAsBoolean(bool Value) => AccessError("Boolean");
+        protected internal virtual bool GetAsBoolean() { throw AccessError("Boolean"); }
+        protected internal virtual void SetAsBoolean(bool Value) { throw AccessError("Boolean"); }
         protected internal virtual Currency GetAsCurrency() { return (Currency)GetAsFloat(); }
         protected internal virtual void SetAsCurrency(Currency Value) => SetAsFloat((double)Value);
-        protected internal virtual TDateTime GetAsDateTime() { AccessError("DateTime"); return default(TDateTime); }
-        protected internal virtual void SetAsDateTime(TDateTime Value) => AccessError("DateTime");
-        protected internal virtual double GetAsFloat() { AccessError("Float"); return 0; }
-        protected internal virtual void SetAsFloat(double Value) => AccessError("Float");
-        protected internal virtual int GetAsInteger() { AccessError("Integer"); return 0; }
-        protected internal virtual void SetAsInteger(int Value) => AccessError("Integer");
+        protected internal virtual TDateTime GetAsDateTime() { throw AccessError("DateTime"); }
+        protected internal virtual void SetAsDateTime(TDateTime Value) { throw AccessError("DateTime"); }
+        protected internal virtual double GetAsFloat() { throw AccessError("Float"); }
+        protected internal virtual void SetAsFloat(double Value) { throw AccessError("Float"); }
+        protected internal virtual int GetAsInteger() { throw AccessError("Integer"); }
+        protected internal virtual void SetAsInteger(int Value) { throw AccessError("Integer"); }
         protected internal virtual string GetAsString() { return GetClassDesc(); }
-        protected internal virtual void SetAsString([In] string Value) => AccessError("String");
-        protected internal virtual object GetAsVariant() { AccessError("Variant"); return null; }
-        protected internal virtual void SetVarValue([In] [Variant] object Value) => AccessError("Variant");
-        protected internal virtual TBcd GetAsBCD() { AccessError("BCD"); return default(TBcd); }
-        protected internal virtual void SetAsBCD([In] TBcd Value) => AccessError("BCD");
-        protected internal virtual TSQLTimeStamp GetAsSqlTimeStamp() { AccessError("SQLTimeStamp"); return default(TSQLTimeStamp); }
-        protected internal virtual void SetAsSQLTimeStamp([In] TSQLTimeStamp Value) => AccessError("SQLTimeStamp");
-        protected internal virtual byte[] GetAsByteArray() { AccessError("ByteArray"); return null; }
-        protected internal virtual void SetAsByteArray([In] byte[] Value) => AccessError("ByteArray");
+        protected internal virtual void SetAsString([In] string Value) { throw AccessError("String"); }
+        protected internal virtual object GetAsVariant() { throw AccessError("Variant"); }
+        protected internal virtual void SetVarValue([In] [Variant] object Value) { throw AccessError("Variant"); }
+        protected internal virtual TBcd GetAsBCD() { throw AccessError("BCD"); }
+        protected internal virtual void SetAsBCD([In] TBcd Value) { throw AccessError("BCD"); }
+        protected internal virtual TSQLTimeStamp GetAsSqlTimeStamp() { throw AccessError("SQLTimeStamp"); }
+        protected internal virtual void SetAsSQLTimeStamp([In] TSQLTimeStamp Value) { throw AccessError("SQLTimeStamp"); }
+        protected internal virtual byte[] GetAsByteArray() { throw AccessError("ByteArray"); }
+        protected internal virtual void SetAsByteArray([In] byte[] Value) { throw AccessError("ByteArray"); }
         protected internal virtual void GetText(ref string Text, bool DisplayText) { Text = GetAsString(); }
         protected internal virtual void SetText([In] string Value) => SetAsString(Value);
         protected internal virtual int GetDataSize() { return 0; }
         protected internal virtual int GetDefaultWidth() { return 10; }
         protected internal virtual int GetSize() { return FSize; }
-        protected internal virtual void SetSize(int Value) { FSize = Value; }
-        protected internal virtual void CopyData(IntPtr Source, IntPtr Dest) { }
-        public virtual bool IsValidChar(char InputChar) { return true; }
-        protected internal virtual bool GetCanModify() { return true; }
+
+        /// <summary>Sets the size after the field's class has accepted it; only while the dataset is closed.</summary>
+        protected internal virtual void SetSize(int Value)
+        {
+            CheckInactive();
+            Type AType = GetType();
+            while (!(TObjectHelper.ClassOf(AType) is FieldClass))
+                AType = AType.BaseType;
+            ((FieldClass)TObjectHelper.ClassOf(AType)).CheckTypeSize(Value);
+            FSize = Value;
+        }
+
+        protected internal virtual void CopyData(IntPtr Source, IntPtr Dest)
+        {
+            for (int I = 0; I < DataSize; I++)
+                Marshal.WriteByte(Dest, I, Marshal.ReadByte(Source, I));
+        }
+
+        public virtual bool IsValidChar(char InputChar)
+        {
+            return FValidChars == null ? InputChar <= '\u00FF' : FValidChars.IndexOf(InputChar) >= 0;
+        }
+
+        protected internal virtual bool GetCanModify() { return !FReadOnly && FDataSet != null; }
         protected internal virtual bool GetHasConstraints() { return false; }
-        protected internal virtual string GetClassDesc() { return ""; }
+
+        /// <summary>The class name without T and Field in brackets, in capitals when the field holds a value: "(MEMO)".</summary>
+        protected internal virtual string GetClassDesc()
+        {
+            string Name = GetType().Name;
+            if (Name.StartsWith("T"))
+                Name = Name.Substring(1);
+            if (Name.EndsWith("Field", StringComparison.OrdinalIgnoreCase))
+                Name = Name.Substring(0, Name.Length - 5);
+            string Result = "(" + Name + ")";
+            return IsNull ? Result : Result.ToUpper();
+        }
+
         protected internal virtual void Bind(bool Binding) { }
         protected internal virtual void FreeBuffers() { }
-        protected internal virtual void SetDataSet(TDataSet ADataSet) { FDataSet = ADataSet; }
-        protected internal virtual void SetFieldKind(TFieldKind Value) { FFieldKind = Value; }
-        protected internal virtual void SetParentField(TObjectField AField) { }
+        protected internal virtual void SetFieldType(TFieldType Value) { }
+        protected internal void SetDataType(TFieldType Value) { FDataType = Value; }
+
+        protected internal virtual void SetDataSet(TDataSet ADataSet)
+        {
+            if (ADataSet != FDataSet)
+            {
+                if (FDataSet != null)
+                    FDataSet.CheckInactive();
+                if (ADataSet != null)
+                {
+                    ADataSet.CheckInactive();
+                    if (FParentField == null)
+                        ADataSet.Fields.CheckFieldName(FFieldName);
+                }
+                if (FParentField == null)
+                {
+                    if (FDataSet != null)
+                        FDataSet.Fields.Remove(this);
+                    if (ADataSet != null)
+                        ADataSet.Fields.Add(this);
+                }
+                FDataSet = ADataSet;
+            }
+        }
+
+        protected internal virtual void SetParentField(TObjectField AField)
+        {
+            if (AField != FParentField)
+            {
+                CheckInactive();
+                if (AField != null)
+                {
+                    if (AField.DataSet != null)
+                        AField.DataSet.CheckInactive();
+                    AField.Fields.CheckFieldName(FFieldName);
+                }
+                if (FParentField != null)
+                    FParentField.Fields.Remove(this);
+                else if (FDataSet != null)
+                    FDataSet.Fields.Remove(this);
+                FParentField = AField;
+                if (AField != null)
+                {
+                    AField.Fields.Add(this);
+                    FDataSet = AField.DataSet;
+                }
+                else if (FDataSet != null)
+                    FDataSet.Fields.Add(this);
+            }
+        }
+
+        protected internal virtual void SetFieldKind(TFieldKind Value)
+        {
+            if (FFieldKind != Value)
+            {
+                if (FDataSet != null && FDataSet.FDesigner != null)
+                {
+                    TDataSetDesigner Designer = FDataSet.Designer;
+                    Designer.BeginDesign();
+                    try
+                    {
+                        FFieldKind = Value;
+                    }
+                    finally
+                    {
+                        Designer.EndDesign();
+                    }
+                }
+                else
+                {
+                    CheckInactive();
+                    FFieldKind = Value;
+                }
+            }
+        }
+
+        public override void Assign(MarshalByRefObject Source)
+        {
+            if (Source == null)
+                Clear();
+            else if (Source is TField)
+                Value = ((TField)Source).Value;
+            else
+                base.Assign(Source);
+        }
+
+        /// <summary>Copies the field's value from the active record into Buffer (when it is not zero); false when the value is null.</summary>
+        public bool GetData(IntPtr Buffer, bool NativeFormat = true)
+        {
+            if (FDataSet == null)
+                Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SDataSetMissing), new object[] { DisplayName }, null);
+            return FDataSet.GetFieldData(this, Buffer, NativeFormat);
+        }
+
+        /// <summary>Writes Buffer into the active record as the field's value; a zero Buffer makes the value null.</summary>
+        public void SetData(IntPtr Buffer, bool NativeFormat = true)
+        {
+            if (FDataSet == null)
+                Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SDataSetMissing), new object[] { DisplayName }, null);
+            FDataSet.SetFieldData(this, Buffer, NativeFormat);
+        }
+
+        public virtual void Clear()
+        {
+            if (FFieldKind == TFieldKind.fkData || FFieldKind == TFieldKind.fkInternalCalc)
+                SetData(IntPtr.Zero, true);
+        }
+
+        /// <summary>Tells the open dataset's data sources that a display property changed.</summary>
+        protected internal void PropertyChanged(bool LayoutAffected)
+        {
+            if (FDataSet != null && FDataSet.Active)
+                FDataSet.DataEvent(Db.DataEvents[LayoutAffected ? 1 : 0], 0);
+        }
+
+        public void CheckInactive()
+        {
+            if (FDataSet != null)
+                FDataSet.CheckInactive();
+        }
+
+        [Browsable(false)]
+        public TDataSet DataSet { get { return FDataSet; } set { SetDataSet(value); } }
+        [Browsable(false)]
+        public TObjectField ParentField { get { return FParentField; } set { SetParentField(value); } }
+        [Browsable(false)]
+        public TFieldType DataType { get { return FDataType; } }
+        [Browsable(false)]
+        public int DataSize { get { return GetDataSize(); } }
+        [Browsable(false)]
+        public int FieldNo { get { return FFieldNo; } }
+        [Browsable(false)]
+        public bool IsNull { get { return !GetData(IntPtr.Zero, true); } }
+        [Browsable(false)]
+        public bool CanModify { get { return GetCanModify(); } }
+        [Browsable(false)]
+        public bool HasConstraints { get { return GetHasConstraints(); } }
+        [Browsable(false)]
+        public string EditMaskPtr { get { return FEditMask; } }
+
+        [Browsable(true)]
+        public string FieldName
+        {
+            get { return FFieldName; }
+            set
+            {
+                if (FFields != null && SysUtils.CompareText(value, FFieldName) != 0)
+                    FFields.CheckFieldName(value);
+                FFieldName = value;
+                if (FFields != null)
+                    FFields.Changed();
+            }
+        }
+
+        [Browsable(true)]
+        public TFieldKind FieldKind { get { return FFieldKind; } set { SetFieldKind(value); } }
+        [Browsable(true)]
+        public int Size { get { return GetSize(); } set { SetSize(value); } }
+        [Browsable(false)]
+        public string DisplayName { get { return Borland.Delphi.Units.System.cqh(FDisplayLabel, "") != 0 ? FDisplayLabel : FFieldName; } }
+
+        [Browsable(true)]
+        public string DisplayLabel
+        {
+            get { return DisplayName; }
+            set
+            {
+                if (value == FFieldName)
+                    value = "";
+                if (Borland.Delphi.Units.System.cqh(FDisplayLabel, value) != 0)
+                {
+                    FDisplayLabel = value;
+                    PropertyChanged(true);
+                }
+            }
+        }
+
+        [Browsable(true)]
+        public int DisplayWidth
+        {
+            get { return FDisplayWidth > 0 ? FDisplayWidth : GetDefaultWidth(); }
+            set { FDisplayWidth = value; PropertyChanged(true); }
+        }
+
+        [Browsable(true)]
+        public TAlignment Alignment { get { return FAlignment; } set { if (FAlignment != value) { FAlignment = value; PropertyChanged(false); } } }
+        [Browsable(true)]
+        public bool ReadOnly { get { return FReadOnly; } set { if (FReadOnly != value) { FReadOnly = value; PropertyChanged(true); } } }
+        [Browsable(true)]
+        public bool Required { get { return FRequired; } set { FRequired = value; } }
+        [Browsable(true)]
+        public string EditMask { get { return FEditMask; } set { FEditMask = value; PropertyChanged(false); } }
+
+        /// <summary>The field's place in its field list.</summary>
+        [Browsable(false)]
+        public int Index
+        {
+            get { return FFields == null ? -1 : FFields.IndexOf(this); }
+            set { if (FFields != null) FFields.SetFieldIndex(this, value); }
+        }
+
+        [Browsable(false)]
+        public string DisplayText { get { string Result = ""; GetText(ref Result, true); return Result; } }
+        [Browsable(false)]
+        public string Text { get { string Result = ""; GetText(ref Result, false); return Result; } set { SetText(value); } }
+
+        /// <summary>The value as a variant; assigning null or Null clears the field.</summary>
+        [Browsable(false)]
+        public object Value
+        {
+            get { return GetAsVariant(); }
+            set
+            {
+                if (value == null || Variants.VarIsNull(value))
+                    Clear();
+                else
+                    SetVarValue(value);
+            }
+        }
+
+        [Browsable(false)]
+        public string AsString { get { return GetAsString(); } set { SetAsString(value); } }
+        [Browsable(false)]
+        public int AsInteger { get { return GetAsInteger(); } set { SetAsInteger(value); } }
+        [Browsable(false)]
+        public double AsFloat { get { return GetAsFloat(); } set { SetAsFloat(value); } }
+        [Browsable(false)]
+        public bool AsBoolean { get { return GetAsBoolean(); } set { SetAsBoolean(value); } }
+        [Browsable(false)]
+        public TDateTime AsDateTime { get { return GetAsDateTime(); } set { SetAsDateTime(value); } }
+        [Browsable(false)]
+        public Currency AsCurrency { get { return GetAsCurrency(); } set { SetAsCurrency(value); } }
+        [Browsable(false)]
+        public TBcd AsBCD { get { return GetAsBCD(); } set { SetAsBCD(value); } }
+        [Browsable(false)]
+        public TSQLTimeStamp AsSQLTimeStamp { get { return GetAsSqlTimeStamp(); } set { SetAsSQLTimeStamp(value); } }
+        [Browsable(false)]
+        public byte[] AsBytes { get { return GetAsByteArray(); } set { SetAsByteArray(value); } }
 
         [ComVisible(false)]
         [CLSCompliant(false)]
@@ -335,32 +637,122 @@ namespace Borland.Vcl
             public virtual object CreateField(Component AOwner) => CreateInstance(AOwner);
             public virtual object NewObjectField(Component AOwner) => CreateField(AOwner);
 
+            /// <summary>Refuses a size the field class does not take: fields of a fixed size take none.</summary>
             protected internal virtual void CheckTypeSize(int Value)
             {
+                if (Value != 0)
+                    Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SInvalidFieldSize), null);
             }
         }
     }
 
     [TUnitName("Borland.Vcl.Db")]
-    public partial class TDataSet : DelphiComponent
-    {
-        public TDataSet(Component AOwner) : base(AOwner)
-        {
-        }
-
-    }
-
-    [TUnitName("Borland.Vcl.Db")]
     public partial class TIntegerField : TNumericField
     {
+        internal int FMinValue;
+        internal int FMaxValue;
+        internal int FMinRange;
+        internal int FMaxRange;
+
         public TIntegerField(Component AOwner) : base(AOwner)
         {
+            SetDataType(TFieldType.ftInteger);
+            FMinRange = int.MinValue;
+            FMaxRange = int.MaxValue;
+            FValidChars = "+-0123456789";
         }
 
+        protected internal void CheckRange(int Value, int Min, int Max)
+        {
+            if (Value < Min || Value > Max)
+                RangeError(Value, Min, Max);
+        }
+
+        /// <summary>Reads the value of the active record; false when it is null.</summary>
         protected internal virtual bool GetValue(ref int Value)
         {
-            return false;
+            IntPtr Buffer = Marshal.AllocHGlobal(4);
+            try
+            {
+                bool Result = GetData(Buffer, true);
+                if (Result)
+                    Value = Marshal.ReadInt32(Buffer);
+                return Result;
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(Buffer);
+            }
         }
+
+        protected internal override int GetDataSize() { return 4; }
+        protected internal override int GetAsInteger() { int Value = 0; return GetValue(ref Value) ? Value : 0; }
+        protected internal override double GetAsFloat() { return GetAsInteger(); }
+        protected internal override void SetAsFloat(double Value) => SetAsInteger(checked((int)global::System.Math.Round(Value)));
+        protected internal override void SetVarValue([In] [Variant] object Value) => SetAsInteger(Convert.ToInt32(Value));
+
+        protected internal override string GetAsString()
+        {
+            int Value = 0;
+            return GetValue(ref Value) ? Value.ToString(CultureInfo.InvariantCulture) : "";
+        }
+
+        protected internal override object GetAsVariant()
+        {
+            int Value = 0;
+            return GetValue(ref Value) ? (object)Value : Variants.Null();
+        }
+
+        protected internal override void GetText(ref string Text, bool DisplayText)
+        {
+            int Value = 0;
+            if (GetValue(ref Value))
+            {
+                string Format = DisplayText || Borland.Delphi.Units.System.cqh(FEditFormat, "") == 0 ? FDisplayFormat : FEditFormat;
+                Text = Borland.Delphi.Units.System.cqh(Format, "") == 0 ? Value.ToString(CultureInfo.InvariantCulture) : SysUtils.FormatFloat(Format, Value);
+            }
+            else
+                Text = "";
+        }
+
+        /// <summary>Checks the value against MinValue..MaxValue (when either is set) or the type's range, then writes it.</summary>
+        protected internal override void SetAsInteger(int Value)
+        {
+            if (FMinValue != 0 || FMaxValue != 0)
+                CheckRange(Value, FMinValue, FMaxValue);
+            else
+                CheckRange(Value, FMinRange, FMaxRange);
+            IntPtr Buffer = Marshal.AllocHGlobal(4);
+            try
+            {
+                Marshal.WriteInt32(Buffer, Value);
+                SetData(Buffer, true);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(Buffer);
+            }
+        }
+
+        protected internal override void SetAsString([In] string Value)
+        {
+            if (Borland.Delphi.Units.System.cqh(Value, "") == 0)
+                Clear();
+            else
+            {
+                int Number;
+                if (!int.TryParse(Value, NumberStyles.AllowLeadingWhite | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out Number))
+                    Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SInvalidIntegerValue), new object[] { Value, DisplayName }, null);
+                SetAsInteger(Number);
+            }
+        }
+
+        [Browsable(false)]
+        public int Value { get { return GetAsInteger(); } set { SetAsInteger(value); } }
+        [Browsable(true)]
+        public int MaxValue { get { return FMaxValue; } set { FMaxValue = value; } }
+        [Browsable(true)]
+        public int MinValue { get { return FMinValue; } set { FMinValue = value; } }
 
         [ComVisible(false)]
         [CLSCompliant(false)]
@@ -373,6 +765,8 @@ namespace Borland.Vcl
                 FInstanceTypeHandle = typeof(TIntegerField).TypeHandle;
             }
 
+            public override object CreateInstance(Component AOwner) => new TIntegerField(AOwner);
+
             static IntegerFieldMetaclass()
             {
                 Instance = new TIntegerField.IntegerFieldMetaclass();
@@ -383,9 +777,18 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Db")]
     public partial class TBlobField : TField
     {
+        internal bool FTransliterate;
+
         public TBlobField(Component AOwner) : base(AOwner)
         {
+            SetDataType(TFieldType.ftBlob);
         }
+
+        /// <summary>A blob field takes the blob type of its definition (memo, graphic...).</summary>
+        protected internal override void SetFieldType(TFieldType Value) => SetDataType(Value);
+
+        [Browsable(true)]
+        public bool Transliterate { get { return FTransliterate; } set { FTransliterate = value; } }
 
         [ComVisible(false)]
         [CLSCompliant(false)]
@@ -397,6 +800,12 @@ namespace Borland.Vcl
             {
                 FInstanceTypeHandle = typeof(TBlobField).TypeHandle;
                 FClassParent = TField.FieldClass.Instance;
+            }
+
+            protected internal override void CheckTypeSize(int Value)
+            {
+                if (Value < 0)
+                    Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SInvalidFieldSize), null);
             }
 
             static BlobFieldMetaclass()
@@ -439,9 +848,25 @@ namespace Borland.Vcl
         {
         }
 
+        /// <summary>Lists every field definition by name, child definitions as Parent.Child.</summary>
         protected internal override void UpdateList()
         {
+            AddFieldDefs("", DataSet.FieldDefs);
         }
+
+        private void AddFieldDefs(string ParentName, TFieldDefs FieldDefs)
+        {
+            for (int I = 0; I < FieldDefs.Count; I++)
+            {
+                TFieldDef FieldDef = FieldDefs[I];
+                AddObject(ParentName + FieldDef.Name, FieldDef);
+                if (FieldDef.HasChildDefs())
+                    AddFieldDefs(ParentName + FieldDef.Name + ".", FieldDef.get_ChildDefs());
+            }
+        }
+
+        public TFieldDef Find([In] string Name) => FindItem(Name, false) as TFieldDef;
+        public TFieldDef FieldByName([In] string Name) => FindItem(Name, true) as TFieldDef;
 
     }
 

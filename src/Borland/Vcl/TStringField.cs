@@ -7,7 +7,7 @@ namespace Borland.Vcl
 	using Borland.Delphi.Units;
 
 	[TUnitName("Borland.Vcl.Db")]
-	public class TStringField : TField
+	public partial class TStringField : TField
 	{
 		internal bool FFixedChar;
 

@@ -139,7 +139,7 @@ namespace Borland.Vcl
 
     /// <summary>Field for exact numeric data (BDCs)</summary>
     [TUnitName("Borland.Vcl.Db")]
-    public class TFMTBCDField : TNumericField
+    public partial class TFMTBCDField : TNumericField
     {
         // Fields
         internal bool FCurrency;

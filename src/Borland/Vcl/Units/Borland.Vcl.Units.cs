@@ -10,7 +10,7 @@ using System.Security;
 
 namespace Borland.Vcl.Units
 {
-    sealed public class Db
+    sealed public partial class Db
     {
         internal static void ReservedNoOp()
         {
