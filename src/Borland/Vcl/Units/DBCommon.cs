@@ -289,6 +289,7 @@ namespace Borland.Vcl.Units
 									P++;
 									if(P > SQLLen) break;
 								} while (!((SQLInfo.SQL[P - 1] == '*') && (P < SQLLen && SQLInfo.SQL[P + 1 - 1] == '/')));
+								P += 2;
 							}
 							else
 							{
