@@ -653,8 +653,9 @@ namespace Borland.Vcl
 
         private IntPtr NewRecord()
         {
-            IntPtr Result = Marshal.AllocHGlobal(global::System.Math.Max(FRecordSize, 1));
-            Marshal.Copy(new byte[global::System.Math.Max(FRecordSize, 1)], 0, Result, global::System.Math.Max(FRecordSize, 1));
+            byte[] Empty = new byte[global::System.Math.Max(FRecordSize, 1)];
+            IntPtr Result = Marshal.AllocHGlobal(Empty.Length);
+            Marshal.Copy(Empty, 0, Result, Empty.Length);
             return Result;
         }
 
