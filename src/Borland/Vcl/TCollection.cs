@@ -115,6 +115,12 @@ namespace Borland.Vcl
             TObjectHelper.Free(this);
         }
 
+        [TMethod(4u)]
+        public static string ClassName(TCollectionItem.nb Self)
+        {
+            return TObjectHelper.ClassName(Self);
+        }
+
         #region TPersistent
 
         public virtual void Assign(MarshalByRefObject Source) => TPersistentHelper.Assign(this, Source);
