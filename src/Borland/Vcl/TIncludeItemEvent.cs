@@ -1,4 +1,4 @@
 namespace Borland.Vcl
 {
-public delegate void TIncludeItemEvent([TOFNotifyEx] Borland.Vcl._OFNOTIFYEX  OFN, ref bool Include);
+public delegate void TIncludeItemEvent([TOFNotifyEx] Borland.Vcl.Units._OFNOTIFYEX  OFN, ref bool Include);
 }
