@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 
@@ -14,8 +15,23 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Classes")]
     public partial class TBasicAction : DelphiComponent, IDisposable
     {
+        protected internal bool Disposed_;
+        internal TNotifyEvent FOnUpdate;
+
         public TBasicAction(Component AOwner) : base(AOwner)
         {
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        public TNotifyEvent get_OnUpdate() => FOnUpdate;
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        public void set_OnUpdate(TNotifyEvent Value) => FOnUpdate = Value;
+
+        public event TNotifyEvent OnUpdate
+        {
+            add => set_OnUpdate(value);
+            remove { if (FOnUpdate == value) set_OnUpdate(null); }
         }
 
         public new virtual void Dispose()
@@ -60,8 +76,63 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.ActnList")]
     public partial class TCustomAction : TContainedAction
     {
+        internal string FCaption;
+        internal bool FEnabled;
+        internal bool FVisible;
+        internal bool FDisableIfNoHandler;
+        internal THelpContext FHelpContext;
+        internal string FHelpKeyword;
+        internal THelpType FHelpType;
+        internal string FHint;
+        internal int FImageIndex;
+        internal TShortCut FShortCut;
+        internal TShortCutList FSecondaryShortCuts;
+        internal THintEvent FOnHint;
+
         public TCustomAction(Component AOwner) : base(AOwner)
         {
+            FEnabled = true;
+            FVisible = true;
+            FDisableIfNoHandler = true;
+            FImageIndex = -1;
+        }
+
+        public string Caption { get => FCaption; [param: In] set => FCaption = value; }
+        public bool Enabled { get => FEnabled; set => FEnabled = value; }
+        public bool Visible { get => FVisible; set => FVisible = value; }
+        public bool DisableIfNoHandler { get => FDisableIfNoHandler; set => FDisableIfNoHandler = value; }
+        public THelpContext HelpContext { get => FHelpContext; set => FHelpContext = value; }
+        public string HelpKeyword { get => FHelpKeyword; [param: In] set => FHelpKeyword = value; }
+        public THelpType HelpType { get => FHelpType; set => FHelpType = value; }
+        public string Hint { get => FHint; [param: In] set => FHint = value; }
+        [TImageIndex] public int ImageIndex { get => FImageIndex; set => FImageIndex = value; }
+        public TShortCut ShortCut { get => FShortCut; set => FShortCut = value; }
+
+        /// <summary>The further shortcuts of the action, made when first asked for.</summary>
+        public TShortCutList SecondaryShortCuts
+        {
+            get
+            {
+                if (FSecondaryShortCuts == null)
+                    FSecondaryShortCuts = new TShortCutList();
+                return FSecondaryShortCuts;
+            }
+            [param: In]
+            set => SecondaryShortCuts.Assign(value);
+        }
+
+        public bool stored_SecondaryShortCuts() => FSecondaryShortCuts != null && FSecondaryShortCuts.Count > 0;
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        public THintEvent get_OnHint() => FOnHint;
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        public void set_OnHint(THintEvent Value) => FOnHint = Value;
+
+        public event THintEvent OnHint
+        {
+            add => set_OnHint(value);
+            remove { if (FOnHint == value) set_OnHint(null); }
         }
 
         [ComVisible(false)]
@@ -95,14 +166,74 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.StdActns")]
     public partial class TCommonDialogAction : TCustomAction
     {
+        protected internal TCommonDialog FDialog;
+        internal bool FExecuteResult;
+        internal TNotifyEvent FBeforeExecute;
+        internal TNotifyEvent FOnAccept;
+        internal TNotifyEvent FOnCancel;
+
+        /// <summary>Makes the dialog of the class that GetDialogClass names, owned by the action.</summary>
         public TCommonDialogAction(Component AOwner) : base(AOwner)
         {
+            FDialog = CreateDialog(this, GetDialogClass());
+            DisableIfNoHandler = false;
         }
 
         protected internal virtual TCommonDialog.DialogClass GetDialogClass()
         {
             return null;
         }
+
+        internal static TCommonDialog CreateDialog(Component Action, TCommonDialog.DialogClass DialogClass)
+        {
+            return DialogClass == null ? null : (TCommonDialog)DialogClass.__n44d8890f883820620ec58307(Action);
+        }
+
+        /// <summary>Runs BeforeExecute, executes the dialog, then OnAccept when the user accepted it or OnCancel when not.</summary>
+        internal static bool ExecuteDialog(TCustomAction Sender, TCommonDialog Dialog, TNotifyEvent BeforeExecute,
+            TNotifyEvent OnAccept, TNotifyEvent OnCancel)
+        {
+            if (Dialog == null)
+                return false;
+            BeforeExecute?.Invoke(Sender);
+            bool Result = Dialog.Execute();
+            if (Result)
+                OnAccept?.Invoke(Sender);
+            else
+                OnCancel?.Invoke(Sender);
+            return Result;
+        }
+
+        public bool ExecuteResult => FExecuteResult;
+
+        public override bool HandlesTarget(object Target)
+        {
+            return true;
+        }
+
+        public override void ExecuteTarget(object Target)
+        {
+            FExecuteResult = ExecuteDialog(this, FDialog, FBeforeExecute, FOnAccept, FOnCancel);
+        }
+
+        protected internal override void Notification(Component AComponent, TOperation Operation)
+        {
+            base.Notification(AComponent, Operation);
+            if (Operation == TOperation.opRemove && AComponent == FDialog)
+                FDialog = null;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)] public TNotifyEvent get_BeforeExecute() => FBeforeExecute;
+        [MethodImpl(MethodImplOptions.Synchronized)] public void set_BeforeExecute(TNotifyEvent Value) => FBeforeExecute = Value;
+        public event TNotifyEvent BeforeExecute { add => set_BeforeExecute(value); remove { if (FBeforeExecute == value) set_BeforeExecute(null); } }
+
+        [MethodImpl(MethodImplOptions.Synchronized)] public TNotifyEvent get_OnAccept() => FOnAccept;
+        [MethodImpl(MethodImplOptions.Synchronized)] public void set_OnAccept(TNotifyEvent Value) => FOnAccept = Value;
+        public event TNotifyEvent OnAccept { add => set_OnAccept(value); remove { if (FOnAccept == value) set_OnAccept(null); } }
+
+        [MethodImpl(MethodImplOptions.Synchronized)] public TNotifyEvent get_OnCancel() => FOnCancel;
+        [MethodImpl(MethodImplOptions.Synchronized)] public void set_OnCancel(TNotifyEvent Value) => FOnCancel = Value;
+        public event TNotifyEvent OnCancel { add => set_OnCancel(value); remove { if (FOnCancel == value) set_OnCancel(null); } }
 
         [ComVisible(false)]
         [CLSCompliant(false)]
@@ -128,14 +259,53 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.StdActns")]
     public partial class TFileAction : TCustomAction
     {
+        protected internal TCommonDialog FDialog;
+        internal bool FExecuteResult;
+        internal TNotifyEvent FBeforeExecute;
+        internal TNotifyEvent FOnAccept;
+        internal TNotifyEvent FOnCancel;
+
         public TFileAction(Component AOwner) : base(AOwner)
         {
+            FDialog = TCommonDialogAction.CreateDialog(this, GetDialogClass());
+            DisableIfNoHandler = false;
         }
 
         protected internal virtual TCommonDialog.DialogClass GetDialogClass()
         {
             return null;
         }
+
+        public bool ExecuteResult => FExecuteResult;
+
+        public override bool HandlesTarget(object Target)
+        {
+            return true;
+        }
+
+        public override void ExecuteTarget(object Target)
+        {
+            FExecuteResult = TCommonDialogAction.ExecuteDialog(this, FDialog, FBeforeExecute, FOnAccept, FOnCancel);
+        }
+
+        protected internal override void Notification(Component AComponent, TOperation Operation)
+        {
+            base.Notification(AComponent, Operation);
+            if (Operation == TOperation.opRemove && AComponent == FDialog)
+                FDialog = null;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)] public TNotifyEvent get_BeforeExecute() => FBeforeExecute;
+        [MethodImpl(MethodImplOptions.Synchronized)] public void set_BeforeExecute(TNotifyEvent Value) => FBeforeExecute = Value;
+        public event TNotifyEvent BeforeExecute { add => set_BeforeExecute(value); remove { if (FBeforeExecute == value) set_BeforeExecute(null); } }
+
+        [MethodImpl(MethodImplOptions.Synchronized)] public TNotifyEvent get_OnAccept() => FOnAccept;
+        [MethodImpl(MethodImplOptions.Synchronized)] public void set_OnAccept(TNotifyEvent Value) => FOnAccept = Value;
+        public event TNotifyEvent OnAccept { add => set_OnAccept(value); remove { if (FOnAccept == value) set_OnAccept(null); } }
+
+        [MethodImpl(MethodImplOptions.Synchronized)] public TNotifyEvent get_OnCancel() => FOnCancel;
+        [MethodImpl(MethodImplOptions.Synchronized)] public void set_OnCancel(TNotifyEvent Value) => FOnCancel = Value;
+        public event TNotifyEvent OnCancel { add => set_OnCancel(value); remove { if (FOnCancel == value) set_OnCancel(null); } }
 
         [ComVisible(false)]
         [CLSCompliant(false)]

@@ -1,7 +1,9 @@
 using System;
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
+using Borland.Vcl.Units;
 
 namespace Borland.Vcl
 {
@@ -13,6 +15,12 @@ namespace Borland.Vcl
     {
         public TCommonDialog(Component AOwner) : base(AOwner)
         {
+        }
+
+        /// <summary>Shows the dialog; true when the user accepted it.</summary>
+        public virtual bool Execute()
+        {
+            return false;
         }
 
         [ComVisible(false)]
@@ -36,8 +44,23 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Dialogs")]
     public partial class TColorDialog : TCommonDialog
     {
+        internal TColor FColor;
+
         public TColorDialog(Component AOwner) : base(AOwner)
         {
+        }
+
+        public TColor Color { get => FColor; set => FColor = value; }
+
+        public override bool Execute()
+        {
+            tagCHOOSECOLOR CC = new tagCHOOSECOLOR();
+            CC.Flags = Windows.CC_RGBINIT;
+            CC.rgbResult = (uint)FColor;
+            bool Result = Windows.ChooseColor(ref CC);
+            if (Result)
+                FColor = (TColor)CC.rgbResult;
+            return Result;
         }
 
         [ComVisible(false)]
@@ -53,8 +76,28 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Dialogs")]
     public partial class TFontDialog : TCommonDialog
     {
+        internal TFont FFont;
+
         public TFontDialog(Component AOwner) : base(AOwner)
         {
+            FFont = new TFont();
+        }
+
+        public TFont Font => FFont;
+
+        public override bool Execute()
+        {
+            tagCHOOSEFONT CF = new tagCHOOSEFONT();
+            CF.Flags = Windows.CF_SCREENFONTS | Windows.CF_EFFECTS;
+            CF.iPointSize = FFont.Size * 10;
+            CF.rgbColors = (uint)FFont.Color;
+            bool Result = Windows.ChooseFont(ref CF);
+            if (Result)
+            {
+                FFont.Size = CF.iPointSize / 10;
+                FFont.Color = (TColor)CF.rgbColors;
+            }
+            return Result;
         }
 
         [ComVisible(false)]
@@ -70,8 +113,22 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Dialogs")]
     public partial class TPrintDialog : TCommonDialog
     {
+        internal int FCopies;
+
         public TPrintDialog(Component AOwner) : base(AOwner)
         {
+        }
+
+        public int Copies { get => FCopies; set => FCopies = value; }
+
+        public override bool Execute()
+        {
+            tagPD PD = new tagPD();
+            PD.nCopies = (ushort)FCopies;
+            bool Result = Windows.PrintDlg(ref PD);
+            if (Result)
+                FCopies = PD.nCopies;
+            return Result;
         }
 
         [ComVisible(false)]
@@ -91,6 +148,13 @@ namespace Borland.Vcl
         {
         }
 
+        public override bool Execute()
+        {
+            tagPD PD = new tagPD();
+            PD.Flags = Windows.PD_PRINTSETUP;
+            return Windows.PrintDlg(ref PD);
+        }
+
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class PrinterSetupDialogClass : TCommonDialog.DialogClass
@@ -104,8 +168,26 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Dialogs")]
     public partial class TPageSetupDialog : TCommonDialog
     {
+        internal TRect FMargins;
+
         public TPageSetupDialog(Component AOwner) : base(AOwner)
         {
+        }
+
+        public int MarginLeft { get => FMargins.Left; set => FMargins.Left = value; }
+        public int MarginTop { get => FMargins.Top; set => FMargins.Top = value; }
+        public int MarginRight { get => FMargins.Right; set => FMargins.Right = value; }
+        public int MarginBottom { get => FMargins.Bottom; set => FMargins.Bottom = value; }
+
+        public override bool Execute()
+        {
+            tagPSD PSD = new tagPSD();
+            PSD.Flags = Windows.PSD_MARGINS;
+            PSD.rtMargin = FMargins;
+            bool Result = Windows.PageSetupDlg(ref PSD);
+            if (Result)
+                FMargins = PSD.rtMargin;
+            return Result;
         }
 
         [ComVisible(false)]
@@ -121,8 +203,85 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Dialogs")]
     public partial class TFindDialog : TCommonDialog
     {
+        internal TFindOptions FOptions;
+        internal string FFindText;
+        internal string FReplaceText;
+        internal TNotifyEvent FOnFind;
+        internal TNotifyEvent FOnReplace;
+        internal TFindReplaceFunc FFindReplaceFunc;
+        internal tagFINDREPLACE FFindReplace;
+        internal uint FFindHandle;
+
         public TFindDialog(Component AOwner) : base(AOwner)
         {
+            FOptions = TFindOptions.frDown;
+            FFindReplaceFunc = Windows.FindText;
+        }
+
+        public string FindText { get => FFindText; [param: In] set => FFindText = value; }
+        public TFindOptions Options { get => FOptions; set => FOptions = value; }
+
+        [MethodImpl(MethodImplOptions.Synchronized)] public TNotifyEvent get_OnFind() => FOnFind;
+        [MethodImpl(MethodImplOptions.Synchronized)] public void set_OnFind(TNotifyEvent Value) => FOnFind = Value;
+        public event TNotifyEvent OnFind { add => set_OnFind(value); remove { if (FOnFind == value) set_OnFind(null); } }
+
+        /// <summary>Opens the modeless dialog (or keeps it open); the user's buttons reach DialogHook.</summary>
+        public override bool Execute()
+        {
+            if (FFindHandle == 0)
+            {
+                FFindReplace = new tagFINDREPLACE();
+                FFindReplace.Flags = Windows.FR_ENABLEHOOK | FlagIf(TFindOptions.frDown, Windows.FR_DOWN)
+                    | FlagIf(TFindOptions.frWholeWord, Windows.FR_WHOLEWORD) | FlagIf(TFindOptions.frMatchCase, Windows.FR_MATCHCASE)
+                    | FlagIf(TFindOptions.frReplace, Windows.FR_REPLACE) | FlagIf(TFindOptions.frReplaceAll, Windows.FR_REPLACEALL);
+                FFindReplace.lpstrFindWhat = FFindText;
+                FFindReplace.lpstrReplaceWith = FReplaceText;
+                FFindReplace.lpfnHook = DialogHook;
+                FFindHandle = FFindReplaceFunc(ref FFindReplace);
+            }
+            return FFindHandle != 0;
+        }
+
+        private uint FlagIf(TFindOptions Option, uint Flag)
+        {
+            return (FOptions & Option) != 0 ? Flag : 0;
+        }
+
+        /// <summary>The dialog's buttons: Find Next, Replace and Replace All tell the owner; Cancel closes the dialog.</summary>
+        private uint DialogHook(uint Wnd, uint Msg, int WParam, int LParam)
+        {
+            if (Msg != Messages.WM_COMMAND)
+                return 0;
+            const TFindOptions Pressed = TFindOptions.frFindNext | TFindOptions.frReplace | TFindOptions.frReplaceAll;
+            switch (WParam)
+            {
+                case Windows.IDOK:
+                    FOptions = FOptions & ~Pressed | TFindOptions.frFindNext;
+                    Find();
+                    break;
+                case Dlgs.psh1:
+                    FOptions = FOptions & ~Pressed | TFindOptions.frReplace;
+                    Replace();
+                    break;
+                case Dlgs.psh2:
+                    FOptions = FOptions & ~Pressed | TFindOptions.frReplaceAll;
+                    Replace();
+                    break;
+                case Windows.IDCANCEL:
+                    FFindHandle = 0;
+                    break;
+            }
+            return 0;
+        }
+
+        protected internal virtual void Find()
+        {
+            FOnFind?.Invoke(this);
+        }
+
+        protected internal virtual void Replace()
+        {
+            FOnReplace?.Invoke(this);
         }
 
         [ComVisible(false)]
@@ -140,7 +299,14 @@ namespace Borland.Vcl
     {
         public TReplaceDialog(Component AOwner) : base(AOwner)
         {
+            FFindReplaceFunc = Windows.ReplaceText;
         }
+
+        public string ReplaceText { get => FReplaceText; [param: In] set => FReplaceText = value; }
+
+        [MethodImpl(MethodImplOptions.Synchronized)] public TNotifyEvent get_OnReplace() => FOnReplace;
+        [MethodImpl(MethodImplOptions.Synchronized)] public void set_OnReplace(TNotifyEvent Value) => FOnReplace = Value;
+        public event TNotifyEvent OnReplace { add => set_OnReplace(value); remove { if (FOnReplace == value) set_OnReplace(null); } }
 
         [ComVisible(false)]
         [CLSCompliant(false)]
@@ -155,8 +321,22 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Dialogs")]
     public partial class TSaveDialog : TCommonDialog
     {
+        internal string FFileName;
+
         public TSaveDialog(Component AOwner) : base(AOwner)
         {
+        }
+
+        public string FileName { get => FFileName; [param: In] set => FFileName = value; }
+
+        public override bool Execute()
+        {
+            tagOFN OFN = new tagOFN();
+            OFN.lpstrFile = FFileName;
+            bool Result = Windows.GetSaveFileName(ref OFN);
+            if (Result)
+                FFileName = OFN.lpstrFile;
+            return Result;
         }
 
         [ComVisible(false)]

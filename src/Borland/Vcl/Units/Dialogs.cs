@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using Borland.Delphi;
 
 namespace Borland.Vcl.Units
@@ -11,6 +12,12 @@ namespace Borland.Vcl.Units
         static Dialogs()
         {
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+        }
+
+        /// <summary>Shows a message with an OK button and waits until the user closes it.</summary>
+        public static void ShowMessage([In] string Msg)
+        {
+            Windows.MessageBox(0, Msg, null, Windows.MB_OK);
         }
     }
 }
