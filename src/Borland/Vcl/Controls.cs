@@ -79,6 +79,50 @@ namespace Borland.Vcl
         dsDragEnter, dsDragLeave, dsDragMove
     }
 
+    /// <summary>What a control is: the set of its style flags (Delphi's bit order).</summary>
+    [Flags]
+    [TUnitName("Borland.Vcl.Controls")]
+    public enum TControlStyle : uint
+    {
+        csAcceptsControls = 0x1,
+        csCaptureMouse = 0x2,
+        csClickEvents = 0x8,
+        csSetCaption = 0x20,
+        csOpaque = 0x40,
+        csDoubleClicks = 0x80,
+        csNoDesignVisible = 0x400,
+        csReplicatable = 0x800,
+        csParentBackground = 0x40000
+    }
+
+    /// <summary>What a control is doing: the set of its state flags (Delphi's bit order).</summary>
+    [Flags]
+    [TUnitName("Borland.Vcl.Controls")]
+    public enum TControlState : ushort
+    {
+        csLButtonDown = 0x1,
+        csClicked = 0x2,
+        csReadingState = 0x8,
+        csAlignmentNeeded = 0x10
+    }
+
+    /// <summary>Adds handlers to a control's events by name, and takes them off again.</summary>
+    [TUnitName("Borland.Vcl.Controls")]
+    public interface IControl
+    {
+        void HookDelegate(string EventName, Delegate Value);
+
+        void UnhookDelegate(string EventName, Delegate Value);
+    }
+
+    [TUnitName("Borland.Vcl.Controls")]
+    public partial class EInvalidOperation : Exception
+    {
+        public EInvalidOperation(string message) : base(message)
+        {
+        }
+    }
+
     [TUnitName("Borland.Vcl.Forms")]
     public enum TBorderStyle : byte
     {
@@ -100,13 +144,13 @@ namespace Borland.Vcl
     public struct TCreateParams
     {
         public string Caption;
-        public int Style;
-        public int ExStyle;
+        public uint Style;
+        public uint ExStyle;
         public int X;
         public int Y;
         public int Width;
         public int Height;
-        public int WndParent;
+        public uint WndParent;
         public TWndClassInfo WindowClass;
         public string WinClassName;
     }
@@ -114,7 +158,7 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Controls")]
     public struct TWndClassInfo
     {
-        public int style;
+        public uint style;
         public string lpszClassName;
     }
 
@@ -153,133 +197,6 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Controls")]
     public partial class TPadding : MarshalByRefObject
     {
-    }
-
-    [TUnitName("Borland.Vcl.Controls")]
-    public partial class TControl : DelphiComponent, IDisposable
-    {
-        public TControl(Component AOwner) : base(AOwner)
-        {
-        }
-
-        public new virtual void Dispose()
-        {
-            base.Dispose();
-        }
-
-        public virtual void FlipChildren(bool AllLevels)
-        {
-        }
-
-        protected internal virtual void KeyDown(ref ushort Key, TShiftState Shift)
-        {
-        }
-
-        protected internal virtual void KeyPress(ref char Key)
-        {
-        }
-
-        protected internal virtual void MouseDown(TMouseButton Button, TShiftState Shift, int X, int Y)
-        {
-        }
-
-        protected internal virtual void MouseMove(TShiftState Shift, int X, int Y)
-        {
-        }
-
-        protected internal virtual void MouseUp(TMouseButton Button, TShiftState Shift, int X, int Y)
-        {
-        }
-
-        protected internal virtual void RequestAlign()
-        {
-        }
-    }
-
-    [TUnitName("Borland.Vcl.Controls")]
-    public partial class TWinControl : TControl
-    {
-        public TWinControl(Component AOwner) : base(AOwner)
-        {
-        }
-
-        protected internal virtual void CreateParams(ref TCreateParams Params)
-        {
-        }
-
-        protected internal virtual void ShowControl(TControl AControl)
-        {
-        }
-    }
-
-    [TUnitName("Borland.Vcl.Controls")]
-    public partial class TCustomControl : TWinControl
-    {
-        public TCustomControl(Component AOwner) : base(AOwner)
-        {
-        }
-
-        protected internal virtual void Paint()
-        {
-        }
-
-        [ComVisible(false)]
-        [CLSCompliant(false)]
-        public class qa : ClassReference
-        {
-            public static TCustomControl.qa bpj;
-
-            public qa()
-            {
-                FInstanceTypeHandle = typeof(TCustomControl).TypeHandle;
-            }
-
-            static qa()
-            {
-                bpj = new TCustomControl.qa();
-            }
-        }
-
-        [ComVisible(false)]
-        [CLSCompliant(false)]
-        public class CustomControlFactory : TCustomControl.qa
-        {
-            public static TCustomControl.CustomControlFactory Instance;
-
-            static CustomControlFactory()
-            {
-                Instance = new TCustomControl.CustomControlFactory();
-            }
-        }
-    }
-
-    [TUnitName("Borland.Vcl.Controls")]
-    public partial class TGraphicControl : TControl
-    {
-        public TGraphicControl(Component AOwner) : base(AOwner)
-        {
-        }
-
-        protected internal virtual void Paint()
-        {
-        }
-
-        [ComVisible(false)]
-        [CLSCompliant(false)]
-        public class aic : ClassReference
-        {
-            public static TGraphicControl.aic chi;
-
-            public aic()
-            {
-                FInstanceTypeHandle = typeof(TGraphicControl).TypeHandle;
-            }
-
-            static aic()
-            {
-                chi = new TGraphicControl.aic();
-            }
-        }
     }
 }
 

@@ -138,6 +138,9 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.ExtCtrls")]
     public partial class TCustomTrayIcon : DelphiComponent
     {
+        /// <summary>The message the shell broadcasts when the taskbar is made again (registered as the ExtCtrls unit loads).</summary>
+        public static uint RM_TaskbarCreated;
+
         public TCustomTrayIcon(Component AOwner) : base(AOwner)
         {
         }

@@ -60,12 +60,22 @@ namespace Borland.Vcl.Units
     [Borland.Delphi.TUnitName("Borland.Vcl.Messages")]
     public sealed class Messages
     {
+        public const int WM_MOVE = 0x0003;
         public const int WM_SIZE = 0x0005;
+        public const int WM_PAINT = 0x000F;
         public const int WM_COMMAND = 0x0111;
         public const int WM_NCHITTEST = 0x0084;
+        public const int WM_KEYDOWN = 0x0100;
+        public const int WM_CHAR = 0x0102;
+        public const int WM_MOUSEMOVE = 0x0200;
+        public const int WM_LBUTTONDOWN = 0x0201;
+        public const int WM_LBUTTONUP = 0x0202;
         public const int CM_BASE = 0xB000;
+        public const int CM_PARENTFONTCHANGED = CM_BASE + 8;
         public const int CM_ENABLEDCHANGED = CM_BASE + 12;
         public const int CM_FONTCHANGED = CM_BASE + 14;
+        public const int CM_TEXTCHANGED = CM_BASE + 18;
+        public const int CM_CHANGED = CM_BASE + 55;
         public const int CN_BASE = 0xBC00;
         public const int CN_COMMAND = CN_BASE + WM_COMMAND;
     }
