@@ -490,6 +490,8 @@ namespace Borland.Vcl
         /// <summary>A device context on the parent's window whose origin is this control's top left corner.</summary>
         internal virtual uint GetDeviceContext(ref uint WindowHandle)
         {
+            if (FParent == null)
+                throw new EInvalidOperation(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(Consts), "Borland.Vcl.Consts:SParentRequired"), Name));
             uint Result = FParent.GetDeviceContext(ref WindowHandle);
             Windows.SetViewportOrgEx(Result, FLeft, FTop, out TPoint Old);
             return Result;
