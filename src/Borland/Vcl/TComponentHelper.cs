@@ -143,7 +143,7 @@ namespace Borland.Vcl
             {
                 Component Instance = (Component)Site.FComponents.Last();
                 Remove(Self, Instance);
-                Instance.Dispose();
+                TObjectHelper.Free(Instance);
             }
         }
 
