@@ -21,8 +21,7 @@ namespace Borland.Vcl.Units
         public const int BN_CLICKED = 0, BN_DOUBLECLICKED = 5;
         public const int LBN_SELCHANGE = 1, LBN_DBLCLK = 2;
         public const int CBN_SELCHANGE = 1, CBN_DROPDOWN = 7, CBN_CLOSEUP = 8;
-        public const uint MB_OK = 0x0000, MB_ICONSTOP = 0x0010;
-        public const int IDOK = 1;
+        public const uint MB_ICONSTOP = 0x0010;
 
         /// <summary>A window of the table.</summary>
         private sealed class TWindow
@@ -186,12 +185,6 @@ namespace Borland.Vcl.Units
                     FMessageNames[lpString] = Result = (uint)(0xC000 + FMessageNames.Count);
                 return Result;
             }
-        }
-
-        public static int MessageBox(uint hWnd, string lpText, string lpCaption, uint uType)
-        {
-            Console.Error.WriteLine(string.IsNullOrEmpty(lpCaption) ? lpText : lpCaption + ": " + lpText);
-            return IDOK;
         }
 
         /// <summary>The bitmap a window's device contexts draw on, as large as the window.</summary>

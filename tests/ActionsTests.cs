@@ -14,7 +14,7 @@ public class ActionsTests
         TEdit Edit = new TEdit(Form);
         Edit.Parent = Form;
         Edit.Text = Text;
-        Form.Show();
+        Form.Visible = true;
         Edit.SetFocus();
         return Edit;
     }
@@ -99,11 +99,10 @@ public class ActionsTests
     [Fact]
     public void J26_FileExitClosesTheMainForm()
     {
-        TForm Form = new TForm(null);
-        Form.Show();
-        Forms.Application.MainForm = Form;
+        Forms.Application.CreateForm(TObjectHelper.ClassOf(typeof(TForm)), out object Form);
+        Assert.Same(Form, Forms.Application.MainForm);
         new TFileExit(null).ExecuteTarget(null);
-        Assert.False(Form.Visible);
+        Assert.True(Forms.Application.Terminated);
     }
 
     [Fact]
@@ -193,7 +192,7 @@ public class ActionsTests
         Assert.True(Next.Enabled);
 
         TForm Other = new TForm(null);
-        Other.Show();
+        Other.Visible = true;
         Other.SetFocus();
         Assert.False(Find.HandlesTarget(Edit));
         Assert.False(Find.Enabled);

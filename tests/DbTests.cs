@@ -218,17 +218,17 @@ public class DbTests
     class Probe : TDataLink
     {
         public List<string> Log = new List<string>();
-        protected override void ActiveChanged() => Log.Add("active " + Active);
-        protected override void EditingChanged() => Log.Add("editing " + Editing);
-        protected override void RecordChanged(TField Field) => Log.Add("record " + (Field == null ? "" : Field.FieldName));
-        protected override void DataSetScrolled(int Distance) => Log.Add("scrolled " + Distance);
+        protected internal override void ActiveChanged() => Log.Add("active " + Active);
+        protected internal override void EditingChanged() => Log.Add("editing " + Editing);
+        protected internal override void RecordChanged(TField Field) => Log.Add("record " + (Field == null ? "" : Field.FieldName));
+        protected internal override void DataSetScrolled(int Distance) => Log.Add("scrolled " + Distance);
     }
 
     class Detail : TDetailDataLink
     {
         public TDataSet Items;
-        protected override TDataSet GetDetailDataSet() => Items;
-        protected override void RecordChanged(TField Field)
+        protected internal override TDataSet GetDetailDataSet() => Items;
+        protected internal override void RecordChanged(TField Field)
         {
             int OrderId = DataSet.FieldByName("Id").AsInteger;
             for (Items.First(); !Items.Eof && Items.FieldByName("Id").AsInteger != OrderId; Items.Next()) { }
@@ -278,7 +278,7 @@ public class DbTests
     {
         readonly TDataSource Master;
         public LinkedDataSet(TDataSource Master) : base(null) { this.Master = Master; }
-        protected override TDataSource GetDataSource() => Master;
+        protected internal override TDataSource GetDataSource() => Master;
     }
 
     [Fact]
