@@ -7,6 +7,9 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
+using FieldTypeAll = Borland.Vcl.FieldTypeSet;
+using FieldTypeSubset = Borland.Vcl.FieldTypeSet;
+using DataSetStateFlagsExt = Borland.Vcl.DataSetStateFlags;
 
 namespace Borland.Vcl.Units
 {
