@@ -64,12 +64,17 @@ namespace Borland.Vcl.Units
         public const int WM_SIZE = 0x0005;
         public const int WM_PAINT = 0x000F;
         public const int WM_COMMAND = 0x0111;
+        public const int WM_TIMER = 0x0113;
         public const int WM_NCHITTEST = 0x0084;
         public const int WM_KEYDOWN = 0x0100;
         public const int WM_CHAR = 0x0102;
         public const int WM_MOUSEMOVE = 0x0200;
         public const int WM_LBUTTONDOWN = 0x0201;
         public const int WM_LBUTTONUP = 0x0202;
+        public const int WM_LBUTTONDBLCLK = 0x0203;
+        public const int WM_RBUTTONDOWN = 0x0204;
+        public const int WM_RBUTTONUP = 0x0205;
+        public const int WM_RBUTTONDBLCLK = 0x0206;
         public const int CM_BASE = 0xB000;
         public const int CM_PARENTFONTCHANGED = CM_BASE + 8;
         public const int CM_ENABLEDCHANGED = CM_BASE + 12;
