@@ -33,6 +33,9 @@ public class ClassesTests
         Assert.Equal(1, Classes.IndexOf(TList.lr.blk));
         Assert.Same(TStack.tw.bta, Classes[0]);
         Assert.Equal(-1, Classes.IndexOf(TObjectList.ObjectListClass.brf));
+        Assert.IsType<TClassList>(((ClassReference)TClassList.ClassListClass.Instance).CreateInstance());
+        Assert.IsType<TObjectStack>(((ClassReference)TObjectStack.ObjectStackClass.Instance).CreateInstance());
+        Assert.IsType<TComponentList>(((ClassReference)TComponentList.ComponentListMetaclass.Instance).CreateInstance());
 
         TBucketList Buckets = new TBucketList();
         object Key = new object();
@@ -68,7 +71,7 @@ public class ClassesTests
 
         protected internal override void Execute()
         {
-            throw new InvalidOperationException("boom");
+            Synchronize(() => throw new InvalidOperationException("boom"));
         }
     }
 

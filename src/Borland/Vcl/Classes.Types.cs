@@ -11,7 +11,13 @@ namespace Borland.Vcl
     {
         public TThread FThread;
         public TThreadMethod FMethod;
-        public object FSynchronizeException;
+        /// <summary>Shared by the copies of a record, so the exception CheckSynchronize stores reaches Synchronize's copy.</summary>
+        internal StrongBox<object> FSynchronizeExceptionBox;
+        public object FSynchronizeException
+        {
+            get { return FSynchronizeExceptionBox?.Value; }
+            set { (FSynchronizeExceptionBox ??= new StrongBox<object>()).Value = value; }
+        }
     }
 
     /// <summary>A call waiting in the unit's sync list for the main thread; Signal is set once it has run.</summary>

@@ -157,11 +157,6 @@ namespace Borland.Vcl
             {
                 blk = new TList.lr();
             }
-
-            public override object CreateInstance()
-            {
-                return new TList();
-            }
         }
     }
 
@@ -208,11 +203,6 @@ namespace Borland.Vcl
             static ObjectListClass()
             {
                 brf = new TObjectList.ObjectListClass();
-            }
-
-            public override object CreateInstance()
-            {
-                return new TObjectList();
             }
         }
     }
@@ -309,11 +299,6 @@ namespace Borland.Vcl
             static tw()
             {
                 bta = new TStack.tw();
-            }
-
-            public override object CreateInstance()
-            {
-                return new TStack();
             }
         }
     }
