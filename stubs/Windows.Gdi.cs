@@ -516,7 +516,7 @@ namespace Borland.Vcl.Units
                         return 0;
                     TRect Frame = new TRect(Reader.ReadInt32(), Reader.ReadInt32(), Reader.ReadInt32(), Reader.ReadInt32());
                     string Description = Reader.ReadString();
-                    using (Image Picture = Image.FromStream(Bits))
+                    using (Image Picture = Image.FromStream(new MemoryStream(lpData, (int)Bits.Position, (int)(cbBuffer - Bits.Position))))
                         return AddObject(new TGdiMetafile { Image = new Bitmap(Picture), Frame = Frame, Description = Description });
                 }
             }

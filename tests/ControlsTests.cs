@@ -208,6 +208,18 @@ public class ControlsTests
         Assert.Equal(100, Metafile.Height);
         Assert.Equal("Tests", Metafile.CreatedBy);
         Assert.Equal("Frame", Metafile.Description);
+
+        string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ControlsTests.emf");
+        TPicture Picture = new TPicture { Graphic = Metafile };
+        Picture.SaveToFile(Path);
+        byte[] Saved = File.ReadAllBytes(Path);
+        TPicture Copy = new TPicture();
+        Copy.LoadFromFile(Path);
+        Assert.Equal(200, Assert.IsType<TMetafile>(Copy.Graphic).Width);
+        Assert.Equal(100, Copy.Height);
+        Copy.SaveToFile(Path);
+        Assert.Equal(Saved, File.ReadAllBytes(Path));
+        File.Delete(Path);
     }
 
     [Fact]
