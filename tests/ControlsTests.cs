@@ -192,6 +192,15 @@ public class ControlsTests
         Assert.Equal(20, Copy.Width);
         File.Delete(Path);
 
+        using (System.Drawing.Bitmap Image = new System.Drawing.Bitmap(16, 16))
+        using (FileStream Icon = File.Create(Path = System.IO.Path.ChangeExtension(Path, "ico")))
+            System.Drawing.Icon.FromHandle(Image.GetHicon()).Save(Icon);
+        int Changes = 0;
+        Copy.set_OnChange(Sender => Changes++);
+        Copy.LoadFromFile(Path);
+        Assert.Equal(1, Changes);
+        File.Delete(Path);
+
         string Expected = SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SUnknownExtension"), "xyz");
         Assert.Equal(Expected, Assert.Throws<EInvalidGraphic>(() => Picture.LoadFromFile("picture.xyz")).Message);
     }
@@ -217,6 +226,10 @@ public class ControlsTests
         Copy.LoadFromFile(Path);
         Assert.Equal(200, Assert.IsType<TMetafile>(Copy.Graphic).Width);
         Assert.Equal(100, Copy.Height);
+        int Changes = 0;
+        Copy.set_OnChange(Sender => Changes++);
+        Copy.LoadFromFile(Path);
+        Assert.Equal(1, Changes);
         Copy.SaveToFile(Path);
         Assert.Equal(Saved, File.ReadAllBytes(Path));
         File.Delete(Path);

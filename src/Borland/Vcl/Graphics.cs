@@ -490,6 +490,7 @@ namespace Borland.Vcl
 
         public override void Dispose()
         {
+            FOnChange = null;
             SetImage(null);
         }
 
@@ -673,6 +674,7 @@ namespace Borland.Vcl
 
         public override void Dispose()
         {
+            FOnChange = null;
             Handle = 0;
         }
 
