@@ -93,6 +93,12 @@ public class ControlsTests
         Assert.Equal(143, Client.Left);
         Assert.Equal(257, Client.Width);
         Assert.True(Moved > 0);
+
+        uint Window = Forms.GetParentForm(Splitter).Handle;
+        Windows.SendMessage(Window, Messages.WM_LBUTTONDOWN, Windows.MK_LBUTTON, Pos(141, 10));
+        Windows.SendMessage(Window, Messages.WM_MOUSEMOVE, Windows.MK_LBUTTON, Pos(171, 10));
+        Windows.SendMessage(Window, Messages.WM_LBUTTONUP, 0, Pos(171, 10));
+        Assert.Equal(170, Panel.Width);
     }
 
     [Fact]

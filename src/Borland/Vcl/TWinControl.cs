@@ -22,6 +22,7 @@ namespace Borland.Vcl
         internal TBorderWidth FBorderWidth;
         internal TPadding FPadding = new TPadding();
         internal IDockManager FDockManager;
+        internal TControl FMouseControl;
 
         public TWinControl(Component AOwner) : base(AOwner)
         {
@@ -299,6 +300,30 @@ namespace Borland.Vcl
             Params.WindowClass.style = Windows.CS_VREDRAW | Windows.CS_HREDRAW | Windows.CS_DBLCLKS;
             Params.WinClassName = GetType().Name;
             Params.WindowClass.lpszClassName = Params.WinClassName;
+        }
+
+        /// <summary>A mouse message at a point on an enabled, visible graphic child goes to that child, in its own
+        /// coordinates; while a button is down the mouse stays with whoever had the button go down.</summary>
+        protected internal override void WndProc(ref TMessage Message)
+        {
+            if (Message.Msg >= Messages.WM_MOUSEMOVE && Message.Msg <= Messages.WM_RBUTTONDBLCLK)
+            {
+                int X = (short)Message.LParam, Y = (short)(Message.LParam >> 16);
+                TControl Control = FMouseControl;
+                for (int I = FControls.Count - 1; Control == null && I >= 0; I--)
+                    if (FControls[I] is TGraphicControl Child && Child.FVisible && Child.FEnabled && Types.PtInRect(Child.BoundsRect, Types.Point(X, Y)))
+                        Control = Child;
+                if ((Message.WParam & (Windows.MK_LBUTTON | Windows.MK_RBUTTON | Windows.MK_MBUTTON)) == 0)
+                    FMouseControl = null;
+                else if (Message.Msg != Messages.WM_MOUSEMOVE)
+                    FMouseControl = Control ?? this;
+                if (Control != null && Control != this)
+                {
+                    Message.Result = Control.Perform(Message.Msg, Message.WParam, ((X - Control.FLeft) & 0xFFFF) | ((Y - Control.FTop) << 16));
+                    return;
+                }
+            }
+            base.WndProc(ref Message);
         }
 
         [MessageMethod(Messages.WM_MOVE)]
