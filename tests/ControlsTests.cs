@@ -93,6 +93,12 @@ public class ControlsTests
         Assert.Equal(143, Client.Left);
         Assert.Equal(257, Client.Width);
         Assert.True(Moved > 0);
+
+        uint Window = Forms.GetParentForm(Splitter).Handle;
+        Windows.SendMessage(Window, Messages.WM_LBUTTONDOWN, Windows.MK_LBUTTON, Pos(141, 10));
+        Windows.SendMessage(Window, Messages.WM_MOUSEMOVE, Windows.MK_LBUTTON, Pos(171, 10));
+        Windows.SendMessage(Window, Messages.WM_LBUTTONUP, 0, Pos(171, 10));
+        Assert.Equal(170, Panel.Width);
     }
 
     [Fact]
@@ -192,6 +198,15 @@ public class ControlsTests
         Assert.Equal(20, Copy.Width);
         File.Delete(Path);
 
+        using (System.Drawing.Bitmap Image = new System.Drawing.Bitmap(16, 16))
+        using (FileStream Icon = File.Create(Path = System.IO.Path.ChangeExtension(Path, "ico")))
+            System.Drawing.Icon.FromHandle(Image.GetHicon()).Save(Icon);
+        int Changes = 0;
+        Copy.set_OnChange(Sender => Changes++);
+        Copy.LoadFromFile(Path);
+        Assert.Equal(1, Changes);
+        File.Delete(Path);
+
         string Expected = SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SUnknownExtension"), "xyz");
         Assert.Equal(Expected, Assert.Throws<EInvalidGraphic>(() => Picture.LoadFromFile("picture.xyz")).Message);
     }
@@ -208,6 +223,22 @@ public class ControlsTests
         Assert.Equal(100, Metafile.Height);
         Assert.Equal("Tests", Metafile.CreatedBy);
         Assert.Equal("Frame", Metafile.Description);
+
+        string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ControlsTests.emf");
+        TPicture Picture = new TPicture { Graphic = Metafile };
+        Picture.SaveToFile(Path);
+        byte[] Saved = File.ReadAllBytes(Path);
+        TPicture Copy = new TPicture();
+        Copy.LoadFromFile(Path);
+        Assert.Equal(200, Assert.IsType<TMetafile>(Copy.Graphic).Width);
+        Assert.Equal(100, Copy.Height);
+        int Changes = 0;
+        Copy.set_OnChange(Sender => Changes++);
+        Copy.LoadFromFile(Path);
+        Assert.Equal(1, Changes);
+        Copy.SaveToFile(Path);
+        Assert.Equal(Saved, File.ReadAllBytes(Path));
+        File.Delete(Path);
     }
 
     [Fact]
