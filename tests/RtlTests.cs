@@ -29,6 +29,8 @@ public class RtlTests
         April31.Day = 31;
         Assert.Equal(Text(typeof(DBConsts), DBConsts.SInvalidSqlTimeStamp),
             Assert.Throws<EConvertError>(() => SqlTimSt.CheckSqlTimeStamp(April31)).Message);
+        April31.Month = 13;
+        Assert.Throws<EConvertError>(() => SqlTimSt.CheckSqlTimeStamp(April31));
     }
 
     [Theory]

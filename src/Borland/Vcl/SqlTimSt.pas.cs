@@ -206,7 +206,7 @@ namespace Borland.Vcl
 			{
 				if (checked((checked(this.Year + this.Month) + this.Day) > 0))
 				{
-					bool YearMonthDayInvalid = ((this.Year == 0) || ((this.Month == 0) || ((this.Day == 0) || ((this.Month > 31) || (this.Day > DateUtils.DaysInAMonth(checked((UInt16)(this.Year)), this.Month))))));
+					bool YearMonthDayInvalid = ((this.Year == 0) || ((this.Month == 0) || ((this.Day == 0) || ((this.Month > 12) || (this.Day > DateUtils.DaysInAMonth(checked((UInt16)(this.Year)), this.Month))))));
 					if (YearMonthDayInvalid)
 					{
 						throw new EConvertError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SInvalidSqlTimeStamp));
