@@ -62,9 +62,14 @@ public class DbTests
         Assert.Equal(12.34, DataSet.FieldByName("Total").AsFloat);
         Assert.Equal(1.25, DataSet.FieldByName("Tax").AsFloat);
         Assert.Equal(Key, ((TGuidField)DataSet.FieldByName("Key")).AsGuid);
+        object Tax = DataSet.FieldByName("Tax").Value;
         DataSet.Next();
         Assert.Equal("Gadget", DataSet.FieldByName("Name").AsString);
         Assert.True(DataSet.FieldByName("Price").IsNull);
+        DataSet.Edit();
+        DataSet.FieldByName("Tax").Value = Tax;
+        DataSet.Post();
+        Assert.Equal(1.25, DataSet.FieldByName("Tax").AsFloat);
         DataSet.Next();
         Assert.True(DataSet.Eof);
         Assert.Equal(2, DataSet.RecordCount);

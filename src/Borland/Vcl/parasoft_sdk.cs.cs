@@ -1099,7 +1099,7 @@ namespace Borland.Vcl
         }
         protected internal override void SetVarValue([In, Variant] object Value)
         {
-            SetAsCurrency(Currency.FromOACurrency(decimal.ToOACurrency(Convert.ToDecimal(Value))));
+            SetAsCurrency(Value is Currency ? (Currency)Value : Currency.FromOACurrency(decimal.ToOACurrency(Convert.ToDecimal(Value))));
         }
         public override bool IsValidChar(char InputChar)
         {
