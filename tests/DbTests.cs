@@ -23,6 +23,14 @@ public class DbTests
         return DataSet;
     }
 
+    static TDataSet Typed()
+    {
+        TDataSet DataSet = new TDataSet(null);
+        DataSet.FieldDefs.Add("Data", TFieldType.ftVarBytes, 8, false);
+        DataSet.Open();
+        return DataSet;
+    }
+
     static void AddOrder(TDataSet DataSet, int Id, string Name)
     {
         DataSet.Append();
@@ -73,6 +81,13 @@ public class DbTests
         DataSet.Next();
         Assert.True(DataSet.Eof);
         Assert.Equal(2, DataSet.RecordCount);
+
+        TDataSet Notes = Typed();
+        Notes.Append();
+        Notes.FieldByName("Data").AsBytes = new byte[] { 1, 2, 3 };
+        Notes.Post();
+        Notes.First();
+        Assert.Equal(new byte[] { 1, 2, 3 }, Notes.FieldByName("Data").AsBytes);
     }
 
     [Fact]

@@ -210,8 +210,40 @@ namespace Borland.Vcl
         protected internal virtual void SetAsBCD([In] TBcd Value) { throw AccessError("BCD"); }
         protected internal virtual TSQLTimeStamp GetAsSqlTimeStamp() { throw AccessError("SQLTimeStamp"); }
         protected internal virtual void SetAsSQLTimeStamp([In] TSQLTimeStamp Value) { throw AccessError("SQLTimeStamp"); }
-        protected internal virtual byte[] GetAsByteArray() { throw AccessError("ByteArray"); }
-        protected internal virtual void SetAsByteArray([In] byte[] Value) { throw AccessError("ByteArray"); }
+
+        /// <summary>The field's DataSize bytes in the active record; none when the value is null.</summary>
+        protected internal virtual byte[] GetAsByteArray()
+        {
+            IntPtr Buffer = Marshal.AllocHGlobal(DataSize);
+            try
+            {
+                byte[] Result = new byte[GetData(Buffer, true) ? DataSize : 0];
+                Marshal.Copy(Buffer, Result, 0, Result.Length);
+                return Result;
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(Buffer);
+            }
+        }
+
+        /// <summary>Writes Value into the active record, cut or padded with zeros to DataSize bytes.</summary>
+        protected internal virtual void SetAsByteArray([In] byte[] Value)
+        {
+            byte[] Data = (byte[])Value.Clone();
+            Array.Resize(ref Data, DataSize);
+            IntPtr Buffer = Marshal.AllocHGlobal(DataSize);
+            try
+            {
+                Marshal.Copy(Data, 0, Buffer, DataSize);
+                SetData(Buffer, true);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(Buffer);
+            }
+        }
+
         protected internal virtual void GetText(ref string Text, bool DisplayText) { Text = GetAsString(); }
         protected internal virtual void SetText([In] string Value) => SetAsString(Value);
         protected internal virtual int GetDataSize() { return 0; }
