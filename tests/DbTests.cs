@@ -26,6 +26,8 @@ public class DbTests
     static TDataSet Typed()
     {
         TDataSet DataSet = new TDataSet(null);
+        DataSet.FieldDefs.Add("Note", TFieldType.ftMemo, 0, false);
+        DataSet.FieldDefs.Add("Photo", TFieldType.ftBlob, 0, false);
         DataSet.FieldDefs.Add("Data", TFieldType.ftVarBytes, 8, false);
         DataSet.Open();
         return DataSet;
@@ -84,9 +86,19 @@ public class DbTests
 
         TDataSet Notes = Typed();
         Notes.Append();
+        Notes.FieldByName("Note").AsString = "first note";
+        Notes.FieldByName("Photo").AsBytes = new byte[] { 1, 2, 3 };
         Notes.FieldByName("Data").AsBytes = new byte[] { 1, 2, 3 };
         Notes.Post();
+        Notes.Append();
+        Notes.FieldByName("Note").AsString = "second note";
+        Notes.Post();
         Notes.First();
+        Notes.Edit();
+        Notes.FieldByName("Note").AsString = "changed";
+        Notes.Cancel();
+        Assert.Equal("first note", Notes.FieldByName("Note").Value);
+        Assert.Equal(new byte[] { 1, 2, 3 }, Notes.FieldByName("Photo").Value);
         Assert.Equal(new byte[] { 1, 2, 3 }, Notes.FieldByName("Data").AsBytes);
     }
 

@@ -701,6 +701,15 @@ namespace Borland.Vcl
         /// <summary>A blob field takes the blob type of its definition (memo, graphic...).</summary>
         protected internal override void SetFieldType(TFieldType Value) => SetDataType(Value);
 
+        /// <summary>The record keeps the number of the value in the dataset's blobs; each write adds one, so a cancelled edit finds its old value.</summary>
+        protected internal override int GetDataSize() { return 4; }
+        protected internal override byte[] GetAsByteArray() { byte[] Value = base.GetAsByteArray(); return Value.Length == 0 ? Value : (byte[])FDataSet.FBlobs[BitConverter.ToInt32(Value, 0)].Clone(); }
+        protected internal override void SetAsByteArray([In] byte[] Value) { FDataSet.FBlobs.Add((byte[])Value.Clone()); base.SetAsByteArray(BitConverter.GetBytes(FDataSet.FBlobs.Count - 1)); }
+        protected internal override string GetAsString() { return Borland.Delphi.Units.System.StringOf(GetAsByteArray()); }
+        protected internal override void SetAsString([In] string Value) => SetAsByteArray(Borland.Delphi.Units.System.BytesOf(Value));
+        protected internal override void GetText(ref string Text, bool DisplayText) { Text = base.GetAsString(); }
+        protected internal override object GetAsVariant() { return IsNull ? Variants.Null() : this is TMemoField ? (object)GetAsString() : GetAsByteArray(); }
+
         [Browsable(true)]
         public bool Transliterate { get { return FTransliterate; } set { FTransliterate = value; } }
 

@@ -44,6 +44,8 @@ namespace Borland.Vcl
         /// <summary>The place in FRecords of the window's first record.</summary>
         internal int FFirstBuffer;
         internal List<IntPtr> FRecords = new List<IntPtr>();
+        /// <summary>The values of the blob fields, by the number a record keeps for each.</summary>
+        internal List<byte[]> FBlobs = new List<byte[]>();
         internal int FRecordSize;
         internal string FLayout;
         /// <summary>The active record as it was before Edit, put back by Cancel.</summary>
