@@ -29,6 +29,7 @@ public class DbTests
         DataSet.FieldDefs.Add("Note", TFieldType.ftMemo, 0, false);
         DataSet.FieldDefs.Add("Photo", TFieldType.ftBlob, 0, false);
         DataSet.FieldDefs.Add("Data", TFieldType.ftVarBytes, 8, false);
+        DataSet.FieldDefs.Add("Rate", TFieldType.ftFMTBcd, 0, false);
         DataSet.Open();
         return DataSet;
     }
@@ -129,6 +130,10 @@ public class DbTests
         Assert.Equal("(555) 123", DataSet.FieldByName("Name").DisplayText);
         DataSet.FieldByName("Price").Value = null;
         Assert.True(DataSet.FieldByName("Price").IsNull);
+        TDataSet Rates = Typed();
+        Rates.Append();
+        Rates.FieldByName("Rate").AsString = "3.141593";
+        Assert.Equal("3.141593", Rates.FieldByName("Rate").DisplayText);
     }
 
     [Fact]

@@ -113,9 +113,10 @@ namespace Borland.Vcl
             return SysUtils.LocalizeNumber(Text);
         }
 
+        /// <summary>Precision 0 (a field without one) writes the value with the 15 digits of FloatToStr.</summary>
         public string ToString(TFloatFormat Format, int Precision, int Digits)
         {
-            return SysUtils.FloatToStrF((double)this, Format, Precision, Digits);
+            return SysUtils.FloatToStrF((double)this, Format, Precision == 0 ? 15 : Precision, Digits);
         }
 
         public string Format(string Mask)
