@@ -23,6 +23,17 @@ public class DbTests
         return DataSet;
     }
 
+    static TDataSet Typed()
+    {
+        TDataSet DataSet = new TDataSet(null);
+        DataSet.FieldDefs.Add("Note", TFieldType.ftMemo, 0, false);
+        DataSet.FieldDefs.Add("Photo", TFieldType.ftBlob, 0, false);
+        DataSet.FieldDefs.Add("Data", TFieldType.ftVarBytes, 8, false);
+        DataSet.FieldDefs.Add("Rate", TFieldType.ftFMTBcd, 0, false);
+        DataSet.Open();
+        return DataSet;
+    }
+
     static void AddOrder(TDataSet DataSet, int Id, string Name)
     {
         DataSet.Append();
@@ -62,12 +73,34 @@ public class DbTests
         Assert.Equal(12.34, DataSet.FieldByName("Total").AsFloat);
         Assert.Equal(1.25, DataSet.FieldByName("Tax").AsFloat);
         Assert.Equal(Key, ((TGuidField)DataSet.FieldByName("Key")).AsGuid);
+        object Tax = DataSet.FieldByName("Tax").Value;
         DataSet.Next();
         Assert.Equal("Gadget", DataSet.FieldByName("Name").AsString);
         Assert.True(DataSet.FieldByName("Price").IsNull);
+        DataSet.Edit();
+        DataSet.FieldByName("Tax").Value = Tax;
+        DataSet.Post();
+        Assert.Equal(1.25, DataSet.FieldByName("Tax").AsFloat);
         DataSet.Next();
         Assert.True(DataSet.Eof);
         Assert.Equal(2, DataSet.RecordCount);
+
+        TDataSet Notes = Typed();
+        Notes.Append();
+        Notes.FieldByName("Note").AsString = "first note";
+        Notes.FieldByName("Photo").AsBytes = new byte[] { 1, 2, 3 };
+        Notes.FieldByName("Data").AsBytes = new byte[] { 1, 2, 3 };
+        Notes.Post();
+        Notes.Append();
+        Notes.FieldByName("Note").AsString = "second note";
+        Notes.Post();
+        Notes.First();
+        Notes.Edit();
+        Notes.FieldByName("Note").AsString = "changed";
+        Notes.Cancel();
+        Assert.Equal("first note", Notes.FieldByName("Note").Value);
+        Assert.Equal(new byte[] { 1, 2, 3 }, Notes.FieldByName("Photo").Value);
+        Assert.Equal(new byte[] { 1, 2, 3 }, Notes.FieldByName("Data").AsBytes);
     }
 
     [Fact]
@@ -97,6 +130,10 @@ public class DbTests
         Assert.Equal("(555) 123", DataSet.FieldByName("Name").DisplayText);
         DataSet.FieldByName("Price").Value = null;
         Assert.True(DataSet.FieldByName("Price").IsNull);
+        TDataSet Rates = Typed();
+        Rates.Append();
+        Rates.FieldByName("Rate").AsString = "3.141593";
+        Assert.Equal("3.141593", Rates.FieldByName("Rate").DisplayText);
     }
 
     [Fact]

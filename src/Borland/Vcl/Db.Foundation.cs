@@ -210,8 +210,40 @@ namespace Borland.Vcl
         protected internal virtual void SetAsBCD([In] TBcd Value) { throw AccessError("BCD"); }
         protected internal virtual TSQLTimeStamp GetAsSqlTimeStamp() { throw AccessError("SQLTimeStamp"); }
         protected internal virtual void SetAsSQLTimeStamp([In] TSQLTimeStamp Value) { throw AccessError("SQLTimeStamp"); }
-        protected internal virtual byte[] GetAsByteArray() { throw AccessError("ByteArray"); }
-        protected internal virtual void SetAsByteArray([In] byte[] Value) { throw AccessError("ByteArray"); }
+
+        /// <summary>The field's DataSize bytes in the active record; none when the value is null.</summary>
+        protected internal virtual byte[] GetAsByteArray()
+        {
+            IntPtr Buffer = Marshal.AllocHGlobal(DataSize);
+            try
+            {
+                byte[] Result = new byte[GetData(Buffer, true) ? DataSize : 0];
+                Marshal.Copy(Buffer, Result, 0, Result.Length);
+                return Result;
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(Buffer);
+            }
+        }
+
+        /// <summary>Writes Value into the active record, cut or padded with zeros to DataSize bytes.</summary>
+        protected internal virtual void SetAsByteArray([In] byte[] Value)
+        {
+            byte[] Data = (byte[])Value.Clone();
+            Array.Resize(ref Data, DataSize);
+            IntPtr Buffer = Marshal.AllocHGlobal(DataSize);
+            try
+            {
+                Marshal.Copy(Data, 0, Buffer, DataSize);
+                SetData(Buffer, true);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(Buffer);
+            }
+        }
+
         protected internal virtual void GetText(ref string Text, bool DisplayText) { Text = GetAsString(); }
         protected internal virtual void SetText([In] string Value) => SetAsString(Value);
         protected internal virtual int GetDataSize() { return 0; }
@@ -668,6 +700,15 @@ namespace Borland.Vcl
 
         /// <summary>A blob field takes the blob type of its definition (memo, graphic...).</summary>
         protected internal override void SetFieldType(TFieldType Value) => SetDataType(Value);
+
+        /// <summary>The record keeps the number of the value in the dataset's blobs; each write adds one, so a cancelled edit finds its old value.</summary>
+        protected internal override int GetDataSize() { return 4; }
+        protected internal override byte[] GetAsByteArray() { byte[] Value = base.GetAsByteArray(); return Value.Length == 0 ? Value : (byte[])FDataSet.FBlobs[BitConverter.ToInt32(Value, 0)].Clone(); }
+        protected internal override void SetAsByteArray([In] byte[] Value) { FDataSet.FBlobs.Add((byte[])Value.Clone()); base.SetAsByteArray(BitConverter.GetBytes(FDataSet.FBlobs.Count - 1)); }
+        protected internal override string GetAsString() { return Borland.Delphi.Units.System.StringOf(GetAsByteArray()); }
+        protected internal override void SetAsString([In] string Value) => SetAsByteArray(Borland.Delphi.Units.System.BytesOf(Value));
+        protected internal override void GetText(ref string Text, bool DisplayText) { Text = base.GetAsString(); }
+        protected internal override object GetAsVariant() { return IsNull ? Variants.Null() : this is TMemoField ? (object)GetAsString() : GetAsByteArray(); }
 
         [Browsable(true)]
         public bool Transliterate { get { return FTransliterate; } set { FTransliterate = value; } }
