@@ -17,7 +17,8 @@ public class WrappedControlsTests
     [Fact]
     public void J20_ColourBoxesListColoursByStyleAndSelectThemByColour()
     {
-        TColorBox Box = new TColorBox(null) { Style = TColorBoxStyle.cbStandardColors | TColorBoxStyle.cbPrettyNames };
+        TForm Form = new TForm(null);
+        TColorBox Box = new TColorBox(Form) { Style = TColorBoxStyle.cbStandardColors | TColorBoxStyle.cbPrettyNames, Parent = Form };
         Assert.Equal(16, Box.Items.Count);
         string Name = null;
         Assert.True(ExtCtrls.ColorToPrettyName(Graphics.clMaroon, ref Name));
@@ -26,7 +27,8 @@ public class WrappedControlsTests
         Assert.Equal("Red", Box.Text);
         Assert.Equal(Graphics.clRed, Box.Selected);
 
-        TColorListBox List = new TColorListBox(null);
+        TColorListBox List = new TColorListBox(Form) { Parent = Form };
+        Assert.Equal(new[] { Graphics.clWindow, Graphics.clWindow }, new[] { Box.Color, List.Color });
         List.OnGetColors += (Sender, Items) => Items.AddObject("Brand blue", (TColor)0x804000);
         List.Style = TColorBoxStyle.cbCustomColors;
         Assert.Equal(new[] { "Brand blue" }, Enumerable.Range(0, List.Items.Count).Select(I => List.Items[I]));

@@ -146,6 +146,7 @@ namespace Borland.Vcl
         {
             SetBounds(FLeft, FTop, 145, 21);
             FTabStop = true;
+            FParentColor = false;
         }
 
         public TStrings Items { get { return FItems; } set { FItems.Assign(value); } }
@@ -254,6 +255,7 @@ namespace Borland.Vcl
         {
             SetBounds(FLeft, FTop, 121, 97);
             FTabStop = true;
+            FParentColor = false;
         }
 
         public TStrings Items { get { return FItems; } set { FItems.Assign(value); } }
