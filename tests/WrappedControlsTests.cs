@@ -47,9 +47,33 @@ public class WrappedControlsTests
         Assert.Equal(0, Box.ItemIndex);
         Box.Style |= TColorBoxStyle.cbPrettyNames;
         Assert.Equal((TColor)0x123456, Box.Selected);
+
+        int Selects = 0;
+        Box.OnSelect += Sender => Selects++;
+        Box.Selected = Graphics.clBtnFace;
+        Box.Selected = Graphics.clRed;
+        Windows.UserCancelsDialogs = true;
+        try { PickFromList(Box, 0); } finally { Windows.UserCancelsDialogs = false; }
+        Assert.Equal((Graphics.clRed, 0), (Box.Selected, Selects));
+        PickFromList(Box, 0);
+        Assert.Equal(((TColor)0xC8D0D4, 0, 1), (Box.Selected, Box.ItemIndex, Selects));
+        TColorListBox List = new TColorListBox(null) { Style = Box.Style, Selected = Graphics.clRed };
+        List.OnClick += Sender => Selects++;
+        List.ItemIndex = 0;
+        Windows.UserCancelsDialogs = true;
+        try { List.Perform(Messages.CN_COMMAND, Windows.LBN_SELCHANGE << 16, 0); } finally { Windows.UserCancelsDialogs = false; }
+        Assert.Equal((Graphics.clRed, 1), (List.Selected, Selects));
+
         Box.Style = TColorBoxStyle.cbStandardColors;
         Assert.Equal(-1, Box.ItemIndex);
         Assert.Equal(ExtCtrls.NoColorSelected, Box.Selected);
+    }
+
+    static void PickFromList(TColorBox Box, int Index)
+    {
+        Box.Perform(Messages.CN_COMMAND, Windows.CBN_CLOSEUP << 16, 0);
+        Box.ItemIndex = Index;
+        Box.Perform(Messages.CN_COMMAND, Windows.CBN_SELCHANGE << 16, 0);
     }
 
     [Fact]

@@ -16,6 +16,8 @@ namespace Borland.Vcl
         internal TColor FDefaultColorColor = Graphics.clBlack, FNoneColorColor = Graphics.clBlack;
         internal TGetColorsEvent FOnGetColors;
         internal TCanvas FCanvas = new TCanvas();
+        internal bool FListSelected;
+        internal int FSelectedIndex = -1;
 
         /// <summary>The colours the Graphics unit names, in its order: sixteen standard, four extended, then the system colours.</summary>
         internal static readonly TColor[] ColorValues =
@@ -80,6 +82,46 @@ namespace Borland.Vcl
                     FOnGetColors(this, Items);
             });
             Selected = Old;
+        }
+
+        /// <summary>The list closed up: a pick from it may follow; the selection it had comes back if the custom colour is cancelled.</summary>
+        public override void CNCommand(ref TWMCommand Message)
+        {
+            if (Message.NotifyCode == Windows.CBN_CLOSEUP)
+            {
+                FListSelected = true;
+                FSelectedIndex = ItemIndex;
+            }
+            base.CNCommand(ref Message);
+        }
+
+        /// <summary>The custom entry picked from the list runs the colour dialog; cancelled, OnSelect does not fire.</summary>
+        protected internal override void Select()
+        {
+            if (FListSelected)
+            {
+                FListSelected = false;
+                if ((FStyle & TColorBoxStyle.cbCustomColor) != 0 && ItemIndex == 0 && !PickCustomColor(FItems, this))
+                {
+                    ItemIndex = FSelectedIndex;
+                    return;
+                }
+            }
+            base.Select();
+        }
+
+        /// <summary>Runs a colour dialog from the custom entry's colour; the colour the user accepts goes into the entry.
+        /// False when the user cancels.</summary>
+        internal static bool PickCustomColor(TStrings Items, TControl Box)
+        {
+            using (TColorDialog Dialog = new TColorDialog(null) { Color = (TColor)Graphics.ColorToRGB(ColorOf(Items, 0)) })
+            {
+                if (!Dialog.Execute())
+                    return false;
+                Items.set_Objects(0, Dialog.Color);
+                Box.Invalidate();
+                return true;
+            }
         }
 
         /// <summary>Fills Items with the colours the style asks for: the custom entry (it keeps its colour), the standard,
@@ -195,6 +237,7 @@ namespace Borland.Vcl
         internal TColor FDefaultColorColor = Graphics.clBlack, FNoneColorColor = Graphics.clBlack;
         internal TLBGetColorsEvent FOnGetColors;
         internal TCanvas FCanvas = new TCanvas();
+        internal int FSelectedIndex = -1;
 
         public TCustomColorListBox(Component AOwner) : base(AOwner)
         {
@@ -220,7 +263,7 @@ namespace Borland.Vcl
         public TColor Selected
         {
             get { return TCustomColorBox.ColorOf(FItems, ItemIndex); }
-            set { ItemIndex = TCustomColorBox.SelectColor(FItems, FStyle, value); }
+            set { ItemIndex = FSelectedIndex = TCustomColorBox.SelectColor(FItems, FStyle, value); }
         }
 
         protected internal override void CreateHandle()
@@ -238,6 +281,17 @@ namespace Borland.Vcl
                     FOnGetColors(this, Items);
             });
             Selected = Old;
+        }
+
+        /// <summary>The custom entry picked in the list runs the colour dialog; cancelled, the earlier selection comes
+        /// back and there is no click.</summary>
+        public override void CNCommand(ref TWMCommand Message)
+        {
+            if (Message.NotifyCode == Windows.LBN_SELCHANGE && (FStyle & TColorBoxStyle.cbCustomColor) != 0 && ItemIndex == 0 && !TCustomColorBox.PickCustomColor(FItems, this))
+                ItemIndex = FSelectedIndex;
+            else
+                base.CNCommand(ref Message);
+            FSelectedIndex = ItemIndex;
         }
 
         /// <summary>Each item is drawn in its row, the selected one highlighted.</summary>
