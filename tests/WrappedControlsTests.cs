@@ -103,6 +103,15 @@ public class WrappedControlsTests
         TEdit Sixth = new TEdit(Form) { Parent = Grid }, Seventh = new TEdit(Form);
         Assert.Throws<EGridPanelException>(() => Seventh.Parent = Grid);
         Assert.Null(Seventh.Parent);
+
+        Grid = new TGridPanel(Form) { Parent = Form };
+        Grid.RowCollection.Add();
+        Grid.ControlCollection.AddControl(Seventh, 1, 2);
+        TControlItem Item = Grid.ControlCollection[0];
+        Assert.Equal((1, 2), (Item.Column, Item.Row));
+        E = Assert.Throws<EGridPanelException>(() => Item.Column = 7);
+        Assert.Equal(("There is no column 7 in the grid panel", 1), (E.Message, Item.Column));
+        Assert.Throws<EGridPanelException>(() => Item.Row = 3);
     }
 
     [Fact]

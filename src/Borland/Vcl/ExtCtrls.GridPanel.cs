@@ -269,6 +269,11 @@ namespace Borland.Vcl
 
         public void SetLocation(int AColumn, int ARow)
         {
+            TCustomGridPanel Panel = ((TControlCollection)FCollection).Owner();
+            if (AColumn < 0 || AColumn >= Panel.FColumnCollection.Count)
+                throw new EGridPanelException(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(Consts), Consts.sInvalidColumnIndex), AColumn));
+            if (ARow < 0 || ARow >= Panel.FRowCollection.Count)
+                throw new EGridPanelException(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(Consts), Consts.sInvalidRowIndex), ARow));
             FColumn = AColumn;
             FRow = ARow;
             Changed(false);
@@ -338,11 +343,19 @@ namespace Borland.Vcl
                 AColumn = Rows ? 0 : Panel.AutoAdd(Panel.FColumnCollection).Index;
                 ARow = Rows ? Panel.AutoAdd(Panel.FRowCollection).Index : 0;
             }
-            TControlItem Item = Add();
-            Item.FControl = AControl;
-            Item.SetLocation(AColumn, ARow);
-            if (AControl.FParent != Panel)
-                AControl.Parent = Panel;
+            Panel.DisableAlign();
+            try
+            {
+                TControlItem Item = Add();
+                Item.FControl = AControl;
+                Item.SetLocation(AColumn, ARow);
+                if (AControl.FParent != Panel)
+                    AControl.Parent = Panel;
+            }
+            finally
+            {
+                Panel.EnableAlign();
+            }
         }
 
         protected internal override void Update(TCollectionItem Item)
