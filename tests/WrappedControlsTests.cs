@@ -112,6 +112,8 @@ public class WrappedControlsTests
         E = Assert.Throws<EGridPanelException>(() => Item.Column = 7);
         Assert.Equal(("There is no column 7 in the grid panel", 1), (E.Message, Item.Column));
         Assert.Throws<EGridPanelException>(() => Item.Row = 3);
+        Grid.RowCollection.Delete(1);
+        Assert.Equal((2, 1), (Grid.RowCollection.Count, Item.Row));
     }
 
     [Fact]

@@ -53,11 +53,11 @@ namespace Borland.Vcl
         
         protected internal override void Notify(TCollectionItem Item, TCollectionNotification Action)
         {
-            base.Notify(Item, Action);
             if (Action == TCollectionNotification.cnExtracting && (TComponentHelper.get_ComponentState(Owner()) & TComponentState.csDestroying) == 0 && (TComponentHelper.get_ComponentState(Owner()) & TComponentState.csUpdating) == 0 && !Owner().IsColumnEmpty(Item.Index))
             {
                 throw new EGridPanelException(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:sCannotDeleteColumn"));
             }
+            base.Notify(Item, Action);
         }
         
         static TColumnCollection()

@@ -25,9 +25,9 @@ namespace Borland.Vcl
 		}
 		protected internal override void Notify(TCollectionItem Item, TCollectionNotification Action)
 		{
-			base.Notify(Item, Action);
 			if (Action == TCollectionNotification.cnExtracting && ((TComponentHelper.get_ComponentState(Owner()) & TComponentState.csDestroying) == 0 && (TComponentHelper.get_ComponentState(Owner()) & TComponentState.csUpdating) == 0 && !Owner().IsRowEmpty(Item.Index)))
 				throw new EGridPanelException(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:sCannotDeleteRow"));
+			base.Notify(Item, Action);
 		}
 		public TRowItem Add()
 		{
