@@ -114,6 +114,10 @@ public class WrappedControlsTests
         Assert.Throws<EGridPanelException>(() => Item.Row = 3);
         Grid.RowCollection.Delete(1);
         Assert.Equal((2, 1), (Grid.RowCollection.Count, Item.Row));
+        Assert.Throws<EGridPanelException>(() => Grid.RowCollection.Delete(1));
+        Seventh.Parent = null;
+        Grid.RowCollection.Delete(1);
+        Assert.Equal(1, Grid.RowCollection.Count);
     }
 
     [Fact]

@@ -106,8 +106,8 @@ namespace Borland.Vcl
         {
             if (Disposed_)
                 return;
-            Disposed_ = true;
             SetCollection(null);
+            Disposed_ = true;
         }
 
         public void Free()
