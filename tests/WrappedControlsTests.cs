@@ -17,7 +17,8 @@ public class WrappedControlsTests
     [Fact]
     public void J20_ColourBoxesListColoursByStyleAndSelectThemByColour()
     {
-        TColorBox Box = new TColorBox(null) { Style = TColorBoxStyle.cbStandardColors | TColorBoxStyle.cbPrettyNames };
+        TForm Form = new TForm(null);
+        TColorBox Box = new TColorBox(Form) { Style = TColorBoxStyle.cbStandardColors | TColorBoxStyle.cbPrettyNames, Parent = Form };
         Assert.Equal(16, Box.Items.Count);
         string Name = null;
         Assert.True(ExtCtrls.ColorToPrettyName(Graphics.clMaroon, ref Name));
@@ -26,7 +27,8 @@ public class WrappedControlsTests
         Assert.Equal("Red", Box.Text);
         Assert.Equal(Graphics.clRed, Box.Selected);
 
-        TColorListBox List = new TColorListBox(null);
+        TColorListBox List = new TColorListBox(Form) { Parent = Form };
+        Assert.Equal(new[] { Graphics.clWindow, Graphics.clWindow }, new[] { Box.Color, List.Color });
         List.OnGetColors += (Sender, Items) => Items.AddObject("Brand blue", (TColor)0x804000);
         List.Style = TColorBoxStyle.cbCustomColors;
         Assert.Equal(new[] { "Brand blue" }, Enumerable.Range(0, List.Items.Count).Select(I => List.Items[I]));
@@ -45,9 +47,33 @@ public class WrappedControlsTests
         Assert.Equal(0, Box.ItemIndex);
         Box.Style |= TColorBoxStyle.cbPrettyNames;
         Assert.Equal((TColor)0x123456, Box.Selected);
+
+        int Selects = 0;
+        Box.OnSelect += Sender => Selects++;
+        Box.Selected = Graphics.clBtnFace;
+        Box.Selected = Graphics.clRed;
+        Windows.UserCancelsDialogs = true;
+        try { PickFromList(Box, 0); } finally { Windows.UserCancelsDialogs = false; }
+        Assert.Equal((Graphics.clRed, 0), (Box.Selected, Selects));
+        PickFromList(Box, 0);
+        Assert.Equal(((TColor)0xC8D0D4, 0, 1), (Box.Selected, Box.ItemIndex, Selects));
+        TColorListBox List = new TColorListBox(null) { Style = Box.Style, Selected = Graphics.clRed };
+        List.OnClick += Sender => Selects++;
+        List.ItemIndex = 0;
+        Windows.UserCancelsDialogs = true;
+        try { List.Perform(Messages.CN_COMMAND, Windows.LBN_SELCHANGE << 16, 0); } finally { Windows.UserCancelsDialogs = false; }
+        Assert.Equal((Graphics.clRed, 1), (List.Selected, Selects));
+
         Box.Style = TColorBoxStyle.cbStandardColors;
         Assert.Equal(-1, Box.ItemIndex);
         Assert.Equal(ExtCtrls.NoColorSelected, Box.Selected);
+    }
+
+    static void PickFromList(TColorBox Box, int Index)
+    {
+        Box.Perform(Messages.CN_COMMAND, Windows.CBN_CLOSEUP << 16, 0);
+        Box.ItemIndex = Index;
+        Box.Perform(Messages.CN_COMMAND, Windows.CBN_SELCHANGE << 16, 0);
     }
 
     [Fact]
@@ -77,6 +103,21 @@ public class WrappedControlsTests
         TEdit Sixth = new TEdit(Form) { Parent = Grid }, Seventh = new TEdit(Form);
         Assert.Throws<EGridPanelException>(() => Seventh.Parent = Grid);
         Assert.Null(Seventh.Parent);
+
+        Grid = new TGridPanel(Form) { Parent = Form };
+        Grid.RowCollection.Add();
+        Grid.ControlCollection.AddControl(Seventh, 1, 2);
+        TControlItem Item = Grid.ControlCollection[0];
+        Assert.Equal((1, 2), (Item.Column, Item.Row));
+        E = Assert.Throws<EGridPanelException>(() => Item.Column = 7);
+        Assert.Equal(("There is no column 7 in the grid panel", 1), (E.Message, Item.Column));
+        Assert.Throws<EGridPanelException>(() => Item.Row = 3);
+        Grid.RowCollection.Delete(1);
+        Assert.Equal((2, 1), (Grid.RowCollection.Count, Item.Row));
+        Assert.Throws<EGridPanelException>(() => Grid.RowCollection.Delete(1));
+        Seventh.Parent = null;
+        Grid.RowCollection.Delete(1);
+        Assert.Equal(1, Grid.RowCollection.Count);
     }
 
     [Fact]
