@@ -6,6 +6,7 @@ using Borland.Vcl;
 using Borland.Vcl.Units;
 using Xunit;
 
+[Collection("Common dialogs")] // Windows.UserCancelsDialogs is one switch for the whole run
 public class ActionsTests
 {
     private static TEdit FocusedEdit(string Text)

@@ -7,6 +7,7 @@ using Borland.Vcl.Units;
 using Xunit;
 
 // The wrapped controls (colour boxes, grid panel, control bar, tray icon) on the window, GDI and shell stand-ins.
+[Collection("Common dialogs")] // Windows.UserCancelsDialogs is one switch for the whole run
 public class WrappedControlsTests
 {
     static int Pos(int X, int Y) => (X & 0xFFFF) | (Y << 16);
