@@ -17,7 +17,7 @@ namespace Borland.Vcl
 
     [MethodImplAttribute(MethodImplOptions.PreserveSig)]
     [return: HRESULT]
-    int Extract([MarshalAs(UnmanagedType.LPTStr)] String pszFile, uint nIconIndex,
+    int Extract([MarshalAs(UnmanagedType.LPStr)] String pszFile, uint nIconIndex,
       [HICON]out uint phiconLarge, [HICON]out uint phiconSmall, uint nIconSize);
   }
 
