@@ -205,7 +205,7 @@ namespace Borland.Vcl
 		
 		[MethodImpl(MethodImplOptions.PreserveSig)]
 		[return: HRESULT]
-		int BeginTransaction([In(), MarshalAs(UnmanagedType.IUnknown)] object punkOuter, int isoLevel, uint isoFlags, [In(), MarshalAs(UnmanagedType.Interface)] ref ITransactionOptions pOptions, [MarshalAs(UnmanagedType.Interface)] out ITransaction ppTransaction);
+		int BeginTransaction([In(), MarshalAs(UnmanagedType.IUnknown)] object punkOuter, int isoLevel, uint isoFlags, [In(), MarshalAs(UnmanagedType.Interface)] ITransactionOptions pOptions, [MarshalAs(UnmanagedType.Interface)] out ITransaction ppTransaction);
 	}
 	
 	#endregion
@@ -237,7 +237,7 @@ namespace Borland.Vcl
 
 		[MethodImpl(MethodImplOptions.PreserveSig)]
 		[return: HRESULT]
-		int JoinTransaction([In(), MarshalAs(UnmanagedType.IUnknown)] object punkTransactionCoord, int isoLevel, uint isoFlags, [In(), MarshalAs(UnmanagedType.Interface)] ref ITransactionOptions pOtherOptions);
+		int JoinTransaction([In(), MarshalAs(UnmanagedType.IUnknown)] object punkTransactionCoord, int isoLevel, uint isoFlags, [In(), MarshalAs(UnmanagedType.Interface)] ITransactionOptions pOtherOptions);
 	}
 	
 	#endregion
