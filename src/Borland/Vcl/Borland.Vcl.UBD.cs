@@ -16,11 +16,11 @@ namespace Borland.Vcl
 
     [MethodImplAttribute(MethodImplOptions.PreserveSig)]
     [return: HRESULT]
-    int FillAt(int Offset, [In]byte[] pv, int cb, out int cbWritten);
+    int FillAt(long Offset, [In]byte[] pv, int cb, out int cbWritten);
 
     [MethodImplAttribute(MethodImplOptions.PreserveSig)]
     [return: HRESULT]
-    int SetFillSize(int Offset);
+    int SetFillSize(long Offset);
 
     [MethodImplAttribute(MethodImplOptions.PreserveSig)]
     [return: HRESULT]
