@@ -241,30 +241,43 @@ namespace Borland.Vcl
     [PreserveSig]
     [return: HRESULT]
     int ContextSensitiveHelp(Borland.Delphi.LongBool fEnterMode);
+    [PreserveSig]
     [return: HRESULT]
     int InsertMenusSB([HMENU] uint hMenuShared, out tagOleMenuGroupWidths MenuWidths);
+    [PreserveSig]
     [return: HRESULT]
     int SetMenuSB([HMENU] uint hMenuShared, int hOleMenuReserved, [HWND] uint hwndActiveObject);
+    [PreserveSig]
     [return: HRESULT]
     int RemoveMenusSB([HMENU] uint hMenuShared);
+    [PreserveSig]
     [return: HRESULT]
     int SetStatusTextSB(IntPtr StatusText);
+    [PreserveSig]
     [return: HRESULT]
     int EnableModelessSB(Borland.Delphi.LongBool Enable);
+    [PreserveSig]
     [return: HRESULT]
     int TranslateAcceleratorSB(ref tagMSG Msg, ushort ID);
+    [PreserveSig]
     [return: HRESULT]
     int BrowseObject(IntPtr pidl, uint flags);
+    [PreserveSig]
     [return: HRESULT]
     int GetViewStateStream(uint Mode, out IStream Stream);
+    [PreserveSig]
     [return: HRESULT]
     int GetControlWindow(uint ID, [HWND] out uint Wnd);
+    [PreserveSig]
     [return: HRESULT]
     int SendControlMsg(uint ID, uint Msg, int wParm, int lParm, ref int Rslt);
+    [PreserveSig]
     [return: HRESULT]
     int QueryActiveShellView(ref IShellView ShellView);
+    [PreserveSig]
     [return: HRESULT]
     int OnViewWindowActive(ref IShellView ShellView);
+    [PreserveSig]
     [return: HRESULT]
     int SetToolbarItems(IntPtr TBButton, uint nButtons, uint uFlags);
   }
@@ -396,7 +409,7 @@ namespace Borland.Vcl
     int SetNameOf([HWND] uint hwndOwner, IntPtr pidl, string lpszName, uint uFlags, ref IntPtr ppidlOut);
     [PreserveSig]
     [return: HRESULT]
-    int GetDefaultSearchGUID([Out] [MarshalAs(UnmanagedType.LPStruct)] Guid pguid);
+    int GetDefaultSearchGUID(out Guid pguid);
     [PreserveSig]
     [return: HRESULT]
     int EnumSearches(out IEnumExtraSearch ppEnum);
