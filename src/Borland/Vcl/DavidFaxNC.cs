@@ -13,7 +13,7 @@ namespace Borland.Vcl
 	{
 		[MethodImpl(MethodImplOptions.PreserveSig)]
         [return: HRESULT]
-		int SetReferent([MarshalAs(UnmanagedType.LPTStr)]  string pcszReferent, [Borland.Vcl.HWND]  uint Wnd);
+		int SetReferent([MarshalAs(UnmanagedType.LPStr)]  string pcszReferent, [Borland.Vcl.HWND]  uint Wnd);
 		
 		[MethodImpl(MethodImplOptions.PreserveSig)]
         [return: HRESULT]
@@ -21,7 +21,7 @@ namespace Borland.Vcl
 		
 		[MethodImpl(MethodImplOptions.PreserveSig)]
         [return: HRESULT]
-		int SetFolder([MarshalAs(UnmanagedType.LPTStr)]  string pcszFolder, [Borland.Vcl.HWND]  uint Wnd);
+		int SetFolder([MarshalAs(UnmanagedType.LPStr)]  string pcszFolder, [Borland.Vcl.HWND]  uint Wnd);
 		
 		[MethodImpl(MethodImplOptions.PreserveSig)]
         [return: HRESULT]
