@@ -218,7 +218,7 @@ namespace Borland.Vcl
             FFindReplaceFunc = Windows.FindText;
         }
 
-        public string FindText { get => FFindText; [param: In] set => FFindText = value; }
+        public string FindText { get => FFindText; [param: In] set => FFindText = FFindReplace.lpstrFindWhat = value; }
         public TFindOptions Options { get => FOptions; set => FOptions = value; }
 
         [MethodImpl(MethodImplOptions.Synchronized)] public TNotifyEvent get_OnFind() => FOnFind;
@@ -247,12 +247,27 @@ namespace Borland.Vcl
             return (FOptions & Option) != 0 ? Flag : 0;
         }
 
+        private TFindOptions OptionIf(uint Flag, TFindOptions Option)
+        {
+            return (FFindReplace.Flags & Flag) != 0 ? Option : (TFindOptions)0;
+        }
+
+        private void ReadBackDialog()
+        {
+            FFindText = FFindReplace.lpstrFindWhat;
+            FReplaceText = FFindReplace.lpstrReplaceWith;
+            FOptions = FOptions & ~(TFindOptions.frDown | TFindOptions.frWholeWord | TFindOptions.frMatchCase)
+                | OptionIf(Windows.FR_DOWN, TFindOptions.frDown) | OptionIf(Windows.FR_WHOLEWORD, TFindOptions.frWholeWord)
+                | OptionIf(Windows.FR_MATCHCASE, TFindOptions.frMatchCase);
+        }
+
         /// <summary>The dialog's buttons: Find Next, Replace and Replace All tell the owner; Cancel closes the dialog.</summary>
         private uint DialogHook(uint Wnd, uint Msg, int WParam, int LParam)
         {
             if (Msg != Messages.WM_COMMAND)
                 return 0;
             const TFindOptions Pressed = TFindOptions.frFindNext | TFindOptions.frReplace | TFindOptions.frReplaceAll;
+            ReadBackDialog();
             switch (WParam)
             {
                 case Windows.IDOK:
@@ -302,7 +317,7 @@ namespace Borland.Vcl
             FFindReplaceFunc = Windows.ReplaceText;
         }
 
-        public string ReplaceText { get => FReplaceText; [param: In] set => FReplaceText = value; }
+        public string ReplaceText { get => FReplaceText; [param: In] set => FReplaceText = FFindReplace.lpstrReplaceWith = value; }
 
         [MethodImpl(MethodImplOptions.Synchronized)] public TNotifyEvent get_OnReplace() => FOnReplace;
         [MethodImpl(MethodImplOptions.Synchronized)] public void set_OnReplace(TNotifyEvent Value) => FOnReplace = Value;
