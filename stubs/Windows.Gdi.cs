@@ -55,7 +55,7 @@ namespace Borland.Vcl.Units
         internal const int ScreenWidth = 1024, ScreenHeight = 768, ScreenDpi = 96;
 
         private sealed class TGdiPen { public int Style, Width; public uint Color; }
-        private sealed class TGdiBrush { public uint Color; public Image Pattern; public bool Null; }
+        private sealed class TGdiBrush { public uint Color; public Image Pattern; public bool Null; public HatchStyle? Hatch; }
         private sealed class TGdiFont { public int Height, Weight; public bool Italic, Underline, StrikeOut; public string Face; }
         private sealed class TGdiMetafile { public Bitmap Image; public TRect Frame; public string Description; }
 
@@ -262,6 +262,13 @@ namespace Borland.Vcl.Units
             return AddObject(new TGdiBrush { Color = crColor });
         }
 
+        /// <summary>A brush of lines in the colour (HS_HORIZONTAL to HS_DIAGCROSS, the values of System.Drawing's first
+        /// hatch styles); between the lines what is there shows through, as the VCL's canvas draws hatches.</summary>
+        public static uint CreateHatchBrush(int fnStyle, uint clrref)
+        {
+            return AddObject(new TGdiBrush { Color = clrref, Hatch = (HatchStyle)fnStyle });
+        }
+
         public static uint CreatePatternBrush(uint hbmp)
         {
             Image Pattern = HandleImage(hbmp);
@@ -322,6 +329,8 @@ namespace Borland.Vcl.Units
                 return null;
             if (Brush.Pattern != null)
                 return new TextureBrush(Brush.Pattern);
+            if (Brush.Hatch != null)
+                return new HatchBrush(Brush.Hatch.Value, ColorOf(Brush.Color), Color.Transparent);
             return new SolidBrush(ColorOf(Brush.Color));
         }
 

@@ -149,6 +149,8 @@ namespace Borland.Vcl
                 return Windows.CreatePatternBrush(FBitmap.Handle);
             if (FStyle == TBrushStyle.bsClear)
                 return Windows.GetStockObject(Windows.NULL_BRUSH);
+            if (FStyle != TBrushStyle.bsSolid)
+                return Windows.CreateHatchBrush((int)FStyle - (int)TBrushStyle.bsHorizontal, (uint)Graphics.ColorToRGB(FColor));
             return Windows.CreateSolidBrush((uint)Graphics.ColorToRGB(FColor));
         }
     }
@@ -476,7 +478,7 @@ namespace Borland.Vcl
         public override void SaveToClipboardFormat(ref ushort AFormat, ref int AData, [HPALETTE] ref uint APalette)
         {
             AFormat = Windows.CF_BITMAP;
-            AData = (int)Handle;
+            AData = FImage == null ? 0 : (int)Windows.ImageHandle(new System.Drawing.Bitmap(FImage));
             APalette = 0;
         }
 
