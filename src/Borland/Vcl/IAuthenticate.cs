@@ -14,6 +14,6 @@ namespace Borland.Vcl
         [MethodImpl(MethodImplOptions.PreserveSig)]
         [return: HRESULT]
         int Authenticate([HWND] ref uint hwnd, [MarshalAs(UnmanagedType.LPWStr)] ref string szUserName,
-            ref string szPassWord);
+            [MarshalAs(UnmanagedType.LPWStr)] ref string szPassWord);
     }
 }
