@@ -31,7 +31,7 @@ namespace Borland.Vcl
         [MethodImpl(MethodImplOptions.PreserveSig)]
         [return: HRESULT]
         int OnProgress(uint ulProgress, uint ulProgressMax, uint ulStatusCode,
-            string szStatusText);
+            [In, MarshalAs(UnmanagedType.LPWStr)] string szStatusText);
 
         [PreserveSig]
         [MethodImpl(MethodImplOptions.PreserveSig)]
