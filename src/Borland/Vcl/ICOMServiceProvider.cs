@@ -13,7 +13,7 @@ namespace Borland.Vcl
         [PreserveSig]
         [MethodImpl(MethodImplOptions.PreserveSig)]
         [return: HRESULT]
-        int QueryService([In, MarshalAs(UnmanagedType.LPStruct)] Guid rsid, [In] Guid iid,
+        int QueryService([In, MarshalAs(UnmanagedType.LPStruct)] Guid rsid, [In, MarshalAs(UnmanagedType.LPStruct)] Guid iid,
             [MarshalAs(UnmanagedType.Interface)] out object Obj);
     }
 }
