@@ -10,12 +10,15 @@ namespace Borland.Vcl
 	[ComImport]
 	public interface IQuickActivate
 	{
+		[PreserveSig]
 		[return: HRESULT]
 		int QuickActivate(ref tagQACONTAINER qaCont, ref tagQACONTROL qaCtrl);
 
+		[PreserveSig]
 		[return: HRESULT]
 		int SetContentExtent([In] ref TPoint sizel);
 
+		[PreserveSig]
 		[return: HRESULT]
 		int GetContentExtent(out TPoint sizel);
 	}
