@@ -149,15 +149,19 @@ namespace Borland.Vcl
 		[return: HRESULT]
 		int RestartPosition(uint hReserved);
 
+		[MethodImpl(MethodImplOptions.PreserveSig)]
 		[return: HRESULT]
 		int Compare(uint hReserved, uint cbBookmark1, IntPtr pBookmark1, uint cbBookmark2, IntPtr pBookmark2, out uint pComparison);
 
+		[MethodImpl(MethodImplOptions.PreserveSig)]
 		[return: HRESULT]
 		int GetRowsAt(uint hReserved1, uint hReserved2, uint cbBookmark, IntPtr pBookmark, int lRowsOffset, int cRows, out uint pcRowsObtained, out IntPtr prghRows);
 
+		[MethodImpl(MethodImplOptions.PreserveSig)]
 		[return: HRESULT]
 		int GetRowsByBookmark(uint hReserved, uint cRows, IntPtr rgcbBookmarks, IntPtr rgpBookmarks, IntPtr rghRows, IntPtr rgRowStatus);
 
+		[MethodImpl(MethodImplOptions.PreserveSig)]
 		[return: HRESULT]
 		int Hash(uint hReserved, uint cBookmarks, IntPtr rgcbBookmarks, IntPtr rgpBookmarks, IntPtr rgHashedValues, IntPtr rgBookmarkStatus);
 	}
@@ -277,9 +281,11 @@ namespace Borland.Vcl
 		[return: HRESULT]
 		int Hash(uint hReserved, uint cBookmarks, IntPtr rgcbBookmarks, IntPtr rgpBookmarks, IntPtr rgHashedValues, IntPtr rgBookmarkStatus);
 
+		[MethodImpl(MethodImplOptions.PreserveSig)]
 		[return: HRESULT]
 		int GetApproximatePosition(uint hReserved, uint cbBookmark, IntPtr pBookmark, IntPtr pulPosition, IntPtr pcRows);
 
+		[MethodImpl(MethodImplOptions.PreserveSig)]
 		[return: HRESULT]
 		int GetRowsAtRatio(uint hReserved1, uint hReserved2, uint ulNumerator, uint ulDenominator, int cRows, out uint pcRowsObtained, ref IntPtr prghRows);
 	}
