@@ -260,7 +260,7 @@ namespace Borland.Vcl
 
         public static void ValidateContainer(Component Self, Component AComponent)
         {
-            Lifecycle(Self).ValidateInsert(AComponent);
+            Lifecycle(AComponent).ValidateInsert(Self);
         }
 
         public static void ValidateInsert(Component Self, Component AComponent)
