@@ -136,7 +136,7 @@ namespace Borland.Vcl
 			{
 				num1 = 0;
 			}
-			num = this.DataSet.FRecordCount - this.FBufferCount;
+			num = this.DataSet.FBufferCount - this.FBufferCount;
 			if (num < 0)
 			{
 				num = 0;
