@@ -31,7 +31,7 @@ namespace Borland.Vcl
 
         public TFieldType DataType
         {
-            get { return FDataType; }
+            get { return ParamRef().FDataType; }
             set { ParamRef().FDataType = value; }
         }
 
@@ -127,7 +127,7 @@ namespace Borland.Vcl
         public void SetData(byte[] Buffer)
         {
             const int DateDelta = 693594;
-            switch (FDataType)
+            switch (DataType)
             {
                 case TFieldType.ftString:
                 case TFieldType.ftFixedChar:
@@ -175,7 +175,7 @@ namespace Borland.Vcl
                     FData = 0;
                     break;
                 default:
-                    Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(DBConsts), FDataType == TFieldType.ftUnknown ? DBConsts.SUnknownFieldType
+                    Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DataType == TFieldType.ftUnknown ? DBConsts.SUnknownFieldType
                         : DBConsts.SBadFieldType), new object[] { FName }, ((TParams)Collection)?.GetDataSet());
                     break;
             }
