@@ -114,6 +114,7 @@ namespace Borland.Vcl
 						}
 					}
 				}
+				Array.Resize(ref buffer, 1);
 				Stream.ReadBuffer(buffer, 1);
 				if (buffer[0] != 0)
 				{
