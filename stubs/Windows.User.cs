@@ -1,7 +1,8 @@
 // Stand-in for the Win32 window manager (user32) that these machines lack: the functions and constants of the
 // Windows unit that the controls call, with their real values. Windows are entries in a table: a handle maps to the
 // window's bounds, style, properties, a bitmap that its device contexts draw on, and the window procedure of the
-// control that made it, to which every message sent to the window goes. Message boxes are written to the standard
+// control that made it, to which every message sent to the window goes; a key is down, for GetKeyState, from the
+// WM_KEYDOWN to the WM_KEYUP that a window is sent for it. Message boxes are written to the standard
 // error and answered with OK. Nothing here calls a Windows DLL.
 using System;
 using System.Collections.Generic;
@@ -17,7 +18,7 @@ namespace Borland.Vcl.Units
         public const uint SWP_NOSIZE = 0x0001, SWP_NOMOVE = 0x0002, SWP_NOZORDER = 0x0004, SWP_NOACTIVATE = 0x0010;
         public const int HTCLIENT = 1, SIZE_RESTORED = 0;
         public const int MK_LBUTTON = 0x0001, MK_RBUTTON = 0x0002, MK_SHIFT = 0x0004, MK_CONTROL = 0x0008, MK_MBUTTON = 0x0010;
-        public const int VK_ESCAPE = 0x1B;
+        public const int VK_SHIFT = 0x10, VK_CONTROL = 0x11, VK_MENU = 0x12, VK_ESCAPE = 0x1B;
         public const int BN_CLICKED = 0, BN_DOUBLECLICKED = 5;
         public const int LBN_SELCHANGE = 1, LBN_DBLCLK = 2;
         public const int CBN_SELCHANGE = 1, CBN_DROPDOWN = 7, CBN_CLOSEUP = 8;
@@ -38,6 +39,7 @@ namespace Borland.Vcl.Units
         private static readonly Dictionary<uint, TWindow> FWindows = new Dictionary<uint, TWindow>();
         private static readonly Dictionary<string, uint> FMessageNames = new Dictionary<string, uint>(StringComparer.OrdinalIgnoreCase);
         private static readonly Dictionary<int, List<uint[]>> FDeferred = new Dictionary<int, List<uint[]>>();
+        private static readonly HashSet<int> FKeysDown = new HashSet<int>();
         private static readonly object HostLock = new object();
         private static uint FNextHandle = 0x100;
 
@@ -88,15 +90,29 @@ namespace Borland.Vcl.Units
             return Window != null && Window.Props.TryGetValue(lpString, out object Result) ? Result : null;
         }
 
-        /// <summary>Hands the message to the window's procedure and returns its answer.</summary>
+        /// <summary>Hands the message to the window's procedure and returns its answer; a key message tells the
+        /// keyboard's state that its key went down or up.</summary>
         public static int SendMessage(uint hWnd, int Msg, int wParam, int lParam)
         {
+            if (Msg == Messages.WM_KEYDOWN || Msg == Messages.WM_KEYUP)
+                lock (HostLock)
+                    if (Msg == Messages.WM_KEYDOWN)
+                        FKeysDown.Add(wParam);
+                    else
+                        FKeysDown.Remove(wParam);
             TWindow Window = WindowOf(hWnd);
             if (Window == null || Window.WndProc == null)
                 return 0;
             TMessage Message = new TMessage { Msg = Msg, WParam = wParam, LParam = lParam };
             Window.WndProc(ref Message);
             return Message.Result;
+        }
+
+        /// <summary>Negative (the high bit set) while the key is down.</summary>
+        public static short GetKeyState(int nVirtKey)
+        {
+            lock (HostLock)
+                return (short)(FKeysDown.Contains(nVirtKey) ? -128 : 0);
         }
 
         /// <summary>Moves and sizes a window; the window hears WM_MOVE and WM_SIZE as its place and size change.</summary>

@@ -67,6 +67,7 @@ namespace Borland.Vcl.Units
         public const int WM_TIMER = 0x0113;
         public const int WM_NCHITTEST = 0x0084;
         public const int WM_KEYDOWN = 0x0100;
+        public const int WM_KEYUP = 0x0101;
         public const int WM_CHAR = 0x0102;
         public const int WM_MOUSEMOVE = 0x0200;
         public const int WM_LBUTTONDOWN = 0x0201;

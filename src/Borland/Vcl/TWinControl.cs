@@ -361,8 +361,20 @@ namespace Borland.Vcl
         internal void WMKeyDown(ref TMessage Message)
         {
             ushort Key = (ushort)Message.WParam;
-            KeyDown(ref Key, (Message.LParam & 0x20000000) != 0 ? TShiftState.ssAlt : 0);
+            KeyDown(ref Key, KeyShiftState());
             Message.WParam = Key;
+        }
+
+        private static TShiftState KeyShiftState()
+        {
+            TShiftState Shift = 0;
+            if (Windows.GetKeyState(Windows.VK_SHIFT) < 0)
+                Shift |= TShiftState.ssShift;
+            if (Windows.GetKeyState(Windows.VK_CONTROL) < 0)
+                Shift |= TShiftState.ssCtrl;
+            if (Windows.GetKeyState(Windows.VK_MENU) < 0)
+                Shift |= TShiftState.ssAlt;
+            return Shift;
         }
 
         [MessageMethod(Messages.WM_CHAR)]
