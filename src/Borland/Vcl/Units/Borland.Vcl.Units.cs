@@ -424,7 +424,7 @@ namespace Borland.Vcl.Units
         internal static bool MtsProcsLoaded;
 
         /// <summary>GetObjectContextProc returns the current IObjectContext from the transaction server library</summary> 
-        [DllImport("mtxex.dll", EntryPoint = "GetObjectContext", CharSet = CharSet.Ansi, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("mtxex.dll", EntryPoint = "GetObjectContext", CharSet = CharSet.Ansi, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
         [SuppressUnmanagedCodeSecurity()]
         [return: HRESULT]
         internal static extern int GetObjectContextProc(ref IObjectContext ObjectContext);
