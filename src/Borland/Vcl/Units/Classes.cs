@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using Borland.Delphi;
 
@@ -50,6 +51,7 @@ namespace Borland.Vcl.Units
             if (Timeout > 0)
                 SyncEvent.WaitOne(Timeout);
             TList LocalSyncList;
+            ExceptionDispatchInfo QueuedException = null;
             lock (ThreadLock)
             {
                 SyncEvent.Reset();
@@ -68,14 +70,19 @@ namespace Borland.Vcl.Units
                 catch (Exception E)
                 {
                     if (SyncProc.Queued)
-                        throw;
-                    SyncProc.SyncRec.FSynchronizeException = E;
+                    {
+                        if (QueuedException == null)
+                            QueuedException = ExceptionDispatchInfo.Capture(E);
+                    }
+                    else
+                        SyncProc.SyncRec.FSynchronizeException = E;
                 }
                 finally
                 {
                     SyncProc.Signal?.Set();
                 }
             }
+            QueuedException?.Throw();
             return true;
         }
     }
