@@ -426,9 +426,9 @@ namespace Borland.Vcl.Units
 				}
 			}
 			string LWhereClause;
-			if(global::Borland.Delphi.Units.System.cqh(Result, null) != 0)
+			if(global::Borland.Delphi.Units.System.cqh(WhereParams.SQL, null) != 0)
 			{
-				LWhereClause = Result.ToLower();
+				LWhereClause = WhereParams.SQL.ToLower();
 			}
 			else
 			{
@@ -436,7 +436,7 @@ namespace Borland.Vcl.Units
 			}
 			if(global::Borland.Delphi.Units.System.Pos(" where ", LWhereClause) > 0)
 			{
-				Result = " and " + Result;
+				Result = Result + " and ";
 			}
 			else
 			{
@@ -460,6 +460,13 @@ namespace Borland.Vcl.Units
 			if(Token == TSQLToken.stFrom)
 			{
 				NextSQLToken(WhereParams.SQL, ref BeforeWherePos, out TokenText, Section);
+				if(global::Borland.Delphi.Units.System.Pos(" where ", global::Borland.Delphi.Units.System.cqh(WhereParams.SQL, null) != 0 ? WhereParams.SQL.ToLower() : "") > 0)
+				{
+					do
+					{
+						Token = NextSQLToken(WhereParams.SQL, ref BeforeWherePos, out TokenText, Section);
+					} while (!(Token == TSQLToken.stWhere || Token == TSQLToken.stEnd));
+				}
 			}
 			if(BeforeWherePos > (WhereParams.SQL?.Length ?? 0))
 			{
