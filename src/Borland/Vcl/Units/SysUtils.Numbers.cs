@@ -74,7 +74,7 @@ namespace Borland.Vcl.Units
         {
             if (Digits.Length == 0)
                 Digits = "0";
-            int Exp = Digits == "0" ? 0 : Exponent - 1;
+            int Exp = Digits.TrimEnd('0').Length == 0 ? 0 : Exponent - 1;
             string Mantissa = Digits.Length > 1 ? Digits.Substring(0, 1) + DecimalSeparator + Digits.Substring(1) : Digits;
             return Mantissa + "E" + (Exp < 0 ? "-" : PlusSign ? "+" : "") + global::System.Math.Abs(Exp).ToString().PadLeft(ExpDigits, '0');
         }
