@@ -384,7 +384,7 @@ namespace Borland.Vcl
         /// <summary>Tfield method</summary>
         protected internal override void SetAsBCD([In] TBcd Value)
         {
-            if (this.FCheckRange && ((TBcd.Compare(Value, TBcd.Parse(this.FMaxValue)) > 0) || (TBcd.Compare(Value, TBcd.Parse(this.FMinValue)) < 0)))
+            if (this.FCheckRange && (((Borland.Delphi.Units.System.cqh(this.FMaxValue, "") != 0) && (TBcd.Compare(Value, TBcd.Parse(this.FMaxValue)) > 0)) || ((Borland.Delphi.Units.System.cqh(this.FMinValue, "") != 0) && (TBcd.Compare(Value, TBcd.Parse(this.FMinValue)) < 0))))
             {
                 this.BcdRangeError(Value, this.FMinValue, this.FMaxValue);
             }
