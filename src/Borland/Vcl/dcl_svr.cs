@@ -504,7 +504,7 @@ namespace Borland.Vcl
 
     #region INTERNET_STATUS_CALLBACK
 
-    public delegate void INTERNET_STATUS_CALLBACK (IntPtr hInet, ref uint dwContext, uint dwInternetStatus, 
+    public delegate void INTERNET_STATUS_CALLBACK (IntPtr hInet, IntPtr dwContext, uint dwInternetStatus, 
                                                    IntPtr lpvStatusInformation, uint dwStatusInformationLength);
     #endregion
     #endregion
