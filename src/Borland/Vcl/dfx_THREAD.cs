@@ -201,7 +201,7 @@ namespace Borland.Vcl
             if (FHandle != null && FStarted && !FFinished)
             {
                 Terminate();
-                if (!FHandle.IsAlive) Resume();
+                while (FSuspended && FSuspendCount > 0) Resume();
                 WaitFor();
             }
             RemoveQueuedEvents(Borland.Delphi.Units.System.cox(this) as ThreadClass, this, null);
