@@ -301,7 +301,7 @@ namespace Borland.Vcl
 
 		[PreserveSig]
 		[return : HRESULT]
-		int AddPropertySheetPages(uint Reseved, ref LPFNADDPROPSHEETPAGE lpfnAddPage, int lParam);
+		int AddPropertySheetPages(uint Reseved, LPFNADDPROPSHEETPAGE lpfnAddPage, int lParam);
 
 		[PreserveSig]
 		[return : HRESULT]
