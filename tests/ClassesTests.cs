@@ -111,6 +111,21 @@ public class ClassesTests
             TFailing Failing = new TFailing();
             Failing.WaitFor();
             Assert.Equal("boom", Assert.IsType<InvalidOperationException>(Failing.FatalException).Message);
+
+            Thread Queuing = new Thread(() => TThread.Queue(null, null, () => throw new FormatException("queued")));
+            Queuing.Start();
+            Queuing.Join();
+            TCounter Waiting = new TCounter();
+            Waiting.Resume();
+            while (VclClasses.SyncList.Count < 2)
+                Thread.Sleep(1);
+            Assert.Throws<FormatException>(() => VclClasses.CheckSynchronize(0));
+            Assert.Same(Main, Waiting.SyncThread);
+
+            Waiting.Suspend();
+            Thread Freeing = new Thread(Waiting.Dispose);
+            Freeing.Start();
+            Assert.True(Freeing.Join(5000));
         });
     }
 
@@ -127,6 +142,15 @@ public class ClassesTests
             Assert.IsType<EThread>(Error);
             Assert.Contains("not the main thread", Error.Message);
         });
+    }
+
+    class TRefusingOwner : DelphiComponent
+    {
+        public TRefusingOwner() : base((Component)null)
+        {
+        }
+
+        protected internal override void ValidateInsert(Component AComponent) => throw new EComponentError("no children");
     }
 
     [Fact]
@@ -149,6 +173,8 @@ public class ClassesTests
         Assert.True(OwnedFreed);
         Assert.Same(Owner, Heard);
         Assert.True((TComponentHelper.get_ComponentState(Owned) & TComponentState.csDestroying) != 0);
+
+        Assert.Throws<EComponentError>(() => new DelphiComponent(new TRefusingOwner()));
 
         TComponentList List = new TComponentList(false);
         DelphiComponent Item = new DelphiComponent((Component)null);

@@ -134,6 +134,10 @@ public class DbTests
         Rates.Append();
         Rates.FieldByName("Rate").AsString = "3.141593";
         Assert.Equal("3.141593", Rates.FieldByName("Rate").DisplayText);
+        ((TFMTBCDField)Rates.FieldByName("Rate")).MaxValue = "10";
+        Rates.FieldByName("Rate").AsString = "-2.5";
+        Assert.Equal("-2.5", Rates.FieldByName("Rate").AsString);
+        Assert.Equal("Field 'Rate' takes values from  to 10, not 11", Error(() => Rates.FieldByName("Rate").AsString = "11"));
     }
 
     [Fact]
@@ -377,6 +381,8 @@ public class DbTests
         TParams Params = new TParams((MarshalByRefObject)null);
         Params.CreateParam(TFieldType.ftInteger, "OrderId", TParamType.ptInput);
         Assert.Equal("select * from items  where OrderId = ?", DBCommon.AddParamSQLForDetail(Params, "select * from items", true, ""));
+        Assert.Equal("select * from items where OrderId = ? and  shipped = 0",
+            DBCommon.AddParamSQLForDetail(Params, "select * from items where shipped = 0", true, ""));
 
         TDataSet DataSet = Orders();
         TIndexDef Index = DBCommon.GetIndexForOrderBy("select * from orders order by Name desc, 1", DataSet);
