@@ -251,9 +251,9 @@ public class DbTests
         TDataSet Named = new TDataSet(null);
         Named.Name = "Orders";
         Assert.Equal("Orders: There is no field named 'X'", Error(() => Db.DatabaseErrorFmt(
-            Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SFieldNotFound), new object[] { "X" }, Named)));
+            Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SFieldNotFound), new object[] { "X" }, Named)));
         Assert.Equal("The dataset must be open for this", Error(() => Db.DatabaseError(
-            Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SDataSetClosed), null)));
+            Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SDataSetClosed), null)));
     }
 
     class Probe : TDataLink

@@ -21,7 +21,7 @@ namespace Borland.Delphi
         {
             double Date, Time;
             if (!TryEncodeDate(AYear, AMonth, ADay, out Date) || !TryEncodeTime(AHour, AMinute, ASecond, AMilliSecond, out Time))
-                throw new EConvertError(Borland.Delphi.Units.System.cnk(typeof(SysConst), SysConst.SDateEncodeError));
+                throw new EConvertError(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), SysConst.SDateEncodeError));
             FValue = Date >= 0 ? Date + Time : Date - Time;
         }
 

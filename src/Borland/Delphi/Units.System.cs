@@ -10,7 +10,6 @@ using Borland.Vcl;
 namespace Borland.Delphi.Units
 {
     /// <summary>The unit class of Borland.Delphi.System: the RTL's procedures and functions.</summary>
-    /// <remarks>The short names (cqh, cnk, ...) are the names the compiled callers use; each calls the named routine.</remarks>
     [TUnitName("Borland.Delphi.System")]
     public sealed class System
     {
@@ -33,12 +32,6 @@ namespace Borland.Delphi.Units
                 }
         }
 
-        public static object cnj
-        {
-            get { return CurrentException; }
-            set { CurrentException = value; }
-        }
-
         public static Thread MainThread()
         {
             return FMainThread;
@@ -51,7 +44,6 @@ namespace Borland.Delphi.Units
         }
 
         public static string GetResString(Type AUnit, string Key) => LoadResString(AUnit, Key);
-        public static string cnk(Type AUnit, string Key) => LoadResString(AUnit, Key);
 
         /// <summary>Ordinal comparison in which null is the empty string.</summary>
         public static int String_Compare(string S1, string S2)
@@ -59,7 +51,6 @@ namespace Borland.Delphi.Units
             return string.CompareOrdinal(S1 ?? "", S2 ?? "");
         }
 
-        public static int cqh(string S1, string S2) => String_Compare(S1, S2);
         public static int StrComp(string S1, string S2) => String_Compare(S1, S2);
         public static int CompareTwoReferenceTypes(string S1, string S2) => String_Compare(S1, S2);
 
@@ -75,7 +66,6 @@ namespace Borland.Delphi.Units
         }
 
         public static string Copy(string S, int Index, int Count) => String_Copy(S, Index, Count);
-        public static string cqt(string S, int Index, int Count) => String_Copy(S, Index, Count);
 
         /// <summary>Delphi's Delete: removes Count characters from the 1-based Index.</summary>
         public static void Delete(ref string S, int Index, int Count)
@@ -85,8 +75,6 @@ namespace Borland.Delphi.Units
                 return;
             S = S.Remove(Index - 1, Math.Min(Count, S.Length - Index + 1));
         }
-
-        public static void cqw(ref string S, int Index, int Count) => Delete(ref S, Index, Count);
 
         /// <summary>Delphi's Insert: puts Source into S before the 1-based Index.</summary>
         public static void Insert(string Source, ref string S, int Index)
@@ -117,8 +105,6 @@ namespace Borland.Delphi.Units
             return C.ToString();
         }
 
-        public static string crf(char C) => StringFromChar(C);
-
         public static byte[] BytesOf(string S)
         {
             return Encoding.Default.GetBytes(S ?? "");
@@ -128,8 +114,6 @@ namespace Borland.Delphi.Units
         {
             return Bytes == null ? "" : Encoding.Default.GetString(Bytes);
         }
-
-        public static string crh(byte[] Bytes) => StringOf(Bytes);
 
         /// <summary>The platform's own string bytes (UTF-16, as Windows keeps them).</summary>
         public static byte[] PlatformBytesOf(string S)

@@ -42,7 +42,7 @@ namespace Borland.Vcl
             string result;
             if (Index == 0)
             {
-                result = SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:sCellColumn"), new object[] {ItemIndex});
+                result = SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:sCellColumn"), new object[] {ItemIndex});
             }
             else
             {
@@ -55,7 +55,7 @@ namespace Borland.Vcl
         {
             if (Action == TCollectionNotification.cnExtracting && (TComponentHelper.get_ComponentState(Owner()) & TComponentState.csDestroying) == 0 && (TComponentHelper.get_ComponentState(Owner()) & TComponentState.csUpdating) == 0 && !Owner().IsColumnEmpty(Item.Index))
             {
-                throw new EGridPanelException(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:sCannotDeleteColumn"));
+                throw new EGridPanelException(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:sCannotDeleteColumn"));
             }
             base.Notify(Item, Action);
         }

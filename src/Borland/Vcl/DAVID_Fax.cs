@@ -628,7 +628,7 @@ namespace Borland.Vcl
             {
                 Borland.Vcl.Units.Dialogs.ShowMessage(Borland.Vcl.Units.SysUtils.
                     Format(
-                    Borland.Delphi.Units.System.cnk(typeof(
+                    Borland.Delphi.Units.System.LoadResString(typeof(
                     Borland.Vcl.Units.Consts),
                     "Borland.Vcl.Consts:STextNotFound"),
                     new object[] {(FDialog as TFindDialog).FindText}));

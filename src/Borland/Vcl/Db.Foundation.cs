@@ -189,7 +189,7 @@ namespace Borland.Vcl
         /// <summary>The error for reading or writing the field as a type it does not convert to.</summary>
         protected internal Exception AccessError([In] string TypeName)
         {
-            return new EDatabaseError(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SFieldAccessError), DisplayName, TypeName));
+            return new EDatabaseError(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SFieldAccessError), DisplayName, TypeName));
         }
 
         protected internal virtual bool GetAsBoolean() { throw AccessError("Boolean"); }
@@ -380,7 +380,7 @@ namespace Borland.Vcl
         public bool GetData(IntPtr Buffer, bool NativeFormat = true)
         {
             if (FDataSet == null)
-                Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SDataSetMissing), new object[] { DisplayName }, null);
+                Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SDataSetMissing), new object[] { DisplayName }, null);
             return FDataSet.GetFieldData(this, Buffer, NativeFormat);
         }
 
@@ -388,7 +388,7 @@ namespace Borland.Vcl
         public void SetData(IntPtr Buffer, bool NativeFormat = true)
         {
             if (FDataSet == null)
-                Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SDataSetMissing), new object[] { DisplayName }, null);
+                Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SDataSetMissing), new object[] { DisplayName }, null);
             FDataSet.SetFieldData(this, Buffer, NativeFormat);
         }
 
@@ -449,7 +449,7 @@ namespace Borland.Vcl
         [Browsable(true)]
         public int Size { get { return GetSize(); } set { SetSize(value); } }
         [Browsable(false)]
-        public string DisplayName { get { return Borland.Delphi.Units.System.cqh(FDisplayLabel, "") != 0 ? FDisplayLabel : FFieldName; } }
+        public string DisplayName { get { return Borland.Delphi.Units.System.String_Compare(FDisplayLabel, "") != 0 ? FDisplayLabel : FFieldName; } }
 
         [Browsable(true)]
         public string DisplayLabel
@@ -459,7 +459,7 @@ namespace Borland.Vcl
             {
                 if (value == FFieldName)
                     value = "";
-                if (Borland.Delphi.Units.System.cqh(FDisplayLabel, value) != 0)
+                if (Borland.Delphi.Units.System.String_Compare(FDisplayLabel, value) != 0)
                 {
                     FDisplayLabel = value;
                     PropertyChanged(true);
@@ -555,7 +555,7 @@ namespace Borland.Vcl
             protected internal virtual void CheckTypeSize(int Value)
             {
                 if (Value != 0)
-                    Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SInvalidFieldSize), null);
+                    Db.DatabaseError(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SInvalidFieldSize), null);
             }
         }
     }
@@ -622,8 +622,8 @@ namespace Borland.Vcl
             int Value = 0;
             if (GetValue(ref Value))
             {
-                string Format = DisplayText || Borland.Delphi.Units.System.cqh(FEditFormat, "") == 0 ? FDisplayFormat : FEditFormat;
-                Text = Borland.Delphi.Units.System.cqh(Format, "") == 0 ? Value.ToString(CultureInfo.InvariantCulture) : SysUtils.FormatFloat(Format, Value);
+                string Format = DisplayText || Borland.Delphi.Units.System.String_Compare(FEditFormat, "") == 0 ? FDisplayFormat : FEditFormat;
+                Text = Borland.Delphi.Units.System.String_Compare(Format, "") == 0 ? Value.ToString(CultureInfo.InvariantCulture) : SysUtils.FormatFloat(Format, Value);
             }
             else
                 Text = "";
@@ -650,13 +650,13 @@ namespace Borland.Vcl
 
         protected internal override void SetAsString([In] string Value)
         {
-            if (Borland.Delphi.Units.System.cqh(Value, "") == 0)
+            if (Borland.Delphi.Units.System.String_Compare(Value, "") == 0)
                 Clear();
             else
             {
                 int Number;
                 if (!int.TryParse(Value, NumberStyles.AllowLeadingWhite | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out Number))
-                    Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SInvalidIntegerValue), new object[] { Value, DisplayName }, null);
+                    Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SInvalidIntegerValue), new object[] { Value, DisplayName }, null);
                 SetAsInteger(Number);
             }
         }
@@ -728,7 +728,7 @@ namespace Borland.Vcl
             protected internal override void CheckTypeSize(int Value)
             {
                 if (Value < 0)
-                    Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SInvalidFieldSize), null);
+                    Db.DatabaseError(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SInvalidFieldSize), null);
             }
 
             static BlobFieldMetaclass()

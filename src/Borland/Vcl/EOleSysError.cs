@@ -8,7 +8,7 @@ namespace Borland.Vcl
     public partial class EOleSysError
     {
         public EOleSysError([In] string Message, [HRESULT] int ErrorCode, int HelpContext)
-            : base(string.IsNullOrEmpty(Message) ? Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.cnk(
+            : base(string.IsNullOrEmpty(Message) ? Borland.Vcl.Units.SysUtils.Format(Borland.Delphi.Units.System.LoadResString(
                 typeof(Borland.Vcl.Units.ComConst), Borland.Vcl.Units.ComConst.SOleError), (uint)ErrorCode) : Message)
         {
             FErrorCode = ErrorCode;

@@ -388,9 +388,9 @@ namespace Borland.Vcl
 				catch (System.Exception raised)
 				{
 					object exception = (raised is System.Runtime.CompilerServices.RuntimeWrappedException) ? ((System.Runtime.CompilerServices.RuntimeWrappedException)raised).WrappedException : raised;
-					Borland.Delphi.Units.System.cnj = exception;
+					Borland.Delphi.Units.System.CurrentException = exception;
 					Borland.Vcl.Units.Forms.Application.HandleException(this);
-					Borland.Delphi.Units.System.cnj = null;
+					Borland.Delphi.Units.System.CurrentException = null;
 				}
 
 				FInClick = false;

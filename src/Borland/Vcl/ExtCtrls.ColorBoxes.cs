@@ -136,7 +136,7 @@ namespace Borland.Vcl
             {
                 Items.Clear();
                 if ((Style & TColorBoxStyle.cbCustomColor) != 0)
-                    Items.AddObject(Borland.Delphi.Units.System.cnk(typeof(Consts), Consts.SColorBoxCustomCaption), Custom);
+                    Items.AddObject(Borland.Delphi.Units.System.LoadResString(typeof(Consts), Consts.SColorBoxCustomCaption), Custom);
                 for (int I = 0; I < ColorValues.Length; I++)
                 {
                     TColor Color = ColorValues[I];

@@ -271,9 +271,9 @@ namespace Borland.Vcl
         {
             TCustomGridPanel Panel = ((TControlCollection)FCollection).Owner();
             if (AColumn < 0 || AColumn >= Panel.FColumnCollection.Count)
-                throw new EGridPanelException(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(Consts), Consts.sInvalidColumnIndex), AColumn));
+                throw new EGridPanelException(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(Consts), Consts.sInvalidColumnIndex), AColumn));
             if (ARow < 0 || ARow >= Panel.FRowCollection.Count)
-                throw new EGridPanelException(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(Consts), Consts.sInvalidRowIndex), ARow));
+                throw new EGridPanelException(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(Consts), Consts.sInvalidRowIndex), ARow));
             FColumn = AColumn;
             FRow = ARow;
             Changed(false);
@@ -338,7 +338,7 @@ namespace Borland.Vcl
             if (AColumn < 0)
             {
                 if (Panel.FExpandStyle == TExpandStyle.emFixedSize)
-                    throw new EGridPanelException(Borland.Delphi.Units.System.cnk(typeof(Consts), Consts.sCannotAddFixedSize));
+                    throw new EGridPanelException(Borland.Delphi.Units.System.LoadResString(typeof(Consts), Consts.sCannotAddFixedSize));
                 bool Rows = Panel.FExpandStyle == TExpandStyle.emAddRows;
                 AColumn = Rows ? 0 : Panel.AutoAdd(Panel.FColumnCollection).Index;
                 ARow = Rows ? Panel.AutoAdd(Panel.FRowCollection).Index : 0;

@@ -44,7 +44,7 @@ namespace Borland.Vcl
             decimal Value;
             string Text = (S ?? "").Trim().Replace(SysUtils.DecimalSeparator, ".");
             if (!decimal.TryParse(Text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowExponent, CultureInfo.InvariantCulture, out Value))
-                throw new EConvertError(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SInvalidBcdValue), S));
+                throw new EConvertError(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SInvalidBcdValue), S));
             return FromDecimal(Value, -1, 0);
         }
 
@@ -82,7 +82,7 @@ namespace Borland.Vcl
             if (Digits.Length == 0)
                 Digits = "0";
             if (Digits.Length > 64 || Decimals.Length > 63)
-                throw new OverflowException(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SBcdOverflow));
+                throw new OverflowException(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SBcdOverflow));
             TBcd Result = Empty();
             Result.Precision = (byte)Digits.Length;
             Result.SignSpecialPlaces = (byte)(Decimals.Length | (Value < 0 ? 0x80 : 0));

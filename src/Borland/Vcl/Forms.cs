@@ -95,7 +95,7 @@ namespace Borland.Vcl
         /// <summary>Handles the exception being raised: OnException is told, or else it is shown.</summary>
         public void HandleException(object Sender)
         {
-            if (Borland.Delphi.Units.System.cnj is Exception E)
+            if (Borland.Delphi.Units.System.CurrentException is Exception E)
             {
                 if (FOnException != null)
                     FOnException(Sender, E);

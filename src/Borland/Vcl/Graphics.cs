@@ -234,7 +234,7 @@ namespace Borland.Vcl
                 if (FHandle == 0)
                     CreateHandle();
                 if (FHandle == 0)
-                    throw new EInvalidOperation(Borland.Delphi.Units.System.cnk(typeof(Consts), "Borland.Vcl.Consts:SNoCanvasHandle"));
+                    throw new EInvalidOperation(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SNoCanvasHandle"));
                 return FHandle;
             }
             set { SetHandle(value); }
@@ -447,11 +447,11 @@ namespace Borland.Vcl
                 return;
             }
             if (Header[0] != 'B' || Header[1] != 'M')
-                Graphics.InvalidGraphic(Borland.Delphi.Units.System.cnk(typeof(Consts), "Borland.Vcl.Consts:SInvalidBitmap"));
+                Graphics.InvalidGraphic(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SInvalidBitmap"));
             byte[] Data = new byte[BitConverter.ToInt32(Header, 2)];
             Header.CopyTo(Data, 0);
             if (Stream.Read(Data, 14, Data.Length - 14) != Data.Length - 14)
-                Graphics.InvalidGraphic(Borland.Delphi.Units.System.cnk(typeof(Consts), "Borland.Vcl.Consts:SInvalidBitmap"));
+                Graphics.InvalidGraphic(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SInvalidBitmap"));
             using (System.IO.MemoryStream Bits = new System.IO.MemoryStream(Data))
             using (System.Drawing.Image Image = System.Drawing.Image.FromStream(Bits))
                 SetImage(new System.Drawing.Bitmap(Image));
@@ -470,7 +470,7 @@ namespace Borland.Vcl
         public override void LoadFromClipboardFormat(ushort AFormat, int AData, [HPALETTE] uint APalette)
         {
             if (AFormat != Windows.CF_BITMAP || !(Windows.HandleImage((uint)AData) is System.Drawing.Bitmap Image))
-                Graphics.InvalidGraphic(Borland.Delphi.Units.System.cnk(typeof(Consts), "Borland.Vcl.Consts:SUnknownClipboardFormat"));
+                Graphics.InvalidGraphic(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SUnknownClipboardFormat"));
             else
                 SetImage(new System.Drawing.Bitmap(Image));
         }
@@ -526,7 +526,7 @@ namespace Borland.Vcl
 
         internal static void ChangeSizeError()
         {
-            throw new EInvalidGraphicOperation(Borland.Delphi.Units.System.cnk(typeof(Consts), "Borland.Vcl.Consts:SChangeIconSize"));
+            throw new EInvalidGraphicOperation(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SChangeIconSize"));
         }
 
         public override void LoadFromStream(TStream Stream)
@@ -548,12 +548,12 @@ namespace Borland.Vcl
 
         public override void LoadFromClipboardFormat(ushort AFormat, int AData, [HPALETTE] uint APalette)
         {
-            Graphics.InvalidGraphic(Borland.Delphi.Units.System.cnk(typeof(Consts), "Borland.Vcl.Consts:SIconToClipboard"));
+            Graphics.InvalidGraphic(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SIconToClipboard"));
         }
 
         public override void SaveToClipboardFormat(ref ushort AFormat, ref int AData, [HPALETTE] ref uint APalette)
         {
-            Graphics.InvalidGraphic(Borland.Delphi.Units.System.cnk(typeof(Consts), "Borland.Vcl.Consts:SIconToClipboard"));
+            Graphics.InvalidGraphic(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SIconToClipboard"));
         }
 
         public override void Assign(MarshalByRefObject Source)
@@ -635,7 +635,7 @@ namespace Borland.Vcl
             byte[] Bits = ReadRest(Stream);
             Handle = (int)Windows.SetEnhMetaFileBits((uint)Bits.Length, Bits);
             if (FHandle == 0)
-                Graphics.InvalidGraphic(Borland.Delphi.Units.System.cnk(typeof(Consts), "Borland.Vcl.Consts:SInvalidMetafile"));
+                Graphics.InvalidGraphic(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SInvalidMetafile"));
         }
 
         public override void SaveToStream(TStream Stream)
@@ -651,7 +651,7 @@ namespace Borland.Vcl
         public override void LoadFromClipboardFormat(ushort AFormat, int AData, [HPALETTE] uint APalette)
         {
             if (AFormat != Windows.CF_ENHMETAFILE || AData == 0)
-                Graphics.InvalidGraphic(Borland.Delphi.Units.System.cnk(typeof(Consts), "Borland.Vcl.Consts:SUnknownClipboardFormat"));
+                Graphics.InvalidGraphic(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SUnknownClipboardFormat"));
             Handle = (int)Windows.CopyEnhMetaFile((uint)AData, null);
         }
 

@@ -115,7 +115,7 @@ namespace Borland.Vcl
         catch (Exception e)
         {
           object _ = e is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)e).WrappedException : e;
-          Borland.Delphi.Units.System.cnj = _;
+          Borland.Delphi.Units.System.CurrentException = _;
           LGraphic.Free();
           throw;
         }
@@ -154,7 +154,7 @@ namespace Borland.Vcl
       catch (Exception e)
       {
         object _ = e is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)e).WrappedException : e;
-        Borland.Delphi.Units.System.cnj = _;
+        Borland.Delphi.Units.System.CurrentException = _;
         NewValue.Free();
         throw;
       }
@@ -318,11 +318,11 @@ namespace Borland.Vcl
       TGraphic.GraphicClass LGraphicClass;
       string LExt;
       LExt = Path.GetExtension(Filename);
-      Borland.Delphi.Units.System.cqw(ref LExt, 1, 1);
+      Borland.Delphi.Units.System.Delete(ref LExt, 1, 1);
       LGraphicClass = Borland.Vcl.Units.Graphics.FileFormats.FindExt(LExt);
       if (LGraphicClass == null)
       {
-        throw EInvalidGraphic.CreateFmt(EInvalidGraphic.InvalidGraphicKind.bos, Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:SUnknownExtension"), new object[] {
+        throw EInvalidGraphic.CreateFmt(EInvalidGraphic.InvalidGraphicKind.bos, Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:SUnknownExtension"), new object[] {
 					LExt});
       }
       LGraphic = LGraphicClass.__n44d8890f883820620ec58307() as TGraphic;
@@ -334,7 +334,7 @@ namespace Borland.Vcl
       catch (Exception e)
       {
         object _ = e is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)e).WrappedException : e;
-        Borland.Delphi.Units.System.cnj = _;
+        Borland.Delphi.Units.System.CurrentException = _;
         LGraphic.Free();
         throw;
       }
@@ -359,7 +359,7 @@ namespace Borland.Vcl
       LGraphicClass = Borland.Vcl.Units.Graphics.ClipboardFormats.FindFormat(AFormat);
       if (LGraphicClass == null)
       {
-        Borland.Vcl.Units.Graphics.InvalidGraphic(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:SUnknownClipboardFormat"));
+        Borland.Vcl.Units.Graphics.InvalidGraphic(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:SUnknownClipboardFormat"));
       }
       LGraphic = LGraphicClass.__n44d8890f883820620ec58307() as TGraphic;
       try
@@ -370,7 +370,7 @@ namespace Borland.Vcl
       catch (Exception e)
       {
         object _ = e is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)e).WrappedException : e;
-        Borland.Delphi.Units.System.cnj = _;
+        Borland.Delphi.Units.System.CurrentException = _;
         LGraphic.Free();
         throw;
       }

@@ -209,7 +209,7 @@ namespace Borland.Vcl
 					bool YearMonthDayInvalid = ((this.Year == 0) || ((this.Month == 0) || ((this.Day == 0) || ((this.Month > 12) || (this.Day > DateUtils.DaysInAMonth(checked((UInt16)(this.Year)), this.Month))))));
 					if (YearMonthDayInvalid)
 					{
-						throw new EConvertError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SInvalidSqlTimeStamp));
+						throw new EConvertError(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SInvalidSqlTimeStamp));
 					}
 					
 				}
@@ -219,7 +219,7 @@ namespace Borland.Vcl
 					bool HourMinuteSecondInvalid = ((this.Hour > 23) || ((this.Second > 59) || (this.Minute > 59)));
 					if (HourMinuteSecondInvalid)
 					{
-						throw new EConvertError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SInvalidSqlTimeStamp));
+						throw new EConvertError(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SInvalidSqlTimeStamp));
 					}
 					
 				}
@@ -265,7 +265,7 @@ namespace Borland.Vcl
 			TSQLTimeStamp Result = default(TSQLTimeStamp);
 			if (!TSQLTimeStamp.TryParse(AText, ref Result))
 			{
-				throw new EConvertError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SCouldNotParseTimeStamp));
+				throw new EConvertError(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SCouldNotParseTimeStamp));
 			}
 			
 			return Result;

@@ -24,7 +24,7 @@ namespace Borland.Vcl
 		internal bool FFromDictionary;
 		internal void SetImportedConstraint([In] string Value)
 		{
-			if (Borland.Delphi.Units.System.cqh(ImportedConstraint, Value) != 0)
+			if (Borland.Delphi.Units.System.String_Compare(ImportedConstraint, Value) != 0)
 			{
 				FImportedConstraint = Value;
 				Changed(true);
@@ -33,7 +33,7 @@ namespace Borland.Vcl
 
 		internal void SetCustomConstraint([In] string Value)
 		{
-			if (Borland.Delphi.Units.System.cqh(CustomConstraint, Value) != 0)
+			if (Borland.Delphi.Units.System.String_Compare(CustomConstraint, Value) != 0)
 			{
 				FCustomConstraint = Value;
 				Changed(true);
@@ -42,7 +42,7 @@ namespace Borland.Vcl
 
 		internal void SetErrorMessage([In] string Value)
 		{
-			if (Borland.Delphi.Units.System.cqh(ErrorMessage, Value) != 0)
+			if (Borland.Delphi.Units.System.String_Compare(ErrorMessage, Value) != 0)
 			{
 				FErrorMessage = Value;
 				Changed(true);
@@ -52,11 +52,11 @@ namespace Borland.Vcl
 		protected internal override string GetDisplayName()
 		{
 			string b = ImportedConstraint;
-			if (Borland.Delphi.Units.System.cqh(b, "") == 0)
+			if (Borland.Delphi.Units.System.String_Compare(b, "") == 0)
 			{
 				b = CustomConstraint;
 			}
-			if (Borland.Delphi.Units.System.cqh(b, "") == 0)
+			if (Borland.Delphi.Units.System.String_Compare(b, "") == 0)
 			{
 				b = base.GetDisplayName();
 			}

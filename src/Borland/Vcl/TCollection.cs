@@ -66,7 +66,7 @@ namespace Borland.Vcl
             if (CurIndex >= 0 && CurIndex != Value)
             {
                 if (Value < 0 || Value >= FCollection.FItems.Count)
-                    throw new EListError(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SListIndexError), Value));
+                    throw new EListError(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SListIndexError), Value));
                 FCollection.FItems.RemoveAt(CurIndex);
                 FCollection.FItems.Insert(Value, this);
                 Changed(true);
@@ -226,7 +226,7 @@ namespace Borland.Vcl
         protected internal TCollectionItem GetItem(int Index)
         {
             if (Index < 0 || Index >= FItems.Count)
-                throw new EListError(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SListIndexError), Index));
+                throw new EListError(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SListIndexError), Index));
             return FItems[Index];
         }
 

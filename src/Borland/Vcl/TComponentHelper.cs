@@ -233,7 +233,7 @@ namespace Borland.Vcl
             if (Site.get_Name() == NewName)
                 return;
             if (NewName != "" && !SysUtils.IsValidIdent(NewName))
-                throw new EComponentError(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SInvalidName), NewName));
+                throw new EComponentError(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SInvalidName), NewName));
             if (Site.FOwner != null)
                 Lifecycle(Site.FOwner).ValidateRename(Self, GetName(Self), NewName);
             else
@@ -252,7 +252,7 @@ namespace Borland.Vcl
         {
             if (AComponent != null && !string.Equals(CurName, NewName, StringComparison.OrdinalIgnoreCase) &&
                 get_Owner(AComponent) == Self && FindComponent(Self, NewName) != null)
-                throw new EComponentError(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SDuplicateName), NewName));
+                throw new EComponentError(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SDuplicateName), NewName));
             Component Owner = get_Owner(Self);
             if ((get_ComponentState(Self) & TComponentState.csDesigning) != 0 && Owner != null)
                 Lifecycle(Owner).ValidateRename(AComponent, CurName, NewName);
@@ -494,7 +494,7 @@ namespace Borland.Vcl
         internal static void AssignError(MarshalByRefObject Self, MarshalByRefObject Source)
         {
             string SourceName = Source == null ? "nil" : TObjectHelper.ClassName(TObjectHelper.ClassType(Source));
-            throw new EConvertError(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SAssignError),
+            throw new EConvertError(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SAssignError),
                 SourceName, TObjectHelper.ClassName(TObjectHelper.ClassType(Self))));
         }
 

@@ -130,7 +130,7 @@ namespace Borland.Vcl
                 if (FParent != value)
                 {
                     if (value == this)
-                        throw new EInvalidOperation(Borland.Delphi.Units.System.cnk(typeof(Consts), "Borland.Vcl.Consts:SControlParentSetToSelf"));
+                        throw new EInvalidOperation(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SControlParentSetToSelf"));
                     if (FParent != null)
                         FParent.RemoveControl(this);
                     if (value != null)
@@ -491,7 +491,7 @@ namespace Borland.Vcl
         internal virtual uint GetDeviceContext(ref uint WindowHandle)
         {
             if (FParent == null)
-                throw new EInvalidOperation(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(Consts), "Borland.Vcl.Consts:SParentRequired"), Name));
+                throw new EInvalidOperation(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SParentRequired"), Name));
             uint Result = FParent.GetDeviceContext(ref WindowHandle);
             Windows.SetViewportOrgEx(Result, FLeft, FTop, out TPoint Old);
             return Result;

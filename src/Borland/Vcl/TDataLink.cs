@@ -94,7 +94,7 @@ namespace Borland.Vcl
 			{
 				if (this.FDataSourceFixed)
 				{
-					Borland.Vcl.Units.Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SDataSourceChange"), this.FDataSource);
+					Borland.Vcl.Units.Db.DatabaseError(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SDataSourceChange"), this.FDataSource);
 				}
 				if (this.FDataSource != null)
 				{

@@ -244,7 +244,7 @@ namespace Borland.Vcl
         {
             TField Result = FindField(FieldName);
             if (Result == null)
-                Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SFieldNotFound), new object[] { FieldName }, this);
+                Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SFieldNotFound), new object[] { FieldName }, this);
             return Result;
         }
 
@@ -272,13 +272,13 @@ namespace Borland.Vcl
         public void CheckActive()
         {
             if (FState == TDataSetState.dsInactive)
-                Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SDataSetClosed), this);
+                Db.DatabaseError(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SDataSetClosed), this);
         }
 
         public void CheckInactive()
         {
             if (Active)
-                Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SDataSetOpen), this);
+                Db.DatabaseError(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SDataSetOpen), this);
         }
 
         protected internal void SetState(TDataSetState Value)
@@ -528,7 +528,7 @@ namespace Borland.Vcl
         public void UpdateRecord()
         {
             if (((int)Db.dsEditModes & (1 << (int)FState)) == 0)
-                Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SNotEditing), this);
+                Db.DatabaseError(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SNotEditing), this);
             DataEvent(TDataEvent.deUpdateRecord, 0);
         }
 
@@ -575,7 +575,7 @@ namespace Borland.Vcl
             else
             {
                 if (FRecordCount == 0)
-                    Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SDataSetEmpty), this);
+                    Db.DatabaseError(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SDataSetEmpty), this);
                 DataEvent(TDataEvent.deCheckBrowseMode, 0);
                 int Current = CurrentRecord();
                 DeleteRecord(Current);
@@ -593,7 +593,7 @@ namespace Borland.Vcl
                 if (Field.Required && !Field.ReadOnly && Field.FieldKind == TFieldKind.fkData && Field.IsNull)
                 {
                     DataEvent(TDataEvent.deFocusControl, Field);
-                    Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SFieldRequired), new object[] { Field.DisplayName }, null);
+                    Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SFieldRequired), new object[] { Field.DisplayName }, null);
                 }
             }
         }
@@ -613,9 +613,9 @@ namespace Borland.Vcl
         protected internal virtual void SetFieldData(TField Field, IntPtr Buffer, bool NativeFormat)
         {
             if (((int)Db.dsWriteModes & (1 << (int)FState)) == 0)
-                Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SNotEditing), this);
+                Db.DatabaseError(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SNotEditing), this);
             if (Field.ReadOnly)
-                Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DBConsts.SFieldReadOnly), new object[] { Field.DisplayName }, null);
+                Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DBConsts.SFieldReadOnly), new object[] { Field.DisplayName }, null);
             IntPtr RecBuf = ActiveBuffer();
             if (RecBuf != IntPtr.Zero && Field.FOffset >= 0)
             {

@@ -45,7 +45,7 @@ namespace Borland.Vcl {
           FDataSet.SetState(TDataSetState.dsBrowse);
         } catch (Exception _E1) {
           object E = _E1 is RuntimeWrappedException ? ((RuntimeWrappedException)_E1).WrappedException : _E1;
-          Delphi.Units.System.cnj = E;
+          Delphi.Units.System.CurrentException = E;
           FDataSet.SetState(TDataSetState.dsInactive);
           FDataSet.CloseCursor();
           throw;

@@ -189,7 +189,7 @@ namespace Borland.Vcl
         {
             if (IsLinkedTo(ADataSet))
                 Borland.Vcl.Units.Db.DatabaseError(
-                  Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SCircularDataLink"), this);
+                  Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SCircularDataLink"), this);
             if (FDataSet != null)
                 FDataSet.RemoveDataSource(this);
             if (ADataSet != null)

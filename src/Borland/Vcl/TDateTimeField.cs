@@ -56,7 +56,7 @@ namespace Borland.Vcl
 	
 		internal void SetDisplayFormat([In] string Value)
 		{
-			if (Sys.cqh(FDisplayFormat, Value) != 0)
+			if (Sys.String_Compare(FDisplayFormat, Value) != 0)
 			{
 				FDisplayFormat = Value;
 				PropertyChanged(false);
@@ -136,7 +136,7 @@ namespace Borland.Vcl
 			TDateTime DT = default(TDateTime);
 			if (GetValue(ref DT))
 			{
-				if ((DisplayText) && (Sys.cqh(FDisplayFormat, "") != 0))
+				if ((DisplayText) && (Sys.String_Compare(FDisplayFormat, "") != 0))
 				{
 					FormatStr = FDisplayFormat;
 				}
@@ -185,7 +185,7 @@ namespace Borland.Vcl
 	
 		protected internal override void SetAsString([In] string Value)
 		{
-			if (Sys.cqh(Value, "") == 0)
+			if (Sys.String_Compare(Value, "") == 0)
 			{
 				Clear();
 			}

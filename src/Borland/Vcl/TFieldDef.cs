@@ -23,12 +23,12 @@ namespace Borland.Vcl {
       System.Reflection.MemberInfo PropInfo;
       TempFieldClass = GetFieldClass();
       if (TempFieldClass == null)
-        Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), @"Borland.Vcl.DBConsts:SUnknownFieldType"), new object[]
+        Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.DBConsts), @"Borland.Vcl.DBConsts:SUnknownFieldType"), new object[]
           {  Name}, null);
       Result = TempFieldClass.NewObjectField(Owner) as TField;
       try {
         Result.Size = Size;
-        if (Borland.Delphi.Units.System.cqh(FieldName, "") != 0)Result.FieldName = FieldName;
+        if (Borland.Delphi.Units.System.String_Compare(FieldName, "") != 0)Result.FieldName = FieldName;
         else
  Result.FieldName = Name;
         Result.Required = (Attributes & TFieldAttributes.faRequired) != 0;
@@ -52,7 +52,7 @@ namespace Borland.Vcl {
         if (((Attributes & TFieldAttributes.faUnNamed) != 0)  && (Result is TObjectField))((Result as TObjectField)).SetUnNamed(true);
       } catch (Exception _E1) {
         object E = _E1 is RuntimeWrappedException ? ((RuntimeWrappedException)_E1).WrappedException : _E1;
-        Delphi.Units.System.cnj = E;
+        Delphi.Units.System.CurrentException = E;
         Result.Free();
         throw;
       }

@@ -44,7 +44,7 @@ namespace Borland.Vcl
 		{
 			if (this.Locked)
 			{
-				Borland.Vcl.Units.Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SReadOnlyProperty"), this.DataSet);
+				Borland.Vcl.Units.Db.DatabaseError(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SReadOnlyProperty"), this.DataSet);
 			}
 			return;
 		}
@@ -67,7 +67,7 @@ namespace Borland.Vcl
 			{
 				if (MustExist)
 				{
-					string str = Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SFieldNotFound");
+					string str = Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SFieldNotFound");
 					object[] objArray = new object[1] { Name };
 					Borland.Vcl.Units.Db.DatabaseErrorFmt(str, objArray, this.DataSet);
 				}

@@ -30,7 +30,7 @@ namespace Borland.Vcl
 			{
 				if (Value != 38)
 				{
-					Db.DatabaseError(Sys.cnk(typeof(DBConsts), "Borland.Vcl.DBConsts:SInvalidFieldSize"), null);
+					Db.DatabaseError(Sys.LoadResString(typeof(DBConsts), "Borland.Vcl.DBConsts:SInvalidFieldSize"), null);
 				}
 			}
 
@@ -46,7 +46,7 @@ namespace Borland.Vcl
 		{
 			Guid result;
 			string S = base.GetAsString();
-			if (Sys.cqh(S, "") != 0)
+			if (Sys.String_Compare(S, "") != 0)
 				result = new Guid(S);
 			else
 				result = new Guid("00000000-0000-0000-0000-000000000000");

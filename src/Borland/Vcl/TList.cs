@@ -62,7 +62,7 @@ namespace Borland.Vcl
         internal static void CheckIndex(int Index, int Max)
         {
             if (Index < 0 || Index > Max)
-                throw new EListError(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SListIndexError), Index));
+                throw new EListError(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SListIndexError), Index));
         }
 
         protected internal virtual void Notify(object Ptr, TListNotification Action)
@@ -326,7 +326,7 @@ namespace Borland.Vcl
         public object Add(object AItem, object AData)
         {
             if (FindItem(AItem, out int Bucket, out int Index))
-                throw new EListError(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SDuplicateItem));
+                throw new EListError(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SDuplicateItem));
             if (FBuckets[Bucket].Items == null || FBuckets[Bucket].Count == FBuckets[Bucket].Items.Length)
                 Array.Resize(ref FBuckets[Bucket].Items, FBuckets[Bucket].Count + 4);
             FBuckets[Bucket].Items[Index] = new TBucketItem { Item = AItem, Data = AData };

@@ -357,7 +357,7 @@ namespace Borland.Vcl {
       }
       else
         Result = Borland.Vcl.Units.Variants.VarToStr(V);
-      if (Borland.Delphi.Units.System.cqh(Result, "") != 0)Result = "(" + Result + @")";
+      if (Borland.Delphi.Units.System.String_Compare(Result, "") != 0)Result = "(" + Result + @")";
       return Result;
     }
   }

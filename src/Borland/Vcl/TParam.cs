@@ -90,7 +90,7 @@ namespace Borland.Vcl
         {
             return (FData == null ? null : FData.GetType()) == (Value.FData == null ? null : Value.FData.GetType())
                 && (FData == null || VariantHelper.op_Equality(FData, Value.FData))
-                && Borland.Delphi.Units.System.cqh(FName, Value.FName) == 0 && DataType == Value.DataType
+                && Borland.Delphi.Units.System.String_Compare(FName, Value.FName) == 0 && DataType == Value.DataType
                 && FBound == Value.FBound && ParamType == Value.ParamType;
         }
 
@@ -175,7 +175,7 @@ namespace Borland.Vcl
                     FData = 0;
                     break;
                 default:
-                    Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(DBConsts), DataType == TFieldType.ftUnknown ? DBConsts.SUnknownFieldType
+                    Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(DBConsts), DataType == TFieldType.ftUnknown ? DBConsts.SUnknownFieldType
                         : DBConsts.SBadFieldType), new object[] { FName }, ((TParams)Collection)?.GetDataSet());
                     break;
             }

@@ -48,7 +48,7 @@ namespace Borland.Vcl
 			Stream.ReadBuffer(ref version, 2);
 			if (version > 2)
 			{
-				Borland.Vcl.Units.Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SInvalidVersion"), null);
+				Borland.Vcl.Units.Db.DatabaseError(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SInvalidVersion"), null);
 			}
 			count = 0;
 			if (version == 2)
@@ -323,7 +323,7 @@ namespace Borland.Vcl
 			TParam result = FindParam(Value);
 			if (result == null)
 			{
-				Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SParameterNotFound"), new object[]{Value}, GetDataSet());
+				Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SParameterNotFound"), new object[]{Value}, GetDataSet());
 			}
 			return result;
 		}

@@ -58,7 +58,7 @@ namespace Borland.Vcl
 				SetAsByteArray(Value as byte[]);
 			else
 			{
-				Db.DatabaseErrorFmt(Sys.cnk(typeof(DBConsts), "Borland.Vcl.DBConsts:SInvalidVarByteArray"), new object[] {DisplayName}, null);
+				Db.DatabaseErrorFmt(Sys.LoadResString(typeof(DBConsts), "Borland.Vcl.DBConsts:SInvalidVarByteArray"), new object[] {DisplayName}, null);
 			}
 		}
 

@@ -154,7 +154,7 @@ namespace Borland.Vcl
             if (Windows.RegQueryValueEx(CurrentKey, Name, IntPtr.Zero, out DataType, Buffer, ref BufSize) != 0)
             {
                 throw ERegistryException.CreateFmt(ERegistryException.RegistryErrorKind.cfi,
-                    Borland.Delphi.Units.System.cnk(typeof(RTLConsts), @"Borland.Vcl.RTLConsts:SRegGetDataFailed"), new object[] {Name});
+                    Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), @"Borland.Vcl.RTLConsts:SRegGetDataFailed"), new object[] {Name});
             }
 
             Result = (int) BufSize;
@@ -169,7 +169,7 @@ namespace Borland.Vcl
             var Relative = Registry.IsRelative(RelativeKey);
             if (!Relative)
             {
-                Borland.Delphi.Units.System.cqw(ref RelativeKey, 1, 1);
+                Borland.Delphi.Units.System.Delete(ref RelativeKey, 1, 1);
             }
 
             uint Result = 0;
@@ -183,7 +183,7 @@ namespace Borland.Vcl
             if (Windows.RegSetValueEx(CurrentKey, Name, 0, (uint) DataType, Buffer, (uint) BufSize) != 0)
             {
                 throw ERegistryException.CreateFmt(ERegistryException.RegistryErrorKind.cfi,
-                    Borland.Delphi.Units.System.cnk(typeof(RTLConsts), @"Borland.Vcl.RTLConsts:SRegSetDataFailed"), new object[] {Name});
+                    Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), @"Borland.Vcl.RTLConsts:SRegSetDataFailed"), new object[] {Name});
             }
         }
 
@@ -215,7 +215,7 @@ namespace Borland.Vcl
             var Relative = Registry.IsRelative(RelativeKey);
             if (!Relative)
             {
-                Borland.Delphi.Units.System.cqw(ref RelativeKey, 1, 1);
+                Borland.Delphi.Units.System.Delete(ref RelativeKey, 1, 1);
             }
 
             uint disp;
@@ -228,7 +228,7 @@ namespace Borland.Vcl
             else
             {
                 throw ERegistryException.CreateFmt(ERegistryException.RegistryErrorKind.cfi,
-                    Borland.Delphi.Units.System.cnk(typeof(RTLConsts), @"Borland.Vcl.RTLConsts:SRegCreateFailed"), new object[] {Key});
+                    Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), @"Borland.Vcl.RTLConsts:SRegCreateFailed"), new object[] {Key});
             }
 
             return Result;
@@ -245,7 +245,7 @@ namespace Borland.Vcl
             Relative = Registry.IsRelative(RelativeKey);
             if (!Relative)
             {
-                Borland.Delphi.Units.System.cqw(ref RelativeKey, 1, 1);
+                Borland.Delphi.Units.System.Delete(ref RelativeKey, 1, 1);
             }
 
             uint OldKey = CurrentKey;
@@ -430,7 +430,7 @@ namespace Borland.Vcl
             var RelativeKey = Key;
             if (!Registry.IsRelative(RelativeKey))
             {
-                Borland.Delphi.Units.System.cqw(ref RelativeKey, 1, 1);
+                Borland.Delphi.Units.System.Delete(ref RelativeKey, 1, 1);
             }
 
             Result = Windows.RegLoadKey(RootKey, RelativeKey, FileName) == 0;
@@ -483,11 +483,11 @@ namespace Borland.Vcl
             Relative = Registry.IsRelative(RelativeKey);
             if (!Relative)
             {
-                Borland.Delphi.Units.System.cqw(ref RelativeKey, 1, 1);
+                Borland.Delphi.Units.System.Delete(ref RelativeKey, 1, 1);
             }
 
             TempKey = 0;
-            if ((CanCreate == false) || (Borland.Delphi.Units.System.cqh(RelativeKey, "") == 0))
+            if ((CanCreate == false) || (Borland.Delphi.Units.System.String_Compare(RelativeKey, "") == 0))
             {
                 Result = Windows.RegOpenKeyEx(GetBaseKey(Relative), RelativeKey, 0, FAccess, out TempKey) == 0;
             }
@@ -519,7 +519,7 @@ namespace Borland.Vcl
             Relative = Registry.IsRelative(RelativeKey);
             if (!Relative)
             {
-                Borland.Delphi.Units.System.cqw(ref RelativeKey, 1, 1);
+                Borland.Delphi.Units.System.Delete(ref RelativeKey, 1, 1);
             }
 
             TempKey = 0;
@@ -733,7 +733,7 @@ namespace Borland.Vcl
             Relative = Registry.IsRelative(RelativeKey);
             if (!Relative)
             {
-                Borland.Delphi.Units.System.cqw(ref RelativeKey, 1, 1);
+                Borland.Delphi.Units.System.Delete(ref RelativeKey, 1, 1);
             }
 
             Result = Windows.RegReplaceKey(GetBaseKey(Relative), RelativeKey, FileName, BackUpFileName) == 0;
@@ -786,7 +786,7 @@ namespace Borland.Vcl
             var RelativeKey = Key;
             if (!Registry.IsRelative(RelativeKey))
             {
-                Borland.Delphi.Units.System.cqw(ref RelativeKey, 1, 1);
+                Borland.Delphi.Units.System.Delete(ref RelativeKey, 1, 1);
             }
 
             Result = Windows.RegUnLoadKey(RootKey, RelativeKey) == 0;

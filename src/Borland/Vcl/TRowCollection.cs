@@ -12,7 +12,7 @@ namespace Borland.Vcl
 			string Result;
 			if (Index == 0)
 			{
-				string Format = Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:sCellRow");
+				string Format = Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:sCellRow");
 				object[] Args = new object[1];
 				Args[0] = ItemIndex;
 				Result = Borland.Vcl.Units.SysUtils.Format(Format, Args);
@@ -26,7 +26,7 @@ namespace Borland.Vcl
 		protected internal override void Notify(TCollectionItem Item, TCollectionNotification Action)
 		{
 			if (Action == TCollectionNotification.cnExtracting && ((TComponentHelper.get_ComponentState(Owner()) & TComponentState.csDestroying) == 0 && (TComponentHelper.get_ComponentState(Owner()) & TComponentState.csUpdating) == 0 && !Owner().IsRowEmpty(Item.Index)))
-				throw new EGridPanelException(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:sCannotDeleteRow"));
+				throw new EGridPanelException(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:sCannotDeleteRow"));
 			base.Notify(Item, Action);
 		}
 		public TRowItem Add()

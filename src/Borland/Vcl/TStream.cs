@@ -72,13 +72,13 @@ namespace Borland.Vcl
         public void ReadBuffer(byte[] Buffer, int Count)
         {
             if (Count != 0 && Read(Buffer, 0, Count) != Count)
-                throw new EReadError(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SReadError));
+                throw new EReadError(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SReadError));
         }
 
         internal void ReadBufferValue(ref long Value, int Count)
         {
             if (Count != 0 && ReadValue(ref Value, Count) != Count)
-                throw new EReadError(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SReadError));
+                throw new EReadError(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SReadError));
         }
 
         public void ReadBuffer(ref int Buffer, int Count)
@@ -103,7 +103,7 @@ namespace Borland.Vcl
         public void WriteBuffer(byte[] Buffer, int Count)
         {
             if (Count != 0 && Write(Buffer, 0, Count) != Count)
-                throw new EWriteError(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SWriteError));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SWriteError));
         }
 
         public virtual void Dispose()

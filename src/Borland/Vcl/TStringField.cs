@@ -98,7 +98,7 @@ namespace Borland.Vcl
 
 		protected internal override void GetText(ref string Text, bool DisplayText)
 		{
-			if (DisplayText && 0 != System.cqh(EditMaskPtr, ""))
+			if (DisplayText && 0 != System.String_Compare(EditMaskPtr, ""))
 				Text = MaskUtils.FormatMaskText(EditMaskPtr, GetAsString());
             else
 				Text = GetAsString();
@@ -111,7 +111,7 @@ namespace Borland.Vcl
 
 		protected internal override void SetAsBoolean(bool Value)
 		{
-			SetAsString(System.crh(Db.BoolValues[(Value ? 1 : 0)]));
+			SetAsString(System.StringOf(Db.BoolValues[(Value ? 1 : 0)]));
 		}
 
 		protected internal override void SetAsDateTime(TDateTime Value)
@@ -295,7 +295,7 @@ namespace Borland.Vcl
 			protected internal override void CheckTypeSize(int Value)
 			{
                 if (Value < 0)
-                    Db.DatabaseError(System.cnk(typeof(DBConsts), "Borland.Vcl.DBConsts:SInvalidFieldSize"), null);
+                    Db.DatabaseError(System.LoadResString(typeof(DBConsts), "Borland.Vcl.DBConsts:SInvalidFieldSize"), null);
 			}
 
 			public override object CreateField(global::System.ComponentModel.Component AOwner)

@@ -264,7 +264,7 @@ namespace Borland.Vcl
         protected internal override void Put(int Index, string S)
         {
             if (FSorted)
-                throw new EStringListError(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SSortedListError));
+                throw new EStringListError(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SSortedListError));
             CheckIndex(Index);
             Changing();
             FList[Index] = new KeyValuePair<string, object>(S, FList[Index].Value);
@@ -290,7 +290,7 @@ namespace Borland.Vcl
         internal void CheckIndex(int Index)
         {
             if (Index < 0 || Index >= FList.Count)
-                throw new EStringListError(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SListIndexError), Index));
+                throw new EStringListError(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SListIndexError), Index));
         }
 
         protected internal virtual void Changed()
@@ -332,9 +332,9 @@ namespace Borland.Vcl
         public override void InsertObject(int Index, string S, object AObject)
         {
             if (FSorted)
-                throw new EStringListError(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SSortedListError));
+                throw new EStringListError(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SSortedListError));
             if (Index < 0 || Index > FList.Count)
-                throw new EStringListError(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SListIndexError), Index));
+                throw new EStringListError(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SListIndexError), Index));
             InsertItem(Index, S, AObject);
         }
 

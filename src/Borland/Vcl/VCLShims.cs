@@ -23,14 +23,14 @@ namespace Borland.Vcl
         /// <summary>Field support RangeError procedure</summary>
         protected internal void RangeError([Extended] double Value, [Extended] double Min, [Extended] double Max)
         {
-            string msg = Borland.Delphi.Units.System.cnk(typeof (Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SFieldRangeError");
+            string msg = Borland.Delphi.Units.System.LoadResString(typeof (Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SFieldRangeError");
             Db.DatabaseErrorFmt(msg, new object[] { Value, this.DisplayName, Min, Max }, null);
         }
 
         /// <summary>Field support SetDisplayFormat procedure </summary>
         protected internal void SetDisplayFormat([In] string Value)
         {
-            if (Borland.Delphi.Units.System.cqh(this.FDisplayFormat, Value) != 0)
+            if (Borland.Delphi.Units.System.String_Compare(this.FDisplayFormat, Value) != 0)
             {
                 this.FDisplayFormat = Value;
                 this.PropertyChanged(false);
@@ -40,7 +40,7 @@ namespace Borland.Vcl
         /// <summary>Field support SetEditFormat procedure </summary>
         protected internal void SetEditFormat([In] string Value)
         {
-            if (Borland.Delphi.Units.System.cqh(this.FEditFormat, Value) != 0)
+            if (Borland.Delphi.Units.System.String_Compare(this.FEditFormat, Value) != 0)
             {
                 this.FEditFormat = Value;
                 this.PropertyChanged(false);
@@ -151,7 +151,7 @@ namespace Borland.Vcl
         /// <summary>FMTBCDField support BcdRangeError procedure </summary>
         internal void BcdRangeError([Variant] object Value, string Max, string Min)
         {
-            string msg = Borland.Delphi.Units.System.cnk(typeof (Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SBcdFieldRangeError");
+            string msg = Borland.Delphi.Units.System.LoadResString(typeof (Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SBcdFieldRangeError");
             Db.DatabaseErrorFmt(msg, new object[] { Value, this.FieldName, Max, Min }, null);
         }
 
@@ -159,7 +159,7 @@ namespace Borland.Vcl
         internal void BcdRangeError(TBcd Value, string Max, string Min)
         {
             Value.bfe();
-            string msg = Borland.Delphi.Units.System.cnk(typeof (Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SBcdFieldRangeError");
+            string msg = Borland.Delphi.Units.System.LoadResString(typeof (Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SBcdFieldRangeError");
             Db.DatabaseErrorFmt(msg, new object[] { Value.ToString(), this.FieldName, Max, Min }, null);
         }
 
@@ -213,7 +213,7 @@ namespace Borland.Vcl
         internal void UpdateCheckRange()
         {
             TFMTBCDField local1 = this;
-            int num1 = ((Borland.Delphi.Units.System.cqh(this.FMinValue, "") != 0) || (Borland.Delphi.Units.System.cqh(this.FMaxValue, "") != 0)) ? 1 : 0;
+            int num1 = ((Borland.Delphi.Units.System.String_Compare(this.FMinValue, "") != 0) || (Borland.Delphi.Units.System.String_Compare(this.FMaxValue, "") != 0)) ? 1 : 0;
             local1.FCheckRange = num1 != 0;
         }
 
@@ -336,8 +336,8 @@ namespace Borland.Vcl
                 }
                 else
                 {
-                    string sFormat = (DisplayText || (Borland.Delphi.Units.System.cqh(this.EditFormat, "") == 0)) ? this.DisplayFormat : this.EditFormat;
-                    if (Borland.Delphi.Units.System.cqh(sFormat, "") == 0)
+                    string sFormat = (DisplayText || (Borland.Delphi.Units.System.String_Compare(this.EditFormat, "") == 0)) ? this.DisplayFormat : this.EditFormat;
+                    if (Borland.Delphi.Units.System.String_Compare(sFormat, "") == 0)
                     {
                         TFloatFormat ffGeneral;
                         int iDigits;
@@ -368,7 +368,7 @@ namespace Borland.Vcl
             }
             catch (Exception)
             {
-                Text = Borland.Delphi.Units.System.cnk(typeof (Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SBcdOverflow");
+                Text = Borland.Delphi.Units.System.LoadResString(typeof (Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SBcdOverflow");
             }
         }
 
@@ -384,7 +384,7 @@ namespace Borland.Vcl
         /// <summary>Tfield method</summary>
         protected internal override void SetAsBCD([In] TBcd Value)
         {
-            if (this.FCheckRange && (((Borland.Delphi.Units.System.cqh(this.FMaxValue, "") != 0) && (TBcd.Compare(Value, TBcd.Parse(this.FMaxValue)) > 0)) || ((Borland.Delphi.Units.System.cqh(this.FMinValue, "") != 0) && (TBcd.Compare(Value, TBcd.Parse(this.FMinValue)) < 0))))
+            if (this.FCheckRange && (((Borland.Delphi.Units.System.String_Compare(this.FMaxValue, "") != 0) && (TBcd.Compare(Value, TBcd.Parse(this.FMaxValue)) > 0)) || ((Borland.Delphi.Units.System.String_Compare(this.FMinValue, "") != 0) && (TBcd.Compare(Value, TBcd.Parse(this.FMinValue)) < 0))))
             {
                 this.BcdRangeError(Value, this.FMinValue, this.FMaxValue);
             }
@@ -416,7 +416,7 @@ namespace Borland.Vcl
         /// <summary>Tfield method</summary>
         protected internal override void SetAsString([In] string Value)
         {
-            if (Borland.Delphi.Units.System.cqh(Value, "") == 0)
+            if (Borland.Delphi.Units.System.String_Compare(Value, "") == 0)
             {
                 this.Clear();
             }
@@ -438,7 +438,7 @@ namespace Borland.Vcl
             bool result = base.IsValidChar(InputChar);
             if (!result)
             {
-                result = Borland.Delphi.Units.System.cqh(Borland.Delphi.Units.System.crf(InputChar), SysUtils.DecimalSeparator) == 0;
+                result = Borland.Delphi.Units.System.String_Compare(Borland.Delphi.Units.System.StringFromChar(InputChar), SysUtils.DecimalSeparator) == 0;
             }
             return result;
         }
@@ -567,7 +567,7 @@ namespace Borland.Vcl
             {
                 if (Value > 0x40)
                 {
-                    Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof (Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SInvalidFieldSize"), null);
+                    Db.DatabaseError(Borland.Delphi.Units.System.LoadResString(typeof (Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SInvalidFieldSize"), null);
                 }
             }
 

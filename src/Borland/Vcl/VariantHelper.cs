@@ -34,7 +34,7 @@ namespace Borland.Vcl
         private object Value()
         {
             if (FValue == null || FValue is DBNull)
-                throw new InvalidCastException(Borland.Delphi.Units.System.cnk(typeof(SysConst), SysConst.SInvalidVarCast));
+                throw new InvalidCastException(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), SysConst.SInvalidVarCast));
             return FValue;
         }
 

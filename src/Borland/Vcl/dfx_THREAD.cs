@@ -36,7 +36,7 @@ namespace Borland.Vcl
                 string s;
                 if (O is Exception) s = ((Exception)O).Message;
                 else s = O.ToString();
-                throw EThread.CreateFmt(EThread.ThreadErrorKind.bry, Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SThreadError"), s);
+                throw EThread.CreateFmt(EThread.ThreadErrorKind.bry, Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SThreadError"), s);
             }
         }
 
@@ -66,7 +66,7 @@ namespace Borland.Vcl
                     I = (TThreadPriority)((int)I + 1);
                 } while (I <= TThreadPriority.tpHighest);
             }
-            catch (Exception E) { Borland.Delphi.Units.System.cnj = E; ThreadError(E); Borland.Delphi.Units.System.cnj = null; }
+            catch (Exception E) { Borland.Delphi.Units.System.CurrentException = E; ThreadError(E); Borland.Delphi.Units.System.CurrentException = null; }
             return result;
         }
 
@@ -77,7 +77,7 @@ namespace Borland.Vcl
             {
                 FHandle.Priority = Borland.Vcl.Units.Classes.Priorities[(int)Value];
             }
-            catch (Exception E) { Borland.Delphi.Units.System.cnj = E; ThreadError(E); Borland.Delphi.Units.System.cnj = null; }
+            catch (Exception E) { Borland.Delphi.Units.System.CurrentException = E; ThreadError(E); Borland.Delphi.Units.System.CurrentException = null; }
         }
 
 
@@ -244,7 +244,7 @@ namespace Borland.Vcl
                 }
                 FHandle.Suspend();
             }
-            catch (Exception E) { Borland.Delphi.Units.System.cnj = E; FSuspended = SaveSusp; ThreadError(E); Borland.Delphi.Units.System.cnj = null; }
+            catch (Exception E) { Borland.Delphi.Units.System.CurrentException = E; FSuspended = SaveSusp; ThreadError(E); Borland.Delphi.Units.System.CurrentException = null; }
         }
 
 
@@ -270,7 +270,7 @@ namespace Borland.Vcl
                     do
                     {
                         Result = FHandle.Join(500);
-                        if (Result) { ReturnValue = (uint)FReturnValue; Borland.Delphi.Units.System.cnj = null; break; }
+                        if (Result) { ReturnValue = (uint)FReturnValue; Borland.Delphi.Units.System.CurrentException = null; break; }
                         if (Borland.Vcl.Units.Classes.SyncEvent.WaitOne(500, true)) Borland.Vcl.Units.Classes.CheckSynchronize(0);
                     } while (true);
                 }
@@ -280,7 +280,7 @@ namespace Borland.Vcl
                     if (Result) ReturnValue = (uint)FReturnValue;
                 }
             }
-            catch (Exception E) { Borland.Delphi.Units.System.cnj = E; ThreadError(E); Borland.Delphi.Units.System.cnj = null; }
+            catch (Exception E) { Borland.Delphi.Units.System.CurrentException = E; ThreadError(E); Borland.Delphi.Units.System.CurrentException = null; }
             return Result;
         }
 
@@ -559,7 +559,7 @@ namespace Borland.Vcl
                         Initialize();
                         FThread.Execute();
                     }
-                    catch (Exception E) { Borland.Delphi.Units.System.cnj = E; FThread.FFatalException = E; Borland.Delphi.Units.System.cnj = null; }
+                    catch (Exception E) { Borland.Delphi.Units.System.CurrentException = E; FThread.FFatalException = E; Borland.Delphi.Units.System.CurrentException = null; }
                 }
             }
             finally

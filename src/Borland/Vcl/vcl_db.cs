@@ -35,7 +35,7 @@ namespace Borland.Vcl
         protected internal void CheckFieldKind(TFieldKind FieldKind, TField Field)
         {
             if (!((((byte)FieldKind) < 8) && (((((byte)(ValidFieldKinds))) & (1 << ((byte)FieldKind))) != 0)))
-                Borland.Vcl.Units.Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SInvalidFieldKind"), Field);
+                Borland.Vcl.Units.Db.DatabaseError(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SInvalidFieldKind"), Field);
         }
 
         protected internal System.Int32 GetCount()
@@ -185,8 +185,8 @@ namespace Borland.Vcl
 
         public void CheckFieldName([In] System.String FieldName)
         {
-            if ((Borland.Delphi.Units.System.cqh(FieldName, "") == 0)) Borland.Vcl.Units.Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SFieldNameMissing"), DataSet);
-            if ((FindField(FieldName) != null)) Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SDuplicateFieldName"), new System.Object[] { FieldName }, DataSet);
+            if ((Borland.Delphi.Units.System.String_Compare(FieldName, "") == 0)) Borland.Vcl.Units.Db.DatabaseError(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SFieldNameMissing"), DataSet);
+            if ((FindField(FieldName) != null)) Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SDuplicateFieldName"), new System.Object[] { FieldName }, DataSet);
         }
 
         public void CheckFieldNames([In] System.String FieldNames)
@@ -229,7 +229,7 @@ namespace Borland.Vcl
         {
             TField Result;
             Result = FindField(FieldName);
-            if ((Result == null)) Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SFieldNotFound"), new System.Object[] { FieldName }, DataSet);
+            if ((Result == null)) Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SFieldNotFound"), new System.Object[] { FieldName }, DataSet);
             return Result;
         }
 
@@ -590,7 +590,7 @@ namespace Borland.Vcl
             {
                 TNamedItem Item;
                 Item = AItem as TNamedItem;
-                if ((Borland.Delphi.Units.System.cqh(Item.Name, "") == 0)) Item.Name = (GetOwner() as TFieldDef).Name + Borland.Delphi.Units.System.cqt(TCollectionItem.ClassName(Borland.Delphi.Units.System.cox(Item) as TNamedItem.NamedItemMetaclass), 2, 5) + Convert.ToString(Item.ID + 1);
+                if ((Borland.Delphi.Units.System.String_Compare(Item.Name, "") == 0)) Item.Name = (GetOwner() as TFieldDef).Name + Borland.Delphi.Units.System.String_Copy(TCollectionItem.ClassName(Borland.Delphi.Units.System.cox(Item) as TNamedItem.NamedItemMetaclass), 2, 5) + Convert.ToString(Item.ID + 1);
             }
         }
 
@@ -606,7 +606,7 @@ namespace Borland.Vcl
         {
             TFieldDef Result;
             Result = base.Find(Name) as TFieldDef;
-            if ((Result == null)) Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SFieldNotFound"), new System.Object[] { Name }, DataSet);
+            if ((Result == null)) Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SFieldNotFound"), new System.Object[] { Name }, DataSet);
             return Result;
         }
 
@@ -618,7 +618,7 @@ namespace Borland.Vcl
         
         public void Add([In] System.String Name, TFieldType DataType, [DefaultParameterValue(0)] System.Int32 Size, [DefaultParameterValue(false)] System.Boolean Required)
         {
-            if ((Borland.Delphi.Units.System.cqh(Name, "") == 0)) Borland.Vcl.Units.Db.DatabaseError(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SFieldNameMissing"), DataSet);
+            if ((Borland.Delphi.Units.System.String_Compare(Name, "") == 0)) Borland.Vcl.Units.Db.DatabaseError(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SFieldNameMissing"), DataSet);
             BeginUpdate();
             try
             {
@@ -633,7 +633,7 @@ namespace Borland.Vcl
                 }
                 catch (Exception E)
                 {
-                    Borland.Delphi.Units.System.cnj = ((E as RuntimeWrappedException) == null) ? (System.Object)E : ((RuntimeWrappedException)E).WrappedException;
+                    Borland.Delphi.Units.System.CurrentException = ((E as RuntimeWrappedException) == null) ? (System.Object)E : ((RuntimeWrappedException)E).WrappedException;
                     NewDef.Free();
                     throw;
                 }
@@ -731,7 +731,7 @@ namespace Borland.Vcl
         {
             TNamedItem Item;
             Item = AItem as TNamedItem;
-            if (((Borland.Delphi.Units.System.cqh(Item.Name, "") == 0) && ((DataSet != null)))) Item.Name = DataSet.Name + Borland.Delphi.Units.System.cqt(TCollectionItem.ClassName(Borland.Delphi.Units.System.cox(Item) as TNamedItem.NamedItemMetaclass), 2, 5) + Convert.ToString(Item.ID + 1);
+            if (((Borland.Delphi.Units.System.String_Compare(Item.Name, "") == 0) && ((DataSet != null)))) Item.Name = DataSet.Name + Borland.Delphi.Units.System.String_Copy(TCollectionItem.ClassName(Borland.Delphi.Units.System.cox(Item) as TNamedItem.NamedItemMetaclass), 2, 5) + Convert.ToString(Item.ID + 1);
         }
 
         protected internal override void Update(TCollectionItem AItem)
@@ -816,7 +816,7 @@ namespace Borland.Vcl
                 {
                     TNamedItem Item;
                     Item = ((TCollectionItem)(this[I])) as TNamedItem;
-                    if ((Borland.Delphi.Units.System.cqh(Item.Name, "") != 0)) List.Add(Item.Name);
+                    if ((Borland.Delphi.Units.System.String_Compare(Item.Name, "") != 0)) List.Add(Item.Name);
                 }
             }
             finally
@@ -956,8 +956,8 @@ namespace Borland.Vcl
 
         protected internal override void SetDisplayName([In] System.String Value)
         {
-            if ((Borland.Delphi.Units.System.cqh(Value, "") != 0) && (SysUtils.CompareText(Value, FName) != 0) && (Collection is TDefCollection) && ((Collection as TDefCollection).IndexOf(Value) >= 0))
-                Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.cnk(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SDuplicateName"), new System.Object[] { Value, TCollection.ClassName(Borland.Delphi.Units.System.cox(Collection) as TCollection.na) }, null);
+            if ((Borland.Delphi.Units.System.String_Compare(Value, "") != 0) && (SysUtils.CompareText(Value, FName) != 0) && (Collection is TDefCollection) && ((Collection as TDefCollection).IndexOf(Value) >= 0))
+                Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SDuplicateName"), new System.Object[] { Value, TCollection.ClassName(Borland.Delphi.Units.System.cox(Collection) as TCollection.na) }, null);
             FName = Value;
             base.SetDisplayName(Value);
         }

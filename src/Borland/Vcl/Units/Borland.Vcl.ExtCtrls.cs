@@ -288,7 +288,7 @@ namespace Borland.Vcl.Units {
 			default:
 				return false;
 			}
-			Name = Borland.Delphi.Units.System.cnk(typeof(ExtCtrls), key);
+			Name = Borland.Delphi.Units.System.LoadResString(typeof(ExtCtrls), key);
 			return true;
 		}
 

@@ -19,7 +19,7 @@ public sealed class ComObj {
     public static string ClassIDToProgID([In] Guid ClassID) { string Result = default(string); int HResult = 0; System.IntPtr P = default(System.IntPtr); HResult = ActiveX.ProgIDFromCLSID(ClassID, out P); OleCheck(HResult); Result = System.Runtime.InteropServices.Marshal.PtrToStringUni(P); System.Runtime.InteropServices.Marshal.FreeCoTaskMem(P); return Result; }
 
     public static void CreateRegKey([In] string Key, [In] string ValueName, [In] string Value, [DefaultParameterValue(2147483648U)] uint RootKey) {
-        int Res = 0; uint K = 0; uint Disposition = 0; Res = Windows.RegCreateKeyEx(RootKey, Key, 0U, "", 0U, 131103U, System.IntPtr.Zero, out K, out Disposition); if (Res == 0) { Res = Windows.RegSetValueEx(K, ValueName, 0U, 1U, Borland.Delphi.Units.System.PlatformBytesOf(Value + "\0"), (uint)(((Value?.Length ?? 0) + 1) * 2)); Windows.RegCloseKey(K); } if (Res != 0) { throw new EOleRegistrationError(Borland.Delphi.Units.System.cnk(typeof(ComConst), ComConst.SCreateRegKeyError)); }
+        int Res = 0; uint K = 0; uint Disposition = 0; Res = Windows.RegCreateKeyEx(RootKey, Key, 0U, "", 0U, 131103U, System.IntPtr.Zero, out K, out Disposition); if (Res == 0) { Res = Windows.RegSetValueEx(K, ValueName, 0U, 1U, Borland.Delphi.Units.System.PlatformBytesOf(Value + "\0"), (uint)(((Value?.Length ?? 0) + 1) * 2)); Windows.RegCloseKey(K); } if (Res != 0) { throw new EOleRegistrationError(Borland.Delphi.Units.System.LoadResString(typeof(ComConst), ComConst.SCreateRegKeyError)); }
     }
 
     public static void DeleteRegKey([In] string Key, [DefaultParameterValue(2147483648U)] uint RootKey) { Windows.RegDeleteKey(RootKey, Key); }
@@ -37,7 +37,7 @@ public sealed class ComObj {
     }
 
     public static object CreateRemoteComObject([In] string MachineName, [In] Guid ClassID) {
-        object Result = default(object); int OleLib = 0; OleLib = Windows.GetModuleHandle("ole32.dll"); if (Windows.GetProcAddress(OleLib, "CoCreateInstanceEx") == System.IntPtr.Zero) throw new Exception(Borland.Delphi.Units.System.cnk(typeof(ComConst), ComConst.SDCOMNotInstalled));
+        object Result = default(object); int OleLib = 0; OleLib = Windows.GetModuleHandle("ole32.dll"); if (Windows.GetProcAddress(OleLib, "CoCreateInstanceEx") == System.IntPtr.Zero) throw new Exception(Borland.Delphi.Units.System.LoadResString(typeof(ComConst), ComConst.SDCOMNotInstalled));
         Guid itf = new Guid("{00000000-0000-0000-C000-000000000046}"); System.Runtime.InteropServices.GCHandle handleitf = default(System.Runtime.InteropServices.GCHandle); try {
             tagMULTI_QI[] Qi = new tagMULTI_QI[1]; _COSERVERINFO ServerInfo = default(_COSERVERINFO); int Flags = 0; uint SecondsSize = 0; System.Text.StringBuilder Buffer = default(System.Text.StringBuilder);
 

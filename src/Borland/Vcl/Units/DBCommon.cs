@@ -55,7 +55,7 @@ namespace Borland.Vcl.Units
 			}
 			else
 			{
-				if(global::Borland.Delphi.Units.System.cqh(Str, "*") == 0 && SQLInfo.CurSection == TSQLToken.stSelect)
+				if(global::Borland.Delphi.Units.System.String_Compare(Str, "*") == 0 && SQLInfo.CurSection == TSQLToken.stSelect)
 				{
 					Result = TSQLToken.stAllFields;
 				}
@@ -260,7 +260,7 @@ namespace Borland.Vcl.Units
 						}
 						P++;
 						DequotePos = 1;
-						Token = SysUtils.DequotedStr(global::Borland.Delphi.Units.System.cqt(SQLInfo.SQL, SQLInfo.TokenStart, P - SQLInfo.TokenStart), QuoteChar, ref DequotePos);
+						Token = SysUtils.DequotedStr(global::Borland.Delphi.Units.System.String_Copy(SQLInfo.SQL, SQLInfo.TokenStart, P - SQLInfo.TokenStart), QuoteChar, ref DequotePos);
 						if(SQLInfo.DotStart)
 						{
 							NextToken = TSQLToken.stFieldName;
@@ -298,7 +298,7 @@ namespace Borland.Vcl.Units
 									P++;
 								}
 							}
-							Token = global::Borland.Delphi.Units.System.cqt(SQLInfo.SQL, SQLInfo.TokenStart, P - SQLInfo.TokenStart);
+							Token = global::Borland.Delphi.Units.System.String_Copy(SQLInfo.SQL, SQLInfo.TokenStart, P - SQLInfo.TokenStart);
 							NextToken = TSQLToken.stComment;
 							return NextToken;
 						}
@@ -310,7 +310,7 @@ namespace Borland.Vcl.Units
 					case '(':
 						if(SQLInfo.TokenStart > 0)
 						{
-							Token = global::Borland.Delphi.Units.System.cqt(SQLInfo.SQL, SQLInfo.TokenStart, P - SQLInfo.TokenStart);
+							Token = global::Borland.Delphi.Units.System.String_Copy(SQLInfo.SQL, SQLInfo.TokenStart, P - SQLInfo.TokenStart);
 							NextToken = ClassifyToken(ref P, ref SQLInfo, ref Token);
 							return NextToken;
 						}
@@ -322,7 +322,7 @@ namespace Borland.Vcl.Units
 					case '.':
 						if(SQLInfo.TokenStart > 0)
 						{
-							Token = global::Borland.Delphi.Units.System.cqt(SQLInfo.SQL, SQLInfo.TokenStart, P - SQLInfo.TokenStart);
+							Token = global::Borland.Delphi.Units.System.String_Copy(SQLInfo.SQL, SQLInfo.TokenStart, P - SQLInfo.TokenStart);
 							NextToken = TSQLToken.stTableName;
 							return NextToken;
 						}
@@ -342,7 +342,7 @@ namespace Borland.Vcl.Units
 							{
 								P++;
 							}
-							Token = global::Borland.Delphi.Units.System.cqt(SQLInfo.SQL, SQLInfo.TokenStart, P - SQLInfo.TokenStart);
+							Token = global::Borland.Delphi.Units.System.String_Copy(SQLInfo.SQL, SQLInfo.TokenStart, P - SQLInfo.TokenStart);
 							NextToken = TSQLToken.stPredicate;
 							return NextToken;
 						}
@@ -368,7 +368,7 @@ namespace Borland.Vcl.Units
 							{
 								P++;
 							}
-							Token = global::Borland.Delphi.Units.System.cqt(SQLInfo.SQL, SQLInfo.TokenStart, P - SQLInfo.TokenStart);
+							Token = global::Borland.Delphi.Units.System.String_Copy(SQLInfo.SQL, SQLInfo.TokenStart, P - SQLInfo.TokenStart);
 							NextToken = TSQLToken.stNumber;
 							return NextToken;
 						}
@@ -385,7 +385,7 @@ namespace Borland.Vcl.Units
 			}
 			if(SQLInfo.TokenStart > 0)
 			{
-				Token = global::Borland.Delphi.Units.System.cqt(SQLInfo.SQL, SQLInfo.TokenStart, P - SQLInfo.TokenStart);
+				Token = global::Borland.Delphi.Units.System.String_Copy(SQLInfo.SQL, SQLInfo.TokenStart, P - SQLInfo.TokenStart);
 				NextToken = ClassifyToken(ref P, ref SQLInfo, ref Token);
 			}
 			else
@@ -404,7 +404,7 @@ namespace Borland.Vcl.Units
 			Result = "";
 			for(I = 0; I < WhereParams.Params.Count; I++)
 			{
-				if(global::Borland.Delphi.Units.System.cqh(WhereParams.QuoteChar, "\"") == 0)
+				if(global::Borland.Delphi.Units.System.String_Compare(WhereParams.QuoteChar, "\"") == 0)
 				{
 					FieldName = "\"" + SysUtils.StringReplace(WhereParams.Params[I].Name, "\"", "\"\"", TReplaceFlags.rfReplaceAll) + "\"";
 				}
@@ -426,7 +426,7 @@ namespace Borland.Vcl.Units
 				}
 			}
 			string LWhereClause;
-			if(global::Borland.Delphi.Units.System.cqh(WhereParams.SQL, null) != 0)
+			if(global::Borland.Delphi.Units.System.String_Compare(WhereParams.SQL, null) != 0)
 			{
 				LWhereClause = WhereParams.SQL.ToLower();
 			}
@@ -460,7 +460,7 @@ namespace Borland.Vcl.Units
 			if(Token == TSQLToken.stFrom)
 			{
 				NextSQLToken(WhereParams.SQL, ref BeforeWherePos, out TokenText, Section);
-				if(global::Borland.Delphi.Units.System.Pos(" where ", global::Borland.Delphi.Units.System.cqh(WhereParams.SQL, null) != 0 ? WhereParams.SQL.ToLower() : "") > 0)
+				if(global::Borland.Delphi.Units.System.Pos(" where ", global::Borland.Delphi.Units.System.String_Compare(WhereParams.SQL, null) != 0 ? WhereParams.SQL.ToLower() : "") > 0)
 				{
 					do
 					{
@@ -474,7 +474,7 @@ namespace Borland.Vcl.Units
 			}
 			else
 			{
-				Result = global::Borland.Delphi.Units.System.cqt(WhereParams.SQL, 1, BeforeWherePos - 1) + " " + BuildParamCondition(ref WhereParams) + global::Borland.Delphi.Units.System.cqt(WhereParams.SQL, BeforeWherePos, (WhereParams.SQL?.Length ?? 0) - BeforeWherePos + 1);
+				Result = global::Borland.Delphi.Units.System.String_Copy(WhereParams.SQL, 1, BeforeWherePos - 1) + " " + BuildParamCondition(ref WhereParams) + global::Borland.Delphi.Units.System.String_Copy(WhereParams.SQL, BeforeWherePos, (WhereParams.SQL?.Length ?? 0) - BeforeWherePos + 1);
 			}
 			return Result;
 		}
@@ -500,7 +500,7 @@ namespace Borland.Vcl.Units
 		{
 			string Result;
 			string SQLLWR;
-			if(global::Borland.Delphi.Units.System.cqh(SQL, null) != 0)
+			if(global::Borland.Delphi.Units.System.String_Compare(SQL, null) != 0)
 			{
 				SQLLWR = SQL.ToLower();
 			}
@@ -548,7 +548,7 @@ namespace Borland.Vcl.Units
 					}
 					else if(Token == TSQLToken.stTableName || Token == TSQLToken.stValue)
 					{
-						if(global::Borland.Delphi.Units.System.cqh(StrUtils.RightStr(tmp, 1), ";") == 0)
+						if(global::Borland.Delphi.Units.System.String_Compare(StrUtils.RightStr(tmp, 1), ";") == 0)
 						{
 							tmp = StrUtils.LeftStr(tmp, (tmp?.Length ?? 0) - 1);
 						}
@@ -650,8 +650,8 @@ namespace Borland.Vcl.Units
 				{
 					str = str.Substring(2 - 1, (str?.Length ?? 0) - 1);
 				}
-				tok = global::Borland.Delphi.Units.System.cqt(str, 1, 6);
-				if(global::Borland.Delphi.Units.System.cqh(tok, null) != 0)
+				tok = global::Borland.Delphi.Units.System.String_Copy(str, 1, 6);
+				if(global::Borland.Delphi.Units.System.String_Compare(tok, null) != 0)
 				{
 					tok = tok.ToLower();
 				}
@@ -660,10 +660,10 @@ namespace Borland.Vcl.Units
 					tok = "";
 				}
 				str = tok;
-				Result = global::Borland.Delphi.Units.System.cqh(str, "insert") == 0;
+				Result = global::Borland.Delphi.Units.System.String_Compare(str, "insert") == 0;
 				if(!Result)
 				{
-					Result = global::Borland.Delphi.Units.System.cqh(str, "select") == 0 || global::Borland.Delphi.Units.System.cqh(str, "update") == 0 || global::Borland.Delphi.Units.System.cqh(str, "delete") == 0;
+					Result = global::Borland.Delphi.Units.System.String_Compare(str, "select") == 0 || global::Borland.Delphi.Units.System.String_Compare(str, "update") == 0 || global::Borland.Delphi.Units.System.String_Compare(str, "delete") == 0;
 					if(Result)
 					{
 						Section = TSQLToken.stUnknown;
@@ -686,7 +686,7 @@ namespace Borland.Vcl.Units
 		{
 			string Result;
 			Result = Fields;
-			if(global::Borland.Delphi.Units.System.cqh(Fields, "") != 0)
+			if(global::Borland.Delphi.Units.System.String_Compare(Fields, "") != 0)
 			{
 				Result = Fields + ";" + NewField;
 			}
@@ -768,7 +768,7 @@ namespace Borland.Vcl.Units
 				}
 				finally
 				{
-					if(global::Borland.Delphi.Units.System.cqh(Result.Fields, "") == 0)
+					if(global::Borland.Delphi.Units.System.String_Compare(Result.Fields, "") == 0)
 					{
 						Result.Free();
 						Result = null;
@@ -863,7 +863,7 @@ namespace Borland.Vcl.Units
 			string[] Parts = new string[5];
 			Result = false;
 			FieldInfoParser.Origin = Origin;
-			if(global::Borland.Delphi.Units.System.cqh(FieldInfoParser.Origin, "") != 0)
+			if(global::Borland.Delphi.Units.System.String_Compare(FieldInfoParser.Origin, "") != 0)
 			{
 				FieldInfoParser.Current = 1;
 				FieldInfoParser.Len = FieldInfoParser.Origin?.Length ?? 0;
@@ -872,7 +872,7 @@ namespace Borland.Vcl.Units
 				{
 					I++;
 					Parts[I] = ReadOriginPart(ref FieldInfoParser);
-				} while (!(global::Borland.Delphi.Units.System.cqh(Parts[I], "") == 0 || I == 4));
+				} while (!(global::Borland.Delphi.Units.System.String_Compare(Parts[I], "") == 0 || I == 4));
 				if(I != 4)
 				{
 					I--;
@@ -902,7 +902,7 @@ namespace Borland.Vcl.Units
 					{
 						FieldInfo.DatabaseName = "";
 					}
-					Result = global::Borland.Delphi.Units.System.cqh(FieldInfo.OriginalFieldName, "") != 0 && global::Borland.Delphi.Units.System.cqh(FieldInfo.TableName, "") != 0;
+					Result = global::Borland.Delphi.Units.System.String_Compare(FieldInfo.OriginalFieldName, "") != 0 && global::Borland.Delphi.Units.System.String_Compare(FieldInfo.TableName, "") != 0;
 				}
 			}
 			return Result;

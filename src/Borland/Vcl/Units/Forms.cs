@@ -30,7 +30,7 @@ namespace Borland.Vcl.Units
         {
             TCustomForm Result = GetParentForm(Control, TopForm);
             if (Result == null)
-                throw new EInvalidOperation(SysUtils.Format(Borland.Delphi.Units.System.cnk(typeof(Consts), "Borland.Vcl.Consts:SParentRequired"), TComponentHelper.get_Name(Control)));
+                throw new EInvalidOperation(SysUtils.Format(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SParentRequired"), TComponentHelper.get_Name(Control)));
             return Result;
         }
     }

@@ -118,7 +118,7 @@ namespace Borland.Vcl.Units
         /// <summary>Raises the error of a failed GDI call.</summary>
         public static void GDIError()
         {
-            throw new EOutOfResources(Borland.Delphi.Units.System.cnk(typeof(Consts), "Borland.Vcl.Consts:SOutOfResources"));
+            throw new EOutOfResources(Borland.Delphi.Units.System.LoadResString(typeof(Consts), "Borland.Vcl.Consts:SOutOfResources"));
         }
 
         public static void InvalidGraphic(string Str)

@@ -51,7 +51,7 @@ namespace Borland.Vcl.Units
         public static void ReadError([In] string Name)
         {
             throw ERegistryException.CreateFmt(ERegistryException.RegistryErrorKind.cfi,
-                Borland.Delphi.Units.System.cnk(typeof(RTLConsts), @"Borland.Vcl.RTLConsts:SInvalidRegType"), new object[] { Name });
+                Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), @"Borland.Vcl.RTLConsts:SInvalidRegType"), new object[] { Name });
         }
     }
 }

@@ -207,7 +207,7 @@ namespace Borland.Vcl.Units
 
         private static EConvertError ConvertError(string Key, string S)
         {
-            return new EConvertError(Format(Borland.Delphi.Units.System.cnk(typeof(SysConst), Key), S));
+            return new EConvertError(Format(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), Key), S));
         }
 
         /// <summary>Two or three numbers split by DateSeparator, in the order of ShortDateFormat (a missing year is the

@@ -165,7 +165,7 @@ namespace Borland.Vcl.Units
         {
             double Result;
             if (!TryStrToFloat(S, out Result))
-                throw new EConvertError(Format(Borland.Delphi.Units.System.cnk(typeof(SysConst), SysConst.SInvalidFloat), S));
+                throw new EConvertError(Format(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), SysConst.SInvalidFloat), S));
             return Result;
         }
 

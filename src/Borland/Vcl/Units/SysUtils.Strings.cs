@@ -97,7 +97,7 @@ namespace Borland.Vcl.Units
         {
             int Result;
             if (!TryStrToInt(S, out Result))
-                throw new EConvertError(Format(Borland.Delphi.Units.System.cnk(typeof(SysConst), SysConst.SInvalidInteger), S));
+                throw new EConvertError(Format(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), SysConst.SInvalidInteger), S));
             return Result;
         }
 

@@ -63,7 +63,7 @@ namespace Borland.Vcl.Units
                     Precision = ReadFormatNumber(AFormat, ref I, Args, ref ArgIndex) ?? 0;
                 }
                 if (I >= AFormat.Length || ArgIndex >= Args.Length)
-                    throw new EConvertError(Format(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SInvalidFormat), AFormat));
+                    throw new EConvertError(Format(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SInvalidFormat), AFormat));
                 string Text = FormatArg(char.ToLowerInvariant(AFormat[I++]), Args[ArgIndex++], Precision, AFormat);
                 if (Width != null && Text.Length < Width)
                     Text = LeftAlign ? Text.PadRight(Width.Value) : Text.PadLeft(Width.Value);
@@ -127,7 +127,7 @@ namespace Borland.Vcl.Units
                         return Precision != null && S.Length > Precision ? S.Substring(0, Precision.Value) : S;
                     }
                 default:
-                    throw new EConvertError(Format(Borland.Delphi.Units.System.cnk(typeof(RTLConsts), RTLConsts.SInvalidFormat), AFormat));
+                    throw new EConvertError(Format(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SInvalidFormat), AFormat));
             }
         }
 

@@ -22,7 +22,7 @@ namespace Borland.Vcl.Units
             if (RegisterActionsProc != null)
                 RegisterActionsProc.Invoke(CategoryName, AClasses, Resource);
             else
-                throw new Exception(Borland.Delphi.Units.System.cnk(typeof (Consts), "Borland.Vcl.Consts:SInvalidActionRegistration"));
+                throw new Exception(Borland.Delphi.Units.System.LoadResString(typeof (Consts), "Borland.Vcl.Consts:SInvalidActionRegistration"));
         }
 
         public static void UnRegisterActions([In] params TBasicAction.ActionClass[] AClasses)
@@ -30,7 +30,7 @@ namespace Borland.Vcl.Units
             if (UnRegisterActionsProc != null)
                 UnRegisterActionsProc.Invoke(AClasses);
             else
-                throw new Exception(Borland.Delphi.Units.System.cnk(typeof (Consts), "Borland.Vcl.Consts:SInvalidActionUnregistration"));
+                throw new Exception(Borland.Delphi.Units.System.LoadResString(typeof (Consts), "Borland.Vcl.Consts:SInvalidActionUnregistration"));
         }
 
         public static void EnumRegisteredActions(TEnumActionProc Proc, object Info)
@@ -38,7 +38,7 @@ namespace Borland.Vcl.Units
             if (EnumRegisteredActionsProc != null)
                 EnumRegisteredActionsProc.Invoke(Proc, Info);
             else
-                throw new Exception(Borland.Delphi.Units.System.cnk(typeof (Consts), "Borland.Vcl.Consts:SInvalidActionEnumeration"));
+                throw new Exception(Borland.Delphi.Units.System.LoadResString(typeof (Consts), "Borland.Vcl.Consts:SInvalidActionEnumeration"));
         }
 
         public static TBasicAction CreateAction(Component AOwner,
@@ -47,7 +47,7 @@ namespace Borland.Vcl.Units
             if (CreateActionProc != null)
                 return CreateActionProc.Invoke(AOwner, ActionClass);
             else
-                throw new Exception(Borland.Delphi.Units.System.cnk(typeof (Consts), "Borland.Vcl.Consts:SInvalidActionCreation"));
+                throw new Exception(Borland.Delphi.Units.System.LoadResString(typeof (Consts), "Borland.Vcl.Consts:SInvalidActionCreation"));
         }
 
         static ActnList()
