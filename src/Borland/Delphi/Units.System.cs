@@ -93,7 +93,7 @@ namespace Borland.Delphi.Units
         }
 
         /// <summary>Sets the character at the 0-based Index of S.</summary>
-        public static void cqy(ref string S, int Index, char C)
+        public static void SetChar(ref string S, int Index, char C)
         {
             char[] Chars = (S ?? "").ToCharArray();
             Chars[Index] = C;
@@ -133,14 +133,14 @@ namespace Borland.Delphi.Units
         }
 
         /// <summary>The metaclass of an instance; a metaclass stands for itself.</summary>
-        public static ClassReference cox(object Instance)
+        public static ClassReference MetaclassOf(object Instance)
         {
             return Instance as ClassReference ?? TObjectHelper.ClassType(Instance);
         }
 
         /// <summary>The object through which a class helper's virtual methods dispatch: the instance itself when it
         /// implements the helper's interface, otherwise an adapter that runs the helper's own methods.</summary>
-        public static object cou(object Instance, Type AHelperType)
+        public static object HelperTarget(object Instance, Type AHelperType)
         {
             if (AHelperType == typeof(TComponentHelper))
                 return Instance as IComponentLifecycle ?? (object)new TComponentHelper.Adapter((global::System.ComponentModel.Component)Instance);

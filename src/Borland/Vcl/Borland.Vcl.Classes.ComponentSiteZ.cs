@@ -129,7 +129,7 @@ namespace Borland.Vcl
 
     protected internal void Add(System.ComponentModel.IComponent Component, string Name)
 	{System.ComponentModel.Component LComponent = Component as System.ComponentModel.Component;
-	 (Borland.Delphi.Units.System.cou(LComponent, typeof(TComponentHelper)) as IComponentLifecycle).set_Name( Name) ;
+	 (Borland.Delphi.Units.System.HelperTarget(LComponent, typeof(TComponentHelper)) as IComponentLifecycle).set_Name( Name) ;
      Add(Component);
     }
 

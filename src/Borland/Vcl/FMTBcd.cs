@@ -23,18 +23,16 @@ namespace Borland.Vcl
         }
 
         /// <summary>Makes sure the record has its digit array (the record initializer).</summary>
-        public void bfe()
+        public void __Initialize__()
         {
             if (Fraction == null)
                 Fraction = new byte[32];
         }
 
-        public void __Initialize__() => bfe();
-
         public static TBcd Empty()
         {
             TBcd Result = default(TBcd);
-            Result.bfe();
+            Result.__Initialize__();
             return Result;
         }
 
@@ -53,7 +51,7 @@ namespace Borland.Vcl
         /// <summary>The 34 bytes a BCD field keeps in the record buffer.</summary>
         public static byte[] ToBytes(TBcd Value)
         {
-            Value.bfe();
+            Value.__Initialize__();
             byte[] Result = new byte[34];
             Result[0] = Value.Precision;
             Result[1] = Value.SignSpecialPlaces;
@@ -93,7 +91,7 @@ namespace Borland.Vcl
 
         internal decimal ToDecimal()
         {
-            bfe();
+            __Initialize__();
             int Places = SignSpecialPlaces & 0x3F;
             char[] Digits = new char[Precision];
             for (int I = 0; I < Precision; I++)

@@ -176,7 +176,7 @@ namespace Borland.Vcl
       string LType;
       if (Graphic != null)
       {
-        LType = TGraphic.ClassName(Borland.Delphi.Units.System.cox(Graphic) as TGraphic.GraphicClass);
+        LType = TGraphic.ClassName(Borland.Delphi.Units.System.MetaclassOf(Graphic) as TGraphic.GraphicClass);
       }
       else
       {
@@ -200,7 +200,7 @@ namespace Borland.Vcl
     {
       if (TObjectHelper.ClassType(Dest).InstanceType().IsInstanceOfType(Graphic))
       {
-        (Borland.Delphi.Units.System.cou(Dest, typeof(TPersistentHelper)) as IPersistentOwner).Assign(Graphic);
+        (Borland.Delphi.Units.System.HelperTarget(Dest, typeof(TPersistentHelper)) as IPersistentOwner).Assign(Graphic);
       }
       else
       {

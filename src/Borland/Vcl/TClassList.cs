@@ -10,7 +10,7 @@ namespace Borland.Vcl;
 public class TClassList : TList {
     [return: TAliasType(typeof(ClassReference))]
     protected internal ClassReference GetItems(int Index) {
-        ClassReference Result = Borland.Delphi.Units.System.cox(base[Index]);
+        ClassReference Result = Borland.Delphi.Units.System.MetaclassOf(base[Index]);
         return Result;
     }
 
@@ -22,7 +22,7 @@ public class TClassList : TList {
 
     [return: TAliasType(typeof(ClassReference))]
     public ClassReference Extract([TAliasType(typeof(ClassReference))] ClassReference Item) {
-        ClassReference Result = Borland.Delphi.Units.System.cox(base.Extract(Item));
+        ClassReference Result = Borland.Delphi.Units.System.MetaclassOf(base.Extract(Item));
         return Result;
     }
 
@@ -38,13 +38,13 @@ public class TClassList : TList {
 
     [return: TAliasType(typeof(ClassReference))]
     public ClassReference First() {
-        ClassReference Result = Borland.Delphi.Units.System.cox(base.First());
+        ClassReference Result = Borland.Delphi.Units.System.MetaclassOf(base.First());
         return Result;
     }
 
     [return: TAliasType(typeof(ClassReference))]
     public ClassReference Last() {
-        ClassReference Result = Borland.Delphi.Units.System.cox(base.Last());
+        ClassReference Result = Borland.Delphi.Units.System.MetaclassOf(base.Last());
         return Result;
     }
 

@@ -84,7 +84,7 @@ namespace Borland.Vcl
     {
         internal static IComponentLifecycle Lifecycle(Component AComponent)
         {
-            return (IComponentLifecycle)Borland.Delphi.Units.System.cou(AComponent, typeof(TComponentHelper));
+            return (IComponentLifecycle)Borland.Delphi.Units.System.HelperTarget(AComponent, typeof(TComponentHelper));
         }
 
         public static TComponentSite GetSiteObject(Component Self)
@@ -471,7 +471,7 @@ namespace Borland.Vcl
     {
         internal static IPersistentOwner Persistent(MarshalByRefObject Instance)
         {
-            return (IPersistentOwner)Borland.Delphi.Units.System.cou(Instance, typeof(TPersistentHelper));
+            return (IPersistentOwner)Borland.Delphi.Units.System.HelperTarget(Instance, typeof(TPersistentHelper));
         }
 
         public static void Create(MarshalByRefObject Self)

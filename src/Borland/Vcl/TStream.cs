@@ -262,7 +262,7 @@ namespace Borland.Vcl
         {
             if (FRoot == null)
                 FRoot = Instance;
-            (Borland.Delphi.Units.System.cou(Instance, typeof(TPersistentHelper)) as IPersistentOwner).DefineProperties(this);
+            (Borland.Delphi.Units.System.HelperTarget(Instance, typeof(TPersistentHelper)) as IPersistentOwner).DefineProperties(this);
         }
     }
 
@@ -314,7 +314,7 @@ namespace Borland.Vcl
         {
             if (FRoot == null)
                 FRoot = Instance;
-            (Borland.Delphi.Units.System.cou(Instance, typeof(TPersistentHelper)) as IPersistentOwner).DefineProperties(this);
+            (Borland.Delphi.Units.System.HelperTarget(Instance, typeof(TPersistentHelper)) as IPersistentOwner).DefineProperties(this);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Borland.Vcl
 			TBcd result;
 			result = default(TBcd);
 			result = TBcd.Parse(GetAsString());
-			result.bfe();
+			result.__Initialize__();
 			return result;
 		}
 

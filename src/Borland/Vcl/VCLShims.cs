@@ -158,7 +158,7 @@ namespace Borland.Vcl
         /// <summary>FMTBCDField support BcdRangeError procedure (overload no 2)</summary>
         internal void BcdRangeError(TBcd Value, string Max, string Min)
         {
-            Value.bfe();
+            Value.__Initialize__();
             string msg = Borland.Delphi.Units.System.LoadResString(typeof (Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SBcdFieldRangeError");
             Db.DatabaseErrorFmt(msg, new object[] { Value.ToString(), this.FieldName, Max, Min }, null);
         }
@@ -241,7 +241,7 @@ namespace Borland.Vcl
             if (!this.GetValue(ref tvalue))
             {
                 tvalue = TBcd.Empty();
-                tvalue.bfe();
+                tvalue.__Initialize__();
             }
             return tvalue;
         }
@@ -377,7 +377,7 @@ namespace Borland.Vcl
         {
             TBcd Bcd = default(TBcd);
             Bcd = new TBcd(Value, 18, 4);
-            Bcd.bfe();
+            Bcd.__Initialize__();
             this.SetAsBCD(Bcd);
         }
 
@@ -452,7 +452,7 @@ namespace Borland.Vcl
             {
                 TBcd result = default(TBcd);
                 result = this.GetAsBCD();
-                result.bfe();
+                result.__Initialize__();
                 return result;
             }
             [param: In]

@@ -148,7 +148,7 @@ namespace Borland.Vcl
             SyncRec.FThread = this;
             SyncRec.FSynchronizeException = null;
             SyncRec.FMethod = AMethod;
-            Synchronize((Borland.Delphi.Units.System.cox(this) as ThreadClass), SyncRec, true);
+            Synchronize((Borland.Delphi.Units.System.MetaclassOf(this) as ThreadClass), SyncRec, true);
         }
 
 
@@ -157,7 +157,7 @@ namespace Borland.Vcl
             FSynchronize.FThread = this;
             FSynchronize.FSynchronizeException = null;
             FSynchronize.FMethod = Method;
-            Synchronize((Borland.Delphi.Units.System.cox(this) as ThreadClass), FSynchronize, false);
+            Synchronize((Borland.Delphi.Units.System.MetaclassOf(this) as ThreadClass), FSynchronize, false);
         }
 
 
@@ -204,7 +204,7 @@ namespace Borland.Vcl
                 while (FSuspended && FSuspendCount > 0) Resume();
                 WaitFor();
             }
-            RemoveQueuedEvents(Borland.Delphi.Units.System.cox(this) as ThreadClass, this, null);
+            RemoveQueuedEvents(Borland.Delphi.Units.System.MetaclassOf(this) as ThreadClass, this, null);
             FHandle = null;
             TObjectHelper.Free(FFatalException);
 

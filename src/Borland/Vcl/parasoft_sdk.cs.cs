@@ -891,12 +891,12 @@ namespace Borland.Vcl
             if (!GetValue(ref temp))
             {
                 result = TBcd.Empty();
-                result.bfe();
+                result.__Initialize__();
             }
             else
             {
                 result = (TBcd)temp;
-                result.bfe();
+                result.__Initialize__();
             }
             return result;
         }

@@ -590,7 +590,7 @@ namespace Borland.Vcl
             {
                 TNamedItem Item;
                 Item = AItem as TNamedItem;
-                if ((Borland.Delphi.Units.System.String_Compare(Item.Name, "") == 0)) Item.Name = (GetOwner() as TFieldDef).Name + Borland.Delphi.Units.System.String_Copy(TCollectionItem.ClassName(Borland.Delphi.Units.System.cox(Item) as TNamedItem.NamedItemMetaclass), 2, 5) + Convert.ToString(Item.ID + 1);
+                if ((Borland.Delphi.Units.System.String_Compare(Item.Name, "") == 0)) Item.Name = (GetOwner() as TFieldDef).Name + Borland.Delphi.Units.System.String_Copy(TCollectionItem.ClassName(Borland.Delphi.Units.System.MetaclassOf(Item) as TNamedItem.NamedItemMetaclass), 2, 5) + Convert.ToString(Item.ID + 1);
             }
         }
 
@@ -731,7 +731,7 @@ namespace Borland.Vcl
         {
             TNamedItem Item;
             Item = AItem as TNamedItem;
-            if (((Borland.Delphi.Units.System.String_Compare(Item.Name, "") == 0) && ((DataSet != null)))) Item.Name = DataSet.Name + Borland.Delphi.Units.System.String_Copy(TCollectionItem.ClassName(Borland.Delphi.Units.System.cox(Item) as TNamedItem.NamedItemMetaclass), 2, 5) + Convert.ToString(Item.ID + 1);
+            if (((Borland.Delphi.Units.System.String_Compare(Item.Name, "") == 0) && ((DataSet != null)))) Item.Name = DataSet.Name + Borland.Delphi.Units.System.String_Copy(TCollectionItem.ClassName(Borland.Delphi.Units.System.MetaclassOf(Item) as TNamedItem.NamedItemMetaclass), 2, 5) + Convert.ToString(Item.ID + 1);
         }
 
         protected internal override void Update(TCollectionItem AItem)
@@ -957,7 +957,7 @@ namespace Borland.Vcl
         protected internal override void SetDisplayName([In] System.String Value)
         {
             if ((Borland.Delphi.Units.System.String_Compare(Value, "") != 0) && (SysUtils.CompareText(Value, FName) != 0) && (Collection is TDefCollection) && ((Collection as TDefCollection).IndexOf(Value) >= 0))
-                Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SDuplicateName"), new System.Object[] { Value, TCollection.ClassName(Borland.Delphi.Units.System.cox(Collection) as TCollection.na) }, null);
+                Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SDuplicateName"), new System.Object[] { Value, TCollection.ClassName(Borland.Delphi.Units.System.MetaclassOf(Collection) as TCollection.na) }, null);
             FName = Value;
             base.SetDisplayName(Value);
         }

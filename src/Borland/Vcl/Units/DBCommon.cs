@@ -826,7 +826,7 @@ namespace Borland.Vcl.Units
 							Index = Index - 1;
 						}
 					}
-					global::Borland.Delphi.Units.System.cqy(ref S, Len - 1, FieldInfoParser.Origin[Index - 1]);
+					global::Borland.Delphi.Units.System.SetChar(ref S, Len - 1, FieldInfoParser.Origin[Index - 1]);
 					Index = Index + 1;
 					Len = Len + 1;
 				}
