@@ -28,10 +28,10 @@ public class ClassesTests
         Assert.False(Queue.AtLeast(1));
 
         TClassList Classes = new TClassList();
-        Classes.Add(TStack.tw.bta);
-        Classes.Add(TList.lr.blk);
-        Assert.Equal(1, Classes.IndexOf(TList.lr.blk));
-        Assert.Same(TStack.tw.bta, Classes[0]);
+        Classes.Add(TStack.StackClass.bta);
+        Classes.Add(TList.ListClass.blk);
+        Assert.Equal(1, Classes.IndexOf(TList.ListClass.blk));
+        Assert.Same(TStack.StackClass.bta, Classes[0]);
         Assert.Equal(-1, Classes.IndexOf(TObjectList.ObjectListClass.brf));
         Assert.IsType<TClassList>(((ClassReference)TClassList.ClassListClass.Instance).CreateInstance());
         Assert.IsType<TObjectStack>(((ClassReference)TObjectStack.ObjectStackClass.Instance).CreateInstance());
@@ -250,7 +250,7 @@ public class ClassesTests
         }
     }
 
-    class TItemClass : TCollectionItem.nb
+    class TItemClass : TCollectionItem.CollectionItemClass
     {
         public TItemClass()
         {

@@ -292,18 +292,18 @@ namespace Borland.Delphi
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class ld : ClassReference
+        public class SubrangeAttributeClass : ClassReference
         {
-            public static TSubrangeAttribute.ld bkx;
+            public static TSubrangeAttribute.SubrangeAttributeClass bkx;
 
-            public ld()
+            public SubrangeAttributeClass()
             {
                 this.FInstanceTypeHandle = typeof(TSubrangeAttribute).TypeHandle;
             }
 
-            static ld()
+            static SubrangeAttributeClass()
             {
-                bkx = new TSubrangeAttribute.ld();
+                bkx = new TSubrangeAttribute.SubrangeAttributeClass();
             }
         }
     }

@@ -235,12 +235,12 @@ namespace Borland.Vcl {
 
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        public new class TrayIconFactory : TCustomTrayIcon.wr {
+        public new class TrayIconFactory : TCustomTrayIcon.CustomTrayIconClass {
             public static new TTrayIcon.TrayIconFactory Instance;
 
             public TrayIconFactory() {
                 FInstanceTypeHandle = typeof(TTrayIcon).TypeHandle;
-                FClassParent = TCustomTrayIcon.wr.bvt;
+                FClassParent = TCustomTrayIcon.CustomTrayIconClass.bvt;
             }
 
             static TrayIconFactory() {

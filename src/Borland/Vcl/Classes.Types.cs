@@ -115,18 +115,18 @@ namespace Borland.Delphi
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class lm : ClassReference
+        public class MethodErrorClass : ClassReference
         {
-            public static EMethodError.lm blg;
+            public static EMethodError.MethodErrorClass blg;
 
-            public lm()
+            public MethodErrorClass()
             {
                 FInstanceTypeHandle = typeof(EMethodError).TypeHandle;
             }
 
-            static lm()
+            static MethodErrorClass()
             {
-                blg = new EMethodError.lm();
+                blg = new EMethodError.MethodErrorClass();
             }
         }
     }

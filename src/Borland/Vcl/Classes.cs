@@ -58,7 +58,7 @@ namespace Borland.Vcl
 	internal struct ShortCutState
 	{
 		//FIELDS
-		public du ShortCutItem;
+		public TMenuKeyCap ShortCutItem;
 		public TShortCut ShortCut;
 	}
 

@@ -747,19 +747,19 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class xw : TCollectionItem.nb
+        public class ParamClass : TCollectionItem.CollectionItemClass
         {
-            public static TParam.xw bwy;
+            public static TParam.ParamClass bwy;
 
-            public xw()
+            public ParamClass()
             {
                 FInstanceTypeHandle = typeof(TParam).TypeHandle;
-                FClassParent = TCollectionItem.nb.bmq;
+                FClassParent = TCollectionItem.CollectionItemClass.bmq;
             }
 
-            static xw()
+            static ParamClass()
             {
-                bwy = new TParam.xw();
+                bwy = new TParam.ParamClass();
             }
         }
     }

@@ -335,14 +335,14 @@ namespace Borland.Vcl
 		}
 
 		[ComVisible(false), System.CLSCompliant(false)]
-		public class CustomRadioGroupClassFactory : TCustomGroupBox.akb
+		public class CustomRadioGroupClassFactory : TCustomGroupBox.CustomGroupBoxClass
 		{
 			public static TCustomRadioGroup.CustomRadioGroupClassFactory Prototype;
 
 			public CustomRadioGroupClassFactory()
 			{
 				FInstanceTypeHandle = typeof(TCustomRadioGroup).TypeHandle;
-				FClassParent = TCustomGroupBox.akb.cji;
+				FClassParent = TCustomGroupBox.CustomGroupBoxClass.cji;
 			}
 
 			static CustomRadioGroupClassFactory()
@@ -448,14 +448,14 @@ namespace Borland.Vcl
 		}
 
 		[ComVisible(false), System.CLSCompliant(false)]
-		public class RadioButtonClassFactory : TRadioButton.akp
+		public class RadioButtonClassFactory : TRadioButton.RadioButtonClass
 		{
 			public static GroupRadioButton.RadioButtonClassFactory Prototype;
 
 			public RadioButtonClassFactory()
 			{
 				FInstanceTypeHandle = typeof(GroupRadioButton).TypeHandle;
-				FClassParent = TRadioButton.akp.cjw;
+				FClassParent = TRadioButton.RadioButtonClass.cjw;
 			}
 
 			static RadioButtonClassFactory()

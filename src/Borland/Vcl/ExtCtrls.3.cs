@@ -909,14 +909,14 @@ namespace Borland.Vcl
 
     [ComVisible(false)]
     [CLSCompliant(false)]
-    public class SplitterFactory:TGraphicControl.aic
+    public class SplitterFactory:TGraphicControl.GraphicControlClass
     {
       public static TSplitter.SplitterFactory Instance;
 
       public SplitterFactory()
       {
         FInstanceTypeHandle = typeof(TSplitter).TypeHandle;
-        FClassParent = TGraphicControl.aic.chi;
+        FClassParent = TGraphicControl.GraphicControlClass.chi;
       }
 
       static SplitterFactory()

@@ -315,11 +315,11 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class ami : ClassReference
+        public class CustomColorListBoxClass : ClassReference
         {
-            public static TCustomColorListBox.ami clo;
-            public ami() { FInstanceTypeHandle = typeof(TCustomColorListBox).TypeHandle; }
-            static ami() { clo = new TCustomColorListBox.ami(); }
+            public static TCustomColorListBox.CustomColorListBoxClass clo;
+            public CustomColorListBoxClass() { FInstanceTypeHandle = typeof(TCustomColorListBox).TypeHandle; }
+            static CustomColorListBoxClass() { clo = new TCustomColorListBox.CustomColorListBoxClass(); }
         }
     }
 }

@@ -301,10 +301,10 @@ namespace Borland.Vcl
     /// <summary>The metaclass of TCustomControlBar.</summary>
     [ComVisible(false)]
     [CLSCompliant(false)]
-    public class ComponentClassBase : TCustomControl.qa
+    public class ComponentClassBase : TCustomControl.CustomControlClass
     {
         public static ComponentClassBase clh;
-        public ComponentClassBase() { FInstanceTypeHandle = typeof(TCustomControlBar).TypeHandle; FClassParent = TCustomControl.qa.bpj; }
+        public ComponentClassBase() { FInstanceTypeHandle = typeof(TCustomControlBar).TypeHandle; FClassParent = TCustomControl.CustomControlClass.bpj; }
         static ComponentClassBase() { clh = new ComponentClassBase(); }
     }
 }

@@ -193,10 +193,10 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class GridPanelClassBase : TCustomControl.qa
+        public class GridPanelClassBase : TCustomControl.CustomControlClass
         {
             public static TCustomGridPanel.GridPanelClassBase ckp;
-            public GridPanelClassBase() { FInstanceTypeHandle = typeof(TCustomGridPanel).TypeHandle; FClassParent = TCustomControl.qa.bpj; }
+            public GridPanelClassBase() { FInstanceTypeHandle = typeof(TCustomGridPanel).TypeHandle; FClassParent = TCustomControl.CustomControlClass.bpj; }
             static GridPanelClassBase() { ckp = new TCustomGridPanel.GridPanelClassBase(); }
         }
     }
@@ -205,7 +205,7 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.ExtCtrls")]
     public partial class TCellCollection : TOwnedCollection
     {
-        public TCellCollection(MarshalByRefObject AOwner, TCollectionItem.nb ItemClass) : base(AOwner, ItemClass)
+        public TCellCollection(MarshalByRefObject AOwner, TCollectionItem.CollectionItemClass ItemClass) : base(AOwner, ItemClass)
         {
         }
 

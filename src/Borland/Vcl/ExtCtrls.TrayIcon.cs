@@ -263,11 +263,11 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class wr : ClassReference
+        public class CustomTrayIconClass : ClassReference
         {
-            public static TCustomTrayIcon.wr bvt;
-            public wr() { FInstanceTypeHandle = typeof(TCustomTrayIcon).TypeHandle; }
-            static wr() { bvt = new TCustomTrayIcon.wr(); }
+            public static TCustomTrayIcon.CustomTrayIconClass bvt;
+            public CustomTrayIconClass() { FInstanceTypeHandle = typeof(TCustomTrayIcon).TypeHandle; }
+            static CustomTrayIconClass() { bvt = new TCustomTrayIcon.CustomTrayIconClass(); }
         }
     }
 

@@ -143,7 +143,7 @@ namespace Borland.Vcl
 
     /// <summary>A key-name entry of the Menus unit's shortcut texts.</summary>
     [TUnitName("Borland.Vcl.Menus")]
-    internal enum du : byte
+    internal enum TMenuKeyCap : byte
     {
     }
 

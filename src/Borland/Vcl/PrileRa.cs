@@ -465,14 +465,14 @@ namespace Borland.Delphi
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class Int64SubrangeAttributeMeta : TSubrangeAttribute.ld
+        public class Int64SubrangeAttributeMeta : TSubrangeAttribute.SubrangeAttributeClass
         {
             public static TInt64SubrangeAttribute.Int64SubrangeAttributeMeta Instance;
 
             public Int64SubrangeAttributeMeta()
             {
                 this.FInstanceTypeHandle = typeof(TInt64SubrangeAttribute).TypeHandle;
-                this.FClassParent = TSubrangeAttribute.ld.bkx;
+                this.FClassParent = TSubrangeAttribute.SubrangeAttributeClass.bkx;
             }
 
             static Int64SubrangeAttributeMeta()
@@ -537,14 +537,14 @@ namespace Borland.Delphi
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class UInt64SubrangeAttributeMeta : TSubrangeAttribute.ld
+        public class UInt64SubrangeAttributeMeta : TSubrangeAttribute.SubrangeAttributeClass
         {
             public static TUInt64SubrangeAttribute.UInt64SubrangeAttributeMeta Instance;
 
             public UInt64SubrangeAttributeMeta()
             {
                 this.FInstanceTypeHandle = typeof(TUInt64SubrangeAttribute).TypeHandle;
-                this.FClassParent = TSubrangeAttribute.ld.bkx;
+                this.FClassParent = TSubrangeAttribute.SubrangeAttributeClass.bkx;
             }
 
             static UInt64SubrangeAttributeMeta()
@@ -679,14 +679,14 @@ namespace Borland.Delphi
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MethodTypeMismatchErrorMeta : EMethodError.lm
+        public class MethodTypeMismatchErrorMeta : EMethodError.MethodErrorClass
         {
             public static EMethodTypeMismatchError.MethodTypeMismatchErrorMeta Instance;
 
             public MethodTypeMismatchErrorMeta()
             {
                 this.FInstanceTypeHandle = typeof(EMethodTypeMismatchError).TypeHandle;
-                this.FClassParent = EMethodError.lm.blg;
+                this.FClassParent = EMethodError.MethodErrorClass.blg;
             }
 
             static MethodTypeMismatchErrorMeta()

@@ -56,19 +56,19 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class akb : TCustomControl.qa
+        public class CustomGroupBoxClass : TCustomControl.CustomControlClass
         {
-            public static TCustomGroupBox.akb cji;
+            public static TCustomGroupBox.CustomGroupBoxClass cji;
 
-            public akb()
+            public CustomGroupBoxClass()
             {
                 FInstanceTypeHandle = typeof(TCustomGroupBox).TypeHandle;
-                FClassParent = TCustomControl.qa.bpj;
+                FClassParent = TCustomControl.CustomControlClass.bpj;
             }
 
-            static akb()
+            static CustomGroupBoxClass()
             {
-                cji = new TCustomGroupBox.akb();
+                cji = new TCustomGroupBox.CustomGroupBoxClass();
             }
         }
     }
@@ -344,18 +344,18 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class akp : ClassReference
+        public class RadioButtonClass : ClassReference
         {
-            public static TRadioButton.akp cjw;
+            public static TRadioButton.RadioButtonClass cjw;
 
-            public akp()
+            public RadioButtonClass()
             {
                 FInstanceTypeHandle = typeof(TRadioButton).TypeHandle;
             }
 
-            static akp()
+            static RadioButtonClass()
             {
-                cjw = new TRadioButton.akp();
+                cjw = new TRadioButton.RadioButtonClass();
             }
         }
     }

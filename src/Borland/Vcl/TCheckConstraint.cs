@@ -138,7 +138,7 @@ namespace Borland.Vcl
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class CheckConstraintFactory : TCollectionItem.nb
+		public class CheckConstraintFactory : TCollectionItem.CollectionItemClass
 		{
 			public static CheckConstraintFactory Instance = new CheckConstraintFactory();
 			public CheckConstraintFactory() : base()

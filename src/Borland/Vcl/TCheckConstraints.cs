@@ -12,7 +12,7 @@ namespace Borland.Vcl
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class CheckConstraintsMeta : TCollection.na
+        public class CheckConstraintsMeta : TCollection.CollectionClass
         {
             public static TCheckConstraints.CheckConstraintsMeta Instance = new TCheckConstraints.CheckConstraintsMeta();
             
@@ -21,7 +21,7 @@ namespace Borland.Vcl
                 : base()
             {
                 FInstanceTypeHandle = typeof(TCheckConstraints).TypeHandle;
-                FClassParent = TCollection.na.bmp;
+                FClassParent = TCollection.CollectionClass.bmp;
             }
 
             static CheckConstraintsMeta()

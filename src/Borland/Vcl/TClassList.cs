@@ -70,10 +70,10 @@ public class TClassList : TList {
 
     [ComVisibleAttribute(false)]
     [CLSCompliantAttribute(false)]
-    public class ClassListClass : TList.lr {
+    public class ClassListClass : TList.ListClass {
         public ClassListClass() {
             FInstanceTypeHandle = typeof(TClassList).TypeHandle;
-            FClassParent = TList.lr.blk;
+            FClassParent = TList.ListClass.blk;
         }
 
         public virtual object CreateInstance() => new TClassList();

@@ -116,7 +116,7 @@ namespace Borland.Vcl
         }
 
         [TMethod(4u)]
-        public static string ClassName(TCollectionItem.nb Self)
+        public static string ClassName(TCollectionItem.CollectionItemClass Self)
         {
             return TObjectHelper.ClassName(Self);
         }
@@ -149,18 +149,18 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class nb : ClassReference
+        public class CollectionItemClass : ClassReference
         {
-            public static TCollectionItem.nb bmq;
+            public static TCollectionItem.CollectionItemClass bmq;
 
-            public nb()
+            public CollectionItemClass()
             {
                 FInstanceTypeHandle = typeof(TCollectionItem).TypeHandle;
             }
 
-            static nb()
+            static CollectionItemClass()
             {
-                bmq = new TCollectionItem.nb();
+                bmq = new TCollectionItem.CollectionItemClass();
             }
 
             /// <summary>Makes an item of this class in a collection (the factory TCollection.Add calls).</summary>
@@ -175,7 +175,7 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TCollectionItemClass : TCollectionItem.nb
+        public class TCollectionItemClass : TCollectionItem.CollectionItemClass
         {
             public static TCollectionItem.TCollectionItemClass Instance;
 
@@ -190,7 +190,7 @@ namespace Borland.Vcl
     [TUnitName("Borland.Vcl.Classes")]
     public class TCollection : MarshalByRefObject, IPersistentOwner, IDisposable
     {
-        internal TCollectionItem.nb FItemClass;
+        internal TCollectionItem.CollectionItemClass FItemClass;
         internal List<TCollectionItem> FItems = new List<TCollectionItem>();
         internal int FUpdateCount;
         internal int FNextID;
@@ -201,13 +201,13 @@ namespace Borland.Vcl
             RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
         }
 
-        public TCollection([TAliasType(typeof(TCollectionItem.nb))] TCollectionItem.nb ItemClass)
+        public TCollection([TAliasType(typeof(TCollectionItem.CollectionItemClass))] TCollectionItem.CollectionItemClass ItemClass)
         {
             FItemClass = ItemClass;
         }
 
         [Browsable(false)]
-        public TCollectionItem.nb ItemClass
+        public TCollectionItem.CollectionItemClass ItemClass
         {
             get { return FItemClass; }
         }
@@ -344,7 +344,7 @@ namespace Borland.Vcl
         }
 
         [TMethod(4u)]
-        public static string ClassName(TCollection.na Self)
+        public static string ClassName(TCollection.CollectionClass Self)
         {
             return TObjectHelper.ClassName(Self);
         }
@@ -384,18 +384,18 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class na : ClassReference
+        public class CollectionClass : ClassReference
         {
-            public static TCollection.na bmp;
+            public static TCollection.CollectionClass bmp;
 
-            public na()
+            public CollectionClass()
             {
                 FInstanceTypeHandle = typeof(TCollection).TypeHandle;
             }
 
-            static na()
+            static CollectionClass()
             {
-                bmp = new TCollection.na();
+                bmp = new TCollection.CollectionClass();
             }
         }
     }

@@ -30,12 +30,12 @@ namespace Borland.Vcl
 		/// </summary>
 		[ComVisible(false)]
 		[CLSCompliantAttribute(false)]
-		public class ColorListBoxClassFactory : TCustomColorListBox.ami
+		public class ColorListBoxClassFactory : TCustomColorListBox.CustomColorListBoxClass
 		{
 			public ColorListBoxClassFactory() : base()
 			{
 				FInstanceTypeHandle = typeof( TColorListBox ).TypeHandle;
-				FClassParent = TCustomColorListBox.ami.clo;
+				FClassParent = TCustomColorListBox.CustomColorListBoxClass.clo;
 			}
 
 			static ColorListBoxClassFactory()

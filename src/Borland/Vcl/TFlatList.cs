@@ -17,14 +17,14 @@ namespace Borland.Vcl
 		internal bool FUpdated;
 
 		[CLSCompliant(false), ComVisible(false)]
-		public class FlatListFactory : rz
+		public class FlatListFactory : StringListClass
 		{
 			public static TFlatList.FlatListFactory FlatListInstance;
 
 			public FlatListFactory()
 			{
 				this.FInstanceTypeHandle = typeof(TFlatList).TypeHandle;
-				this.FClassParent = TStringList.rz.brh;
+				this.FClassParent = TStringList.StringListClass.brh;
 			}
 
 			static FlatListFactory()

@@ -144,18 +144,18 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class lr : ClassReference
+        public class ListClass : ClassReference
         {
-            public static TList.lr blk;
+            public static TList.ListClass blk;
 
-            public lr()
+            public ListClass()
             {
                 FInstanceTypeHandle = typeof(TList).TypeHandle;
             }
 
-            static lr()
+            static ListClass()
             {
-                blk = new TList.lr();
+                blk = new TList.ListClass();
             }
         }
     }
@@ -190,14 +190,14 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class ObjectListClass : TList.lr
+        public class ObjectListClass : TList.ListClass
         {
             public static TObjectList.ObjectListClass brf;
 
             public ObjectListClass()
             {
                 FInstanceTypeHandle = typeof(TObjectList).TypeHandle;
-                FClassParent = TList.lr.blk;
+                FClassParent = TList.ListClass.blk;
             }
 
             static ObjectListClass()
@@ -260,18 +260,18 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class tx : ClassReference
+        public class OrderedListClass : ClassReference
         {
-            public static TOrderedList.tx btb;
+            public static TOrderedList.OrderedListClass btb;
 
-            public tx()
+            public OrderedListClass()
             {
                 FInstanceTypeHandle = typeof(TOrderedList).TypeHandle;
             }
 
-            static tx()
+            static OrderedListClass()
             {
-                btb = new TOrderedList.tx();
+                btb = new TOrderedList.OrderedListClass();
             }
         }
     }
@@ -286,19 +286,19 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class tw : TOrderedList.tx
+        public class StackClass : TOrderedList.OrderedListClass
         {
-            public static TStack.tw bta;
+            public static TStack.StackClass bta;
 
-            public tw()
+            public StackClass()
             {
                 FInstanceTypeHandle = typeof(TStack).TypeHandle;
-                FClassParent = TOrderedList.tx.btb;
+                FClassParent = TOrderedList.OrderedListClass.btb;
             }
 
-            static tw()
+            static StackClass()
             {
-                bta = new TStack.tw();
+                bta = new TStack.StackClass();
             }
         }
     }

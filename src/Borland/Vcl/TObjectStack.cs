@@ -15,10 +15,10 @@ public class TObjectStack : TStack {
 
     [ComVisibleAttribute(false)]
     [CLSCompliantAttribute(false)]
-    public class ObjectStackClass : TStack.tw {
+    public class ObjectStackClass : TStack.StackClass {
         public ObjectStackClass() {
             FInstanceTypeHandle = typeof(TObjectStack).TypeHandle;
-            FClassParent = TStack.tw.bta;
+            FClassParent = TStack.StackClass.bta;
         }
 
         public virtual object CreateInstance() => new TObjectStack();

@@ -221,13 +221,13 @@ namespace Borland.Vcl
 		[ComVisible(false)]
 		[CLSCompliant(false)]
 		public class PageFactory
-			: TCustomControl.qa
+			: TCustomControl.CustomControlClass
 		{
 			public static PageFactory Instance;
 			public PageFactory()
 			{
 				FInstanceTypeHandle = typeof(TPage).TypeHandle;
-				FClassParent = TCustomControl.qa.bpj;
+				FClassParent = TCustomControl.CustomControlClass.bpj;
 				return ;
 			}
 

@@ -189,7 +189,7 @@ namespace Borland.Vcl
             FOwner = Owner;
         }
 
-        public TParams([TAliasType(typeof(TCollectionItem.nb))] TCollectionItem.nb ItemClass) : base(ItemClass)
+        public TParams([TAliasType(typeof(TCollectionItem.CollectionItemClass))] TCollectionItem.CollectionItemClass ItemClass) : base(ItemClass)
         {
         }
     }

@@ -162,7 +162,7 @@ namespace Borland.Vcl
 		}
 
 		internal System.MarshalByRefObject FOwner = null;
-		public TParams() : base(TParam.xw.bwy)
+		public TParams() : base(TParam.ParamClass.bwy)
 		{
 		}
 
@@ -436,7 +436,7 @@ namespace Borland.Vcl
 
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class ParamsFactory : TCollection.na
+		public class ParamsFactory : TCollection.CollectionClass
 		{
 			public static ParamsFactory Instance = new ParamsFactory();
 			public ParamsFactory() : base()
@@ -458,7 +458,7 @@ namespace Borland.Vcl
 				object result = new TParams();
 				return result;
 			}
-			public virtual object CreateParams([TAliasType(typeof(TCollectionItem.nb))] TCollectionItem.nb ItemClass)
+			public virtual object CreateParams([TAliasType(typeof(TCollectionItem.CollectionItemClass))] TCollectionItem.CollectionItemClass ItemClass)
 			{
 				object result = new TParams(ItemClass);
 				return result;

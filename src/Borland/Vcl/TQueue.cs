@@ -17,10 +17,10 @@ public class TQueue : TOrderedList {
 
     [ComVisibleAttribute(false)]
     [CLSCompliantAttribute(false)]
-    public class QueueClass : TOrderedList.tx {
+    public class QueueClass : TOrderedList.OrderedListClass {
         public QueueClass() {
             FInstanceTypeHandle = typeof(TQueue).TypeHandle;
-            FClassParent = TOrderedList.tx.btb;
+            FClassParent = TOrderedList.OrderedListClass.btb;
         }
 
         public virtual object CreateInstance() => new TQueue();

@@ -460,18 +460,18 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class rz : ClassReference
+        public class StringListClass : ClassReference
         {
-            public static TStringList.rz brh;
+            public static TStringList.StringListClass brh;
 
-            public rz()
+            public StringListClass()
             {
                 FInstanceTypeHandle = typeof(TStringList).TypeHandle;
             }
 
-            static rz()
+            static StringListClass()
             {
-                brh = new TStringList.rz();
+                brh = new TStringList.StringListClass();
             }
 
             public override object CreateInstance()

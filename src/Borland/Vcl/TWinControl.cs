@@ -660,24 +660,24 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class qa : ClassReference
+        public class CustomControlClass : ClassReference
         {
-            public static TCustomControl.qa bpj;
+            public static TCustomControl.CustomControlClass bpj;
 
-            public qa()
+            public CustomControlClass()
             {
                 FInstanceTypeHandle = typeof(TCustomControl).TypeHandle;
             }
 
-            static qa()
+            static CustomControlClass()
             {
-                bpj = new TCustomControl.qa();
+                bpj = new TCustomControl.CustomControlClass();
             }
         }
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class CustomControlFactory : TCustomControl.qa
+        public class CustomControlFactory : TCustomControl.CustomControlClass
         {
             public static TCustomControl.CustomControlFactory Instance;
 
@@ -734,18 +734,18 @@ namespace Borland.Vcl
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class aic : ClassReference
+        public class GraphicControlClass : ClassReference
         {
-            public static TGraphicControl.aic chi;
+            public static TGraphicControl.GraphicControlClass chi;
 
-            public aic()
+            public GraphicControlClass()
             {
                 FInstanceTypeHandle = typeof(TGraphicControl).TypeHandle;
             }
 
-            static aic()
+            static GraphicControlClass()
             {
-                chi = new TGraphicControl.aic();
+                chi = new TGraphicControl.GraphicControlClass();
             }
         }
     }

@@ -783,7 +783,7 @@ namespace Borland.Vcl
         
         #region Delphi Constructors
 
-        public TDefCollection(TDataSet ADataSet, MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.nb))] TCollectionItem.nb AClass)
+        public TDefCollection(TDataSet ADataSet, MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.CollectionItemClass))] TCollectionItem.CollectionItemClass AClass)
             : base(AOwner, AClass)
         {
             FDataSet = ADataSet;
@@ -880,7 +880,7 @@ namespace Borland.Vcl
                 RuntimeHelpers.RunClassConstructor(typeof(TDefCollection).TypeHandle);
             }
 
-            public virtual System.Object  /*TDefCollection*/ CreateInstance(TDataSet ADataSet, MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.nb))] TCollectionItem.nb AClass)
+            public virtual System.Object  /*TDefCollection*/ CreateInstance(TDataSet ADataSet, MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.CollectionItemClass))] TCollectionItem.CollectionItemClass AClass)
             {
                 return  (TDefCollection)new TDefCollection(ADataSet, AOwner, AClass);
             }
@@ -903,7 +903,7 @@ namespace Borland.Vcl
         
         #region Delphi Constructors
 
-        public TOwnedCollection(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.nb))] TCollectionItem.nb ItemClass)
+        public TOwnedCollection(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.CollectionItemClass))] TCollectionItem.CollectionItemClass ItemClass)
             : base(ItemClass)
         {
             FOwner = AOwner;
@@ -919,21 +919,21 @@ namespace Borland.Vcl
         #region Class
 
         [ComVisible(false), CLSCompliant(false)]
-        public class OwnedCollectionMetaclass : TCollection.na
+        public class OwnedCollectionMetaclass : TCollection.CollectionClass
         {
             public static OwnedCollectionMetaclass Instance = new OwnedCollectionMetaclass();
             public OwnedCollectionMetaclass()
                 : base()
             {
                 FInstanceTypeHandle = typeof(TOwnedCollection).TypeHandle;
-                FClassParent = TCollection.na.bmp;
+                FClassParent = TCollection.CollectionClass.bmp;
             }
             static OwnedCollectionMetaclass()
             {
                 RuntimeHelpers.RunClassConstructor(typeof(TOwnedCollection).TypeHandle);
             }
 
-            public virtual System.Object  /*TOwnedCollection*/ CreateInstance(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.nb))] TCollectionItem.nb ItemClass)
+            public virtual System.Object  /*TOwnedCollection*/ CreateInstance(MarshalByRefObject AOwner, [TAliasType(typeof(TCollectionItem.CollectionItemClass))] TCollectionItem.CollectionItemClass ItemClass)
             {
                 return  (TOwnedCollection)new TOwnedCollection(AOwner, ItemClass);
             }
@@ -957,7 +957,7 @@ namespace Borland.Vcl
         protected internal override void SetDisplayName([In] System.String Value)
         {
             if ((Borland.Delphi.Units.System.String_Compare(Value, "") != 0) && (SysUtils.CompareText(Value, FName) != 0) && (Collection is TDefCollection) && ((Collection as TDefCollection).IndexOf(Value) >= 0))
-                Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SDuplicateName"), new System.Object[] { Value, TCollection.ClassName(Borland.Delphi.Units.System.MetaclassOf(Collection) as TCollection.na) }, null);
+                Borland.Vcl.Units.Db.DatabaseErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SDuplicateName"), new System.Object[] { Value, TCollection.ClassName(Borland.Delphi.Units.System.MetaclassOf(Collection) as TCollection.CollectionClass) }, null);
             FName = Value;
             base.SetDisplayName(Value);
         }
@@ -996,14 +996,14 @@ namespace Borland.Vcl
         #region Class
 
         [ComVisible(false), CLSCompliant(false)]
-        public class NamedItemMetaclass : TCollectionItem.nb
+        public class NamedItemMetaclass : TCollectionItem.CollectionItemClass
         {
             public static NamedItemMetaclass Instance = new NamedItemMetaclass();
 			public NamedItemMetaclass()
 				: base()
 			{
 				FInstanceTypeHandle = typeof(TNamedItem).TypeHandle;
-				FClassParent = TCollectionItem.nb.bmq;
+				FClassParent = TCollectionItem.CollectionItemClass.bmq;
 			}
             static NamedItemMetaclass()
             {
