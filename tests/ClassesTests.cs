@@ -28,11 +28,11 @@ public class ClassesTests
         Assert.False(Queue.AtLeast(1));
 
         TClassList Classes = new TClassList();
-        Classes.Add(TStack.StackClass.bta);
-        Classes.Add(TList.ListClass.blk);
-        Assert.Equal(1, Classes.IndexOf(TList.ListClass.blk));
-        Assert.Same(TStack.StackClass.bta, Classes[0]);
-        Assert.Equal(-1, Classes.IndexOf(TObjectList.ObjectListClass.brf));
+        Classes.Add(TStack.StackClass.Instance);
+        Classes.Add(TList.ListClass.Instance);
+        Assert.Equal(1, Classes.IndexOf(TList.ListClass.Instance));
+        Assert.Same(TStack.StackClass.Instance, Classes[0]);
+        Assert.Equal(-1, Classes.IndexOf(TObjectList.ObjectListClass.Instance));
         Assert.IsType<TClassList>(((ClassReference)TClassList.ClassListClass.Instance).CreateInstance());
         Assert.IsType<TObjectStack>(((ClassReference)TObjectStack.ObjectStackClass.Instance).CreateInstance());
         Assert.IsType<TComponentList>(((ClassReference)TComponentList.ComponentListMetaclass.Instance).CreateInstance());

@@ -173,7 +173,7 @@ public class ControlsTests
     [Fact]
     public void J19_PictureLoadsSavesAndStreamsABitmap()
     {
-        string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ControlsTests.bmp");
+        string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ControlsTests.Instance");
         using (System.Drawing.Bitmap Image = new System.Drawing.Bitmap(20, 10))
         {
             Image.SetPixel(3, 4, System.Drawing.Color.Red);

@@ -294,7 +294,7 @@ namespace Borland.Delphi
         [ComVisible(false)]
         public class SubrangeAttributeClass : ClassReference
         {
-            public static TSubrangeAttribute.SubrangeAttributeClass bkx;
+            public static TSubrangeAttribute.SubrangeAttributeClass Instance;
 
             public SubrangeAttributeClass()
             {
@@ -303,7 +303,7 @@ namespace Borland.Delphi
 
             static SubrangeAttributeClass()
             {
-                bkx = new TSubrangeAttribute.SubrangeAttributeClass();
+                Instance = new TSubrangeAttribute.SubrangeAttributeClass();
             }
         }
     }

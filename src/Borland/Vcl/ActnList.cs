@@ -139,7 +139,6 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class CustomActionFactory : TBasicAction.ActionClass
         {
-            public static TCustomAction.CustomActionFactory bqe;
             public static TCustomAction.CustomActionFactory Instance;
 
             public CustomActionFactory()
@@ -150,8 +149,7 @@ namespace Borland.Vcl
 
             static CustomActionFactory()
             {
-                bqe = new TCustomAction.CustomActionFactory();
-                Instance = bqe;
+                Instance = new TCustomAction.CustomActionFactory();
             }
         }
     }
@@ -239,19 +237,17 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class CommonDialogActionClass : TCustomAction.CustomActionFactory
         {
-            public static TCommonDialogAction.CommonDialogActionClass cij;
             public static new TCommonDialogAction.CommonDialogActionClass Instance;
 
             public CommonDialogActionClass()
             {
                 FInstanceTypeHandle = typeof(TCommonDialogAction).TypeHandle;
-                FClassParent = TCustomAction.CustomActionFactory.bqe;
+                FClassParent = TCustomAction.CustomActionFactory.Instance;
             }
 
             static CommonDialogActionClass()
             {
-                cij = new TCommonDialogAction.CommonDialogActionClass();
-                Instance = cij;
+                Instance = new TCommonDialogAction.CommonDialogActionClass();
             }
         }
     }
@@ -311,17 +307,17 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class FileActionClass : TCustomAction.CustomActionFactory
         {
-            public static TFileAction.FileActionClass cik;
+            public static TFileAction.FileActionClass Instance;
 
             public FileActionClass()
             {
                 FInstanceTypeHandle = typeof(TFileAction).TypeHandle;
-                FClassParent = TCustomAction.CustomActionFactory.bqe;
+                FClassParent = TCustomAction.CustomActionFactory.Instance;
             }
 
             static FileActionClass()
             {
-                cik = new TFileAction.FileActionClass();
+                Instance = new TFileAction.FileActionClass();
             }
         }
     }

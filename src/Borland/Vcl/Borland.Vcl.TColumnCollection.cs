@@ -21,7 +21,7 @@ namespace Borland.Vcl
                     base()
             {
                 FInstanceTypeHandle = typeof(TColumnCollection).TypeHandle;
-                FClassParent = TCellCollection.CellCollectionMeta.cko;
+                FClassParent = TCellCollection.CellCollectionMeta.Instance;
             }
             
             static TColumnCollectionClass()

@@ -240,7 +240,7 @@ namespace Borland.Vcl {
 
             public TrayIconFactory() {
                 FInstanceTypeHandle = typeof(TTrayIcon).TypeHandle;
-                FClassParent = TCustomTrayIcon.CustomTrayIconClass.bvt;
+                FClassParent = TCustomTrayIcon.CustomTrayIconClass.Instance;
             }
 
             static TrayIconFactory() {

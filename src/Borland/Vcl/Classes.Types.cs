@@ -46,7 +46,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class ThreadErrorKind : ClassReference
         {
-            public static EThread.ThreadErrorKind bry;
+            public static EThread.ThreadErrorKind Instance;
 
             public ThreadErrorKind()
             {
@@ -55,7 +55,7 @@ namespace Borland.Vcl
 
             static ThreadErrorKind()
             {
-                bry = new EThread.ThreadErrorKind();
+                Instance = new EThread.ThreadErrorKind();
             }
         }
     }
@@ -117,7 +117,7 @@ namespace Borland.Delphi
         [CLSCompliant(false)]
         public class MethodErrorClass : ClassReference
         {
-            public static EMethodError.MethodErrorClass blg;
+            public static EMethodError.MethodErrorClass Instance;
 
             public MethodErrorClass()
             {
@@ -126,7 +126,7 @@ namespace Borland.Delphi
 
             static MethodErrorClass()
             {
-                blg = new EMethodError.MethodErrorClass();
+                Instance = new EMethodError.MethodErrorClass();
             }
         }
     }

@@ -30,7 +30,7 @@ namespace Borland.Vcl
         protected internal override TCommonDialog.DialogClass GetDialogClass()
         {
 
-            return TPageSetupDialog.PageSetupDialogClasses.cha;
+            return TPageSetupDialog.PageSetupDialogClasses.Instance;
         }
 
         // Properties
@@ -305,7 +305,7 @@ namespace Borland.Vcl
             public FilePageSetupFactory()
             {
                 this.FInstanceTypeHandle = typeof(TFilePageSetup).TypeHandle;
-                base.FClassParent = TCommonDialogAction.CommonDialogActionClass.cij;
+                base.FClassParent = TCommonDialogAction.CommonDialogActionClass.Instance;
             }
 
             public override object CreateInstance(System.ComponentModel.Component AOwner)
@@ -550,7 +550,7 @@ namespace Borland.Vcl
             public FileExitFactory()
             {
                 this.FInstanceTypeHandle = typeof(TFileExit).TypeHandle;
-                base.FClassParent = TCustomAction.CustomActionFactory.bqe;
+                base.FClassParent = TCustomAction.CustomActionFactory.Instance;
             }
 
             public override object CreateInstance(System.ComponentModel.Component AOwner)
@@ -679,7 +679,7 @@ namespace Borland.Vcl
             public SearchActionFactory()
             {
                 this.FInstanceTypeHandle = typeof(TSearchAction).TypeHandle;
-                base.FClassParent = TCommonDialogAction.CommonDialogActionClass.cij;
+                base.FClassParent = TCommonDialogAction.CommonDialogActionClass.Instance;
             }
 
             public override object CreateInstance(System.ComponentModel.Component AOwner)
@@ -714,7 +714,7 @@ namespace Borland.Vcl
         protected internal override TCommonDialog.DialogClass GetDialogClass()
         {
 
-            return TFindDialog.FindDialogClasses.chc;
+            return TFindDialog.FindDialogClasses.Instance;
         }
 
         // Properties

@@ -533,7 +533,6 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class FieldClass : ClassReference
         {
-            public static TField.FieldClass bvw;
             public static TField.FieldClass Instance;
 
             public FieldClass()
@@ -543,8 +542,7 @@ namespace Borland.Vcl
 
             static FieldClass()
             {
-                bvw = new TField.FieldClass();
-                Instance = bvw;
+                Instance = new TField.FieldClass();
             }
 
             /// <summary>Makes a field of this class owned by AOwner (the names the field classes override).</summary>
@@ -749,17 +747,17 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class ParamClass : TCollectionItem.CollectionItemClass
         {
-            public static TParam.ParamClass bwy;
+            public static TParam.ParamClass Instance;
 
             public ParamClass()
             {
                 FInstanceTypeHandle = typeof(TParam).TypeHandle;
-                FClassParent = TCollectionItem.CollectionItemClass.bmq;
+                FClassParent = TCollectionItem.CollectionItemClass.Instance;
             }
 
             static ParamClass()
             {
-                bwy = new TParam.ParamClass();
+                Instance = new TParam.ParamClass();
             }
         }
     }

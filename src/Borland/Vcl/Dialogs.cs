@@ -159,9 +159,9 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class PrinterSetupDialogClass : TCommonDialog.DialogClass
         {
-            public static TPrinterSetupDialog.PrinterSetupDialogClass cgy;
+            public static TPrinterSetupDialog.PrinterSetupDialogClass Instance;
             public PrinterSetupDialogClass() { FInstanceTypeHandle = typeof(TPrinterSetupDialog).TypeHandle; FClassParent = TCommonDialog.DialogClass.Instance; }
-            static PrinterSetupDialogClass() { cgy = new TPrinterSetupDialog.PrinterSetupDialogClass(); }
+            static PrinterSetupDialogClass() { Instance = new TPrinterSetupDialog.PrinterSetupDialogClass(); }
         }
     }
 
@@ -194,9 +194,9 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class PageSetupDialogClasses : TCommonDialog.DialogClass
         {
-            public static TPageSetupDialog.PageSetupDialogClasses cha;
+            public static TPageSetupDialog.PageSetupDialogClasses Instance;
             public PageSetupDialogClasses() { FInstanceTypeHandle = typeof(TPageSetupDialog).TypeHandle; FClassParent = TCommonDialog.DialogClass.Instance; }
-            static PageSetupDialogClasses() { cha = new TPageSetupDialog.PageSetupDialogClasses(); }
+            static PageSetupDialogClasses() { Instance = new TPageSetupDialog.PageSetupDialogClasses(); }
         }
     }
 
@@ -303,9 +303,9 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class FindDialogClasses : TCommonDialog.DialogClass
         {
-            public static TFindDialog.FindDialogClasses chc;
+            public static TFindDialog.FindDialogClasses Instance;
             public FindDialogClasses() { FInstanceTypeHandle = typeof(TFindDialog).TypeHandle; FClassParent = TCommonDialog.DialogClass.Instance; }
-            static FindDialogClasses() { chc = new TFindDialog.FindDialogClasses(); }
+            static FindDialogClasses() { Instance = new TFindDialog.FindDialogClasses(); }
         }
     }
 
@@ -328,7 +328,7 @@ namespace Borland.Vcl
         public class ReplaceDialogClass : TFindDialog.FindDialogClasses
         {
             public static new TReplaceDialog.ReplaceDialogClass Instance;
-            public ReplaceDialogClass() { FInstanceTypeHandle = typeof(TReplaceDialog).TypeHandle; FClassParent = TFindDialog.FindDialogClasses.chc; }
+            public ReplaceDialogClass() { FInstanceTypeHandle = typeof(TReplaceDialog).TypeHandle; FClassParent = TFindDialog.FindDialogClasses.Instance; }
             static ReplaceDialogClass() { Instance = new TReplaceDialog.ReplaceDialogClass(); }
         }
     }
@@ -358,9 +358,9 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class SaveDialogClass : TCommonDialog.DialogClass
         {
-            public static TSaveDialog.SaveDialogClass cgv;
+            public static TSaveDialog.SaveDialogClass Instance;
             public SaveDialogClass() { FInstanceTypeHandle = typeof(TSaveDialog).TypeHandle; FClassParent = TCommonDialog.DialogClass.Instance; }
-            static SaveDialogClass() { cgv = new TSaveDialog.SaveDialogClass(); }
+            static SaveDialogClass() { Instance = new TSaveDialog.SaveDialogClass(); }
         }
     }
 }

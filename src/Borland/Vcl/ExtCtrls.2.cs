@@ -342,7 +342,7 @@ namespace Borland.Vcl
 			public CustomRadioGroupClassFactory()
 			{
 				FInstanceTypeHandle = typeof(TCustomRadioGroup).TypeHandle;
-				FClassParent = TCustomGroupBox.CustomGroupBoxClass.cji;
+				FClassParent = TCustomGroupBox.CustomGroupBoxClass.Instance;
 			}
 
 			static CustomRadioGroupClassFactory()
@@ -455,7 +455,7 @@ namespace Borland.Vcl
 			public RadioButtonClassFactory()
 			{
 				FInstanceTypeHandle = typeof(GroupRadioButton).TypeHandle;
-				FClassParent = TRadioButton.RadioButtonClass.cjw;
+				FClassParent = TRadioButton.RadioButtonClass.Instance;
 			}
 
 			static RadioButtonClassFactory()

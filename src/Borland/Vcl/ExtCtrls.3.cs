@@ -916,7 +916,7 @@ namespace Borland.Vcl
       public SplitterFactory()
       {
         FInstanceTypeHandle = typeof(TSplitter).TypeHandle;
-        FClassParent = TGraphicControl.GraphicControlClass.chi;
+        FClassParent = TGraphicControl.GraphicControlClass.Instance;
       }
 
       static SplitterFactory()

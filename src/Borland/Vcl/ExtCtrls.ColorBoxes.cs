@@ -317,9 +317,9 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class CustomColorListBoxClass : ClassReference
         {
-            public static TCustomColorListBox.CustomColorListBoxClass clo;
+            public static TCustomColorListBox.CustomColorListBoxClass Instance;
             public CustomColorListBoxClass() { FInstanceTypeHandle = typeof(TCustomColorListBox).TypeHandle; }
-            static CustomColorListBoxClass() { clo = new TCustomColorListBox.CustomColorListBoxClass(); }
+            static CustomColorListBoxClass() { Instance = new TCustomColorListBox.CustomColorListBoxClass(); }
         }
     }
 }

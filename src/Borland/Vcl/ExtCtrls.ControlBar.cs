@@ -303,8 +303,8 @@ namespace Borland.Vcl
     [CLSCompliant(false)]
     public class ComponentClassBase : TCustomControl.CustomControlClass
     {
-        public static ComponentClassBase clh;
-        public ComponentClassBase() { FInstanceTypeHandle = typeof(TCustomControlBar).TypeHandle; FClassParent = TCustomControl.CustomControlClass.bpj; }
-        static ComponentClassBase() { clh = new ComponentClassBase(); }
+        public static ComponentClassBase Instance;
+        public ComponentClassBase() { FInstanceTypeHandle = typeof(TCustomControlBar).TypeHandle; FClassParent = TCustomControl.CustomControlClass.Instance; }
+        static ComponentClassBase() { Instance = new ComponentClassBase(); }
     }
 }

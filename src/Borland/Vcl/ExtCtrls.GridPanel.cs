@@ -195,9 +195,9 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class GridPanelClassBase : TCustomControl.CustomControlClass
         {
-            public static TCustomGridPanel.GridPanelClassBase ckp;
-            public GridPanelClassBase() { FInstanceTypeHandle = typeof(TCustomGridPanel).TypeHandle; FClassParent = TCustomControl.CustomControlClass.bpj; }
-            static GridPanelClassBase() { ckp = new TCustomGridPanel.GridPanelClassBase(); }
+            public static TCustomGridPanel.GridPanelClassBase Instance;
+            public GridPanelClassBase() { FInstanceTypeHandle = typeof(TCustomGridPanel).TypeHandle; FClassParent = TCustomControl.CustomControlClass.Instance; }
+            static GridPanelClassBase() { Instance = new TCustomGridPanel.GridPanelClassBase(); }
         }
     }
 
@@ -246,9 +246,9 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class CellCollectionMeta : TOwnedCollection.OwnedCollectionMetaclass
         {
-            public static TCellCollection.CellCollectionMeta cko;
+            public static TCellCollection.CellCollectionMeta Instance;
             public CellCollectionMeta() { FInstanceTypeHandle = typeof(TCellCollection).TypeHandle; FClassParent = TOwnedCollection.OwnedCollectionMetaclass.Instance; }
-            static CellCollectionMeta() { cko = new TCellCollection.CellCollectionMeta(); }
+            static CellCollectionMeta() { Instance = new TCellCollection.CellCollectionMeta(); }
         }
     }
 

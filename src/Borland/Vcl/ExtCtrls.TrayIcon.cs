@@ -265,9 +265,9 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class CustomTrayIconClass : ClassReference
         {
-            public static TCustomTrayIcon.CustomTrayIconClass bvt;
+            public static TCustomTrayIcon.CustomTrayIconClass Instance;
             public CustomTrayIconClass() { FInstanceTypeHandle = typeof(TCustomTrayIcon).TypeHandle; }
-            static CustomTrayIconClass() { bvt = new TCustomTrayIcon.CustomTrayIconClass(); }
+            static CustomTrayIconClass() { Instance = new TCustomTrayIcon.CustomTrayIconClass(); }
         }
     }
 

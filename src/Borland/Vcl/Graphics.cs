@@ -42,7 +42,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class ResHandleWrapperClass : ClassReference
         {
-            public static TResHandleWrapper.ResHandleWrapperClass bop;
+            public static TResHandleWrapper.ResHandleWrapperClass Instance;
 
             public ResHandleWrapperClass()
             {
@@ -51,7 +51,7 @@ namespace Borland.Vcl
 
             static ResHandleWrapperClass()
             {
-                bop = new TResHandleWrapper.ResHandleWrapperClass();
+                Instance = new TResHandleWrapper.ResHandleWrapperClass();
             }
         }
     }
@@ -283,7 +283,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class CanvasClass : ClassReference
         {
-            public static TCanvas.CanvasClass bny;
+            public static TCanvas.CanvasClass Instance;
 
             public CanvasClass()
             {
@@ -292,7 +292,7 @@ namespace Borland.Vcl
 
             static CanvasClass()
             {
-                bny = new TCanvas.CanvasClass();
+                Instance = new TCanvas.CanvasClass();
             }
         }
     }
@@ -393,7 +393,7 @@ namespace Borland.Vcl
         }
     }
 
-    /// <summary>A bitmap held as a System.Drawing image; streams as a .bmp file.</summary>
+    /// <summary>A bitmap held as a System.Drawing image; streams as a .Instance file.</summary>
     [TUnitName("Borland.Vcl.Graphics")]
     public partial class TBitmap : TGraphic
     {
@@ -437,7 +437,7 @@ namespace Borland.Vcl
             SetImage(Image);
         }
 
-        /// <summary>Reads a .bmp file: its header tells how many bytes it has.</summary>
+        /// <summary>Reads a .Instance file: its header tells how many bytes it has.</summary>
         public override void LoadFromStream(TStream Stream)
         {
             byte[] Header = new byte[14];
@@ -500,7 +500,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class BitmapClass : TGraphic.GraphicClass
         {
-            public static TBitmap.BitmapClass bok;
+            public static TBitmap.BitmapClass Instance;
 
             public BitmapClass()
             {
@@ -510,7 +510,7 @@ namespace Borland.Vcl
 
             static BitmapClass()
             {
-                bok = new TBitmap.BitmapClass();
+                Instance = new TBitmap.BitmapClass();
             }
         }
     }
@@ -571,7 +571,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class IconClass : TGraphic.GraphicClass
         {
-            public static TIcon.IconClass box;
+            public static TIcon.IconClass Instance;
 
             public IconClass()
             {
@@ -581,7 +581,7 @@ namespace Borland.Vcl
 
             static IconClass()
             {
-                box = new TIcon.IconClass();
+                Instance = new TIcon.IconClass();
             }
         }
     }
@@ -684,7 +684,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class MetafileClass : TGraphic.GraphicClass
         {
-            public static TMetafile.MetafileClass bnw;
+            public static TMetafile.MetafileClass Instance;
 
             public MetafileClass()
             {
@@ -694,7 +694,7 @@ namespace Borland.Vcl
 
             static MetafileClass()
             {
-                bnw = new TMetafile.MetafileClass();
+                Instance = new TMetafile.MetafileClass();
             }
         }
     }
@@ -716,7 +716,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class InvalidGraphicKind : ClassReference
         {
-            public static EInvalidGraphic.InvalidGraphicKind bos;
+            public static EInvalidGraphic.InvalidGraphicKind Instance;
 
             public InvalidGraphicKind()
             {
@@ -725,7 +725,7 @@ namespace Borland.Vcl
 
             static InvalidGraphicKind()
             {
-                bos = new EInvalidGraphic.InvalidGraphicKind();
+                Instance = new EInvalidGraphic.InvalidGraphicKind();
             }
         }
     }

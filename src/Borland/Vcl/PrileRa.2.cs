@@ -46,7 +46,7 @@ namespace Borland.Vcl
 
     internal TBitmap GetBitmap()
     {
-      this.ForceType(TBitmap.BitmapClass.bok);
+      this.ForceType(TBitmap.BitmapClass.Instance);
       return Graphic as TBitmap;
     }
 
@@ -62,13 +62,13 @@ namespace Borland.Vcl
 
     internal TIcon GetIcon()
     {
-      this.ForceType(TIcon.IconClass.box);
+      this.ForceType(TIcon.IconClass.Instance);
       return Graphic as TIcon;
     }
 
     internal TMetafile GetMetafile()
     {
-      this.ForceType(TMetafile.MetafileClass.bnw);
+      this.ForceType(TMetafile.MetafileClass.Instance);
       return Graphic as TMetafile;
     }
 
@@ -322,7 +322,7 @@ namespace Borland.Vcl
       LGraphicClass = Borland.Vcl.Units.Graphics.FileFormats.FindExt(LExt);
       if (LGraphicClass == null)
       {
-        throw EInvalidGraphic.CreateFmt(EInvalidGraphic.InvalidGraphicKind.bos, Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:SUnknownExtension"), new object[] {
+        throw EInvalidGraphic.CreateFmt(EInvalidGraphic.InvalidGraphicKind.Instance, Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.Consts), "Borland.Vcl.Consts:SUnknownExtension"), new object[] {
 					LExt});
       }
       LGraphic = LGraphicClass.__n44d8890f883820620ec58307() as TGraphic;
@@ -743,7 +743,7 @@ namespace Borland.Vcl
       public MetafileDCMetaclass()
       {
         this.FInstanceTypeHandle = typeof(TMetafileDC).TypeHandle;
-        this.FClassParent = TResHandleWrapper.ResHandleWrapperClass.bop;
+        this.FClassParent = TResHandleWrapper.ResHandleWrapperClass.Instance;
       }
 
       static MetafileDCMetaclass()
@@ -869,7 +869,7 @@ namespace Borland.Vcl
       public MetafileCanvasMetaclass()
       {
         this.FInstanceTypeHandle = typeof(TMetafileCanvas).TypeHandle;
-        this.FClassParent = TCanvas.CanvasClass.bny;
+        this.FClassParent = TCanvas.CanvasClass.Instance;
       }
 
       static MetafileCanvasMetaclass()
@@ -1040,7 +1040,7 @@ namespace Borland.Vcl
       public ComponentListMetaclass()
       {
         this.FInstanceTypeHandle = typeof(TComponentList).TypeHandle;
-        this.FClassParent = TObjectList.ObjectListClass.brf;
+        this.FClassParent = TObjectList.ObjectListClass.Instance;
       }
 
       static ComponentListMetaclass()

@@ -472,7 +472,7 @@ namespace Borland.Delphi
             public Int64SubrangeAttributeMeta()
             {
                 this.FInstanceTypeHandle = typeof(TInt64SubrangeAttribute).TypeHandle;
-                this.FClassParent = TSubrangeAttribute.SubrangeAttributeClass.bkx;
+                this.FClassParent = TSubrangeAttribute.SubrangeAttributeClass.Instance;
             }
 
             static Int64SubrangeAttributeMeta()
@@ -544,7 +544,7 @@ namespace Borland.Delphi
             public UInt64SubrangeAttributeMeta()
             {
                 this.FInstanceTypeHandle = typeof(TUInt64SubrangeAttribute).TypeHandle;
-                this.FClassParent = TSubrangeAttribute.SubrangeAttributeClass.bkx;
+                this.FClassParent = TSubrangeAttribute.SubrangeAttributeClass.Instance;
             }
 
             static UInt64SubrangeAttributeMeta()
@@ -686,7 +686,7 @@ namespace Borland.Delphi
             public MethodTypeMismatchErrorMeta()
             {
                 this.FInstanceTypeHandle = typeof(EMethodTypeMismatchError).TypeHandle;
-                this.FClassParent = EMethodError.MethodErrorClass.blg;
+                this.FClassParent = EMethodError.MethodErrorClass.Instance;
             }
 
             static MethodTypeMismatchErrorMeta()

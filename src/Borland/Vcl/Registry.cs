@@ -66,7 +66,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class RegistryErrorKind : ClassReference
         {
-            public static ERegistryException.RegistryErrorKind cfi;
+            public static ERegistryException.RegistryErrorKind Instance;
 
             public RegistryErrorKind()
             {
@@ -75,7 +75,7 @@ namespace Borland.Vcl
 
             static RegistryErrorKind()
             {
-                cfi = new ERegistryException.RegistryErrorKind();
+                Instance = new ERegistryException.RegistryErrorKind();
             }
         }
     }

@@ -58,17 +58,17 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class CustomGroupBoxClass : TCustomControl.CustomControlClass
         {
-            public static TCustomGroupBox.CustomGroupBoxClass cji;
+            public static TCustomGroupBox.CustomGroupBoxClass Instance;
 
             public CustomGroupBoxClass()
             {
                 FInstanceTypeHandle = typeof(TCustomGroupBox).TypeHandle;
-                FClassParent = TCustomControl.CustomControlClass.bpj;
+                FClassParent = TCustomControl.CustomControlClass.Instance;
             }
 
             static CustomGroupBoxClass()
             {
-                cji = new TCustomGroupBox.CustomGroupBoxClass();
+                Instance = new TCustomGroupBox.CustomGroupBoxClass();
             }
         }
     }
@@ -346,7 +346,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class RadioButtonClass : ClassReference
         {
-            public static TRadioButton.RadioButtonClass cjw;
+            public static TRadioButton.RadioButtonClass Instance;
 
             public RadioButtonClass()
             {
@@ -355,7 +355,7 @@ namespace Borland.Vcl
 
             static RadioButtonClass()
             {
-                cjw = new TRadioButton.RadioButtonClass();
+                Instance = new TRadioButton.RadioButtonClass();
             }
         }
     }

@@ -144,7 +144,7 @@ namespace Borland.Vcl
 			public CheckConstraintFactory() : base()
 			{
 				FInstanceTypeHandle = typeof(TCheckConstraint).TypeHandle;
-				FClassParent = bmq;
+				FClassParent = Instance;
 			}
 			static CheckConstraintFactory()
 			{

@@ -21,7 +21,7 @@ namespace Borland.Vcl
                 : base()
             {
                 FInstanceTypeHandle = typeof(TCheckConstraints).TypeHandle;
-                FClassParent = TCollection.CollectionClass.bmp;
+                FClassParent = TCollection.CollectionClass.Instance;
             }
 
             static CheckConstraintsMeta()

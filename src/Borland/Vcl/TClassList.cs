@@ -73,7 +73,7 @@ public class TClassList : TList {
     public class ClassListClass : TList.ListClass {
         public ClassListClass() {
             FInstanceTypeHandle = typeof(TClassList).TypeHandle;
-            FClassParent = TList.ListClass.blk;
+            FClassParent = TList.ListClass.Instance;
         }
 
         public virtual object CreateInstance() => new TClassList();

@@ -151,7 +151,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class CollectionItemClass : ClassReference
         {
-            public static TCollectionItem.CollectionItemClass bmq;
+            public static TCollectionItem.CollectionItemClass Instance;
 
             public CollectionItemClass()
             {
@@ -160,7 +160,7 @@ namespace Borland.Vcl
 
             static CollectionItemClass()
             {
-                bmq = new TCollectionItem.CollectionItemClass();
+                Instance = new TCollectionItem.CollectionItemClass();
             }
 
             /// <summary>Makes an item of this class in a collection (the factory TCollection.Add calls).</summary>
@@ -386,7 +386,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class CollectionClass : ClassReference
         {
-            public static TCollection.CollectionClass bmp;
+            public static TCollection.CollectionClass Instance;
 
             public CollectionClass()
             {
@@ -395,7 +395,7 @@ namespace Borland.Vcl
 
             static CollectionClass()
             {
-                bmp = new TCollection.CollectionClass();
+                Instance = new TCollection.CollectionClass();
             }
         }
     }

@@ -35,7 +35,7 @@ namespace Borland.Vcl
 			public ColorListBoxClassFactory() : base()
 			{
 				FInstanceTypeHandle = typeof( TColorListBox ).TypeHandle;
-				FClassParent = TCustomColorListBox.CustomColorListBoxClass.clo;
+				FClassParent = TCustomColorListBox.CustomColorListBoxClass.Instance;
 			}
 
 			static ColorListBoxClassFactory()

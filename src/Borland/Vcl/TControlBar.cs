@@ -1518,7 +1518,7 @@ namespace Borland.Vcl
 			public ControlBarFactory()
 			{
 				FInstanceTypeHandle = typeof(TControlBar).TypeHandle;
-				FClassParent = clh;
+				FClassParent = Instance;
 			}
 
 			public override object CreateInstance(Component AOwner)

@@ -25,7 +25,7 @@ namespace Borland.Vcl
 			: base()
 			{
 				FInstanceTypeHandle = typeof(TFilePrintSetup).TypeHandle;
-				FClassParent = Borland.Vcl.TCommonDialogAction.CommonDialogActionClass.cij;
+				FClassParent = Borland.Vcl.TCommonDialogAction.CommonDialogActionClass.Instance;
 			}
 			static FilePrintSetupClass()
 			{
@@ -53,7 +53,7 @@ namespace Borland.Vcl
 		[return: TAliasType(typeof(Borland.Vcl.TCommonDialog.DialogClass))]
 		protected internal override Borland.Vcl.TCommonDialog.DialogClass GetDialogClass()
 		{
-			TCommonDialog.DialogClass Result = TPrinterSetupDialog.PrinterSetupDialogClass.cgy;
+			TCommonDialog.DialogClass Result = TPrinterSetupDialog.PrinterSetupDialogClass.Instance;
 			return Result;
 		}
 

@@ -25,7 +25,7 @@ namespace Borland.Vcl
 			: base()
 			{
 				FInstanceTypeHandle = typeof(TFileSaveAs).TypeHandle;
-				FClassParent = Borland.Vcl.TFileAction.FileActionClass.cik;
+				FClassParent = Borland.Vcl.TFileAction.FileActionClass.Instance;
 			}
 			static FileSaveAsClass()
 			{
@@ -54,7 +54,7 @@ namespace Borland.Vcl
 		[return: TAliasType(typeof(Borland.Vcl.TCommonDialog.DialogClass))]
 		protected internal override Borland.Vcl.TCommonDialog.DialogClass GetDialogClass()
 		{
-			TCommonDialog.DialogClass Result = TSaveDialog.SaveDialogClass.cgv;
+			TCommonDialog.DialogClass Result = TSaveDialog.SaveDialogClass.Instance;
 			return Result;
 		}
 

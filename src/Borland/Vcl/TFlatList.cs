@@ -24,7 +24,7 @@ namespace Borland.Vcl
 			public FlatListFactory()
 			{
 				this.FInstanceTypeHandle = typeof(TFlatList).TypeHandle;
-				this.FClassParent = TStringList.StringListClass.brh;
+				this.FClassParent = TStringList.StringListClass.Instance;
 			}
 
 			static FlatListFactory()

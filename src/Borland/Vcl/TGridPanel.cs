@@ -1449,7 +1449,7 @@ namespace Borland.Vcl
 			public GridPanelClass()
 			{
 				this.FInstanceTypeHandle = typeof(Borland.Vcl.TGridPanel).TypeHandle;
-				this.FClassParent = Borland.Vcl.TCustomGridPanel.GridPanelClassBase.ckp;
+				this.FClassParent = Borland.Vcl.TCustomGridPanel.GridPanelClassBase.Instance;
 			}
 			
 			static GridPanelClass()

@@ -146,7 +146,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class ListClass : ClassReference
         {
-            public static TList.ListClass blk;
+            public static TList.ListClass Instance;
 
             public ListClass()
             {
@@ -155,7 +155,7 @@ namespace Borland.Vcl
 
             static ListClass()
             {
-                blk = new TList.ListClass();
+                Instance = new TList.ListClass();
             }
         }
     }
@@ -192,17 +192,17 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class ObjectListClass : TList.ListClass
         {
-            public static TObjectList.ObjectListClass brf;
+            public static TObjectList.ObjectListClass Instance;
 
             public ObjectListClass()
             {
                 FInstanceTypeHandle = typeof(TObjectList).TypeHandle;
-                FClassParent = TList.ListClass.blk;
+                FClassParent = TList.ListClass.Instance;
             }
 
             static ObjectListClass()
             {
-                brf = new TObjectList.ObjectListClass();
+                Instance = new TObjectList.ObjectListClass();
             }
         }
     }
@@ -262,7 +262,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class OrderedListClass : ClassReference
         {
-            public static TOrderedList.OrderedListClass btb;
+            public static TOrderedList.OrderedListClass Instance;
 
             public OrderedListClass()
             {
@@ -271,7 +271,7 @@ namespace Borland.Vcl
 
             static OrderedListClass()
             {
-                btb = new TOrderedList.OrderedListClass();
+                Instance = new TOrderedList.OrderedListClass();
             }
         }
     }
@@ -288,17 +288,17 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class StackClass : TOrderedList.OrderedListClass
         {
-            public static TStack.StackClass bta;
+            public static TStack.StackClass Instance;
 
             public StackClass()
             {
                 FInstanceTypeHandle = typeof(TStack).TypeHandle;
-                FClassParent = TOrderedList.OrderedListClass.btb;
+                FClassParent = TOrderedList.OrderedListClass.Instance;
             }
 
             static StackClass()
             {
-                bta = new TStack.StackClass();
+                Instance = new TStack.StackClass();
             }
         }
     }

@@ -40,7 +40,7 @@ namespace Borland.Vcl {
 
       public LookupListFactory() {
         FInstanceTypeHandle = typeof(TLookupList).TypeHandle;
-        FClassParent = TObjectList.ObjectListClass.brf;
+        FClassParent = TObjectList.ObjectListClass.Instance;
       }
 
       public virtual object NewLookupList() {

@@ -259,7 +259,7 @@ namespace Borland.Vcl {
 
       public ObjectFieldFactory() {
         FInstanceTypeHandle = typeof(TObjectField).TypeHandle;
-        FClassParent = TField.FieldClass.bvw;
+        FClassParent = TField.FieldClass.Instance;
       }
 
       protected internal override void CheckTypeSize(int Value) {

@@ -18,7 +18,7 @@ public class TObjectStack : TStack {
     public class ObjectStackClass : TStack.StackClass {
         public ObjectStackClass() {
             FInstanceTypeHandle = typeof(TObjectStack).TypeHandle;
-            FClassParent = TStack.StackClass.bta;
+            FClassParent = TStack.StackClass.Instance;
         }
 
         public virtual object CreateInstance() => new TObjectStack();

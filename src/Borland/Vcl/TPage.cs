@@ -227,7 +227,7 @@ namespace Borland.Vcl
 			public PageFactory()
 			{
 				FInstanceTypeHandle = typeof(TPage).TypeHandle;
-				FClassParent = TCustomControl.CustomControlClass.bpj;
+				FClassParent = TCustomControl.CustomControlClass.Instance;
 				return ;
 			}
 

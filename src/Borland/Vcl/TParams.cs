@@ -162,7 +162,7 @@ namespace Borland.Vcl
 		}
 
 		internal System.MarshalByRefObject FOwner = null;
-		public TParams() : base(TParam.ParamClass.bwy)
+		public TParams() : base(TParam.ParamClass.Instance)
 		{
 		}
 
@@ -442,7 +442,7 @@ namespace Borland.Vcl
 			public ParamsFactory() : base()
 			{
 				FInstanceTypeHandle = typeof(TParams).TypeHandle;
-				FClassParent = bmp;
+				FClassParent = Instance;
 			}
 			static ParamsFactory()
 			{

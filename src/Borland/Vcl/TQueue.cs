@@ -20,7 +20,7 @@ public class TQueue : TOrderedList {
     public class QueueClass : TOrderedList.OrderedListClass {
         public QueueClass() {
             FInstanceTypeHandle = typeof(TQueue).TypeHandle;
-            FClassParent = TOrderedList.OrderedListClass.btb;
+            FClassParent = TOrderedList.OrderedListClass.Instance;
         }
 
         public virtual object CreateInstance() => new TQueue();

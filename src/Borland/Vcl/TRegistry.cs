@@ -153,7 +153,7 @@ namespace Borland.Vcl
             uint DataType = 0;
             if (Windows.RegQueryValueEx(CurrentKey, Name, IntPtr.Zero, out DataType, Buffer, ref BufSize) != 0)
             {
-                throw ERegistryException.CreateFmt(ERegistryException.RegistryErrorKind.cfi,
+                throw ERegistryException.CreateFmt(ERegistryException.RegistryErrorKind.Instance,
                     Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), @"Borland.Vcl.RTLConsts:SRegGetDataFailed"), new object[] {Name});
             }
 
@@ -182,7 +182,7 @@ namespace Borland.Vcl
             var DataType = Registry.RegDataToDataType(RegData);
             if (Windows.RegSetValueEx(CurrentKey, Name, 0, (uint) DataType, Buffer, (uint) BufSize) != 0)
             {
-                throw ERegistryException.CreateFmt(ERegistryException.RegistryErrorKind.cfi,
+                throw ERegistryException.CreateFmt(ERegistryException.RegistryErrorKind.Instance,
                     Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), @"Borland.Vcl.RTLConsts:SRegSetDataFailed"), new object[] {Name});
             }
         }
@@ -227,7 +227,7 @@ namespace Borland.Vcl
             }
             else
             {
-                throw ERegistryException.CreateFmt(ERegistryException.RegistryErrorKind.cfi,
+                throw ERegistryException.CreateFmt(ERegistryException.RegistryErrorKind.Instance,
                     Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), @"Borland.Vcl.RTLConsts:SRegCreateFailed"), new object[] {Key});
             }
 

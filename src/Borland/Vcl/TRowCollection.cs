@@ -53,7 +53,7 @@ namespace Borland.Vcl
 			public RowCollectionMeta()
 			{
 				FInstanceTypeHandle = typeof(TRowCollection).TypeHandle;
-				FClassParent = TCellCollection.CellCollectionMeta.cko;
+				FClassParent = TCellCollection.CellCollectionMeta.Instance;
 			}
 			static  RowCollectionMeta()
 			{

@@ -284,7 +284,7 @@ namespace Borland.Vcl
 			public StringFieldMeta()
 			{
 				FInstanceTypeHandle = typeof(TStringField).TypeHandle;
-				FClassParent = TField.FieldClass.bvw;
+				FClassParent = TField.FieldClass.Instance;
 			}
 
 			static StringFieldMeta()

@@ -462,7 +462,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class StringListClass : ClassReference
         {
-            public static TStringList.StringListClass brh;
+            public static TStringList.StringListClass Instance;
 
             public StringListClass()
             {
@@ -471,7 +471,7 @@ namespace Borland.Vcl
 
             static StringListClass()
             {
-                brh = new TStringList.StringListClass();
+                Instance = new TStringList.StringListClass();
             }
 
             public override object CreateInstance()

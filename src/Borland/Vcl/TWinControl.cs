@@ -662,7 +662,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class CustomControlClass : ClassReference
         {
-            public static TCustomControl.CustomControlClass bpj;
+            public static TCustomControl.CustomControlClass Instance;
 
             public CustomControlClass()
             {
@@ -671,7 +671,7 @@ namespace Borland.Vcl
 
             static CustomControlClass()
             {
-                bpj = new TCustomControl.CustomControlClass();
+                Instance = new TCustomControl.CustomControlClass();
             }
         }
 
@@ -736,7 +736,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class GraphicControlClass : ClassReference
         {
-            public static TGraphicControl.GraphicControlClass chi;
+            public static TGraphicControl.GraphicControlClass Instance;
 
             public GraphicControlClass()
             {
@@ -745,7 +745,7 @@ namespace Borland.Vcl
 
             static GraphicControlClass()
             {
-                chi = new TGraphicControl.GraphicControlClass();
+                Instance = new TGraphicControl.GraphicControlClass();
             }
         }
     }

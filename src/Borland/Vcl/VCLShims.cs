@@ -117,7 +117,7 @@ namespace Borland.Vcl
             public NumericFieldFactory()
             {
                 this.FInstanceTypeHandle = typeof (TNumericField).TypeHandle;
-                this.FClassParent = TField.FieldClass.bvw;
+                this.FClassParent = TField.FieldClass.Instance;
             }
 
             // static private RTTI class constructor

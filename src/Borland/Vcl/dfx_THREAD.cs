@@ -36,7 +36,7 @@ namespace Borland.Vcl
                 string s;
                 if (O is Exception) s = ((Exception)O).Message;
                 else s = O.ToString();
-                throw EThread.CreateFmt(EThread.ThreadErrorKind.bry, Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SThreadError"), s);
+                throw EThread.CreateFmt(EThread.ThreadErrorKind.Instance, Borland.Delphi.Units.System.LoadResString(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SThreadError"), s);
             }
         }
 

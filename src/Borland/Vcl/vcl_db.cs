@@ -926,7 +926,7 @@ namespace Borland.Vcl
                 : base()
             {
                 FInstanceTypeHandle = typeof(TOwnedCollection).TypeHandle;
-                FClassParent = TCollection.CollectionClass.bmp;
+                FClassParent = TCollection.CollectionClass.Instance;
             }
             static OwnedCollectionMetaclass()
             {
@@ -1003,7 +1003,7 @@ namespace Borland.Vcl
 				: base()
 			{
 				FInstanceTypeHandle = typeof(TNamedItem).TypeHandle;
-				FClassParent = TCollectionItem.CollectionItemClass.bmq;
+				FClassParent = TCollectionItem.CollectionItemClass.Instance;
 			}
             static NamedItemMetaclass()
             {

@@ -46,7 +46,7 @@ namespace Borland.Vcl.Units
         public static bool CheckSynchronize(int Timeout = 0)
         {
             if (Thread.CurrentThread != Borland.Delphi.Units.System.MainThread())
-                throw EThread.CreateFmt(EThread.ThreadErrorKind.bry, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SCheckSynchronizeError),
+                throw EThread.CreateFmt(EThread.ThreadErrorKind.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), RTLConsts.SCheckSynchronizeError),
                     Thread.CurrentThread.ManagedThreadId);
             if (Timeout > 0)
                 SyncEvent.WaitOne(Timeout);

@@ -132,10 +132,10 @@ namespace Borland.Vcl.Units
             if (FileFormats == null)
             {
                 FileFormats = new TFileFormatsList();
-                FileFormats.Add("wmf", "", "Borland.Vcl.Consts:SVMetafiles", TMetafile.MetafileClass.bnw);
-                FileFormats.Add("emf", "", "Borland.Vcl.Consts:SVEnhMetafiles", TMetafile.MetafileClass.bnw);
-                FileFormats.Add("ico", "", "Borland.Vcl.Consts:SVIcons", TIcon.IconClass.box);
-                FileFormats.Add("bmp", "", "Borland.Vcl.Consts:SVBitmaps", TBitmap.BitmapClass.bok);
+                FileFormats.Add("wmf", "", "Borland.Vcl.Consts:SVMetafiles", TMetafile.MetafileClass.Instance);
+                FileFormats.Add("emf", "", "Borland.Vcl.Consts:SVEnhMetafiles", TMetafile.MetafileClass.Instance);
+                FileFormats.Add("ico", "", "Borland.Vcl.Consts:SVIcons", TIcon.IconClass.Instance);
+                FileFormats.Add("Instance", "", "Borland.Vcl.Consts:SVBitmaps", TBitmap.BitmapClass.Instance);
             }
             return FileFormats;
         }
@@ -145,9 +145,9 @@ namespace Borland.Vcl.Units
             if (ClipboardFormats == null)
             {
                 ClipboardFormats = new TClipboardFormats();
-                ClipboardFormats.Add(Windows.CF_METAFILEPICT, TMetafile.MetafileClass.bnw);
-                ClipboardFormats.Add(Windows.CF_ENHMETAFILE, TMetafile.MetafileClass.bnw);
-                ClipboardFormats.Add(Windows.CF_BITMAP, TBitmap.BitmapClass.bok);
+                ClipboardFormats.Add(Windows.CF_METAFILEPICT, TMetafile.MetafileClass.Instance);
+                ClipboardFormats.Add(Windows.CF_ENHMETAFILE, TMetafile.MetafileClass.Instance);
+                ClipboardFormats.Add(Windows.CF_BITMAP, TBitmap.BitmapClass.Instance);
             }
             return ClipboardFormats;
         }

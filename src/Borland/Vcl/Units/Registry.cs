@@ -50,7 +50,7 @@ namespace Borland.Vcl.Units
 
         public static void ReadError([In] string Name)
         {
-            throw ERegistryException.CreateFmt(ERegistryException.RegistryErrorKind.cfi,
+            throw ERegistryException.CreateFmt(ERegistryException.RegistryErrorKind.Instance,
                 Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), @"Borland.Vcl.RTLConsts:SInvalidRegType"), new object[] { Name });
         }
     }
