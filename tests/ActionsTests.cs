@@ -110,7 +110,7 @@ public class ActionsTests
     public void J26_RegistrationCallsTheHooksInOrderWithTheirArguments()
     {
         List<string> Calls = new List<string>();
-        TBasicAction.ActionClass[] Classes = { TSearchFind.SearchFindFactory.Instance16 };
+        TBasicAction.ActionClass[] Classes = { TSearchFind.SearchFindFactory.Instance };
         TBasicAction Made = new TFileExit(null);
         TEnumActionProc Proc = (Category, ActionClass, Info) => { };
         ActnList.RegisterActionsProc = (Category, AClasses, Resource) => Calls.Add("register " + Category + " " + (AClasses == Classes));

@@ -15,7 +15,7 @@ namespace WebReference {
         public class ResourceListPrintMeta : ResourceListCopyMeta
         {
             
-            public static RESOURCE_LIST_PRINT_TYPE.ResourceListPrintMeta Instance30;
+            public static RESOURCE_LIST_PRINT_TYPE.ResourceListPrintMeta Instance;
 
             public ResourceListPrintMeta() : 
                     base()
@@ -26,7 +26,7 @@ namespace WebReference {
             
             static ResourceListPrintMeta()
             {
-                RESOURCE_LIST_PRINT_TYPE.ResourceListPrintMeta.Instance30 = new RESOURCE_LIST_PRINT_TYPE.ResourceListPrintMeta();
+                RESOURCE_LIST_PRINT_TYPE.ResourceListPrintMeta.Instance = new RESOURCE_LIST_PRINT_TYPE.ResourceListPrintMeta();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(RESOURCE_LIST_PRINT_TYPE).TypeHandle);
             }
             

@@ -66,7 +66,7 @@ namespace Borland.Vcl
         }
         
         public TColumnCollection(System.MarshalByRefObject AOwner) : 
-                base(AOwner, TColumnItem.TColumnItemClass.Instance5)
+                base(AOwner, TColumnItem.TColumnItemClass.Instance)
         {
         }
         

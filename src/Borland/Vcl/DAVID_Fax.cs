@@ -980,12 +980,12 @@ namespace Borland.Vcl
         public class SearchFindFactory : TSearchAction.SearchActionFactory
         {
             // Fields
-            public static TSearchFind.SearchFindFactory Instance16;
+            public static TSearchFind.SearchFindFactory Instance;
 
             // Methods
             static SearchFindFactory()
             {
-                Instance16 = new TSearchFind.SearchFindFactory();
+                Instance = new TSearchFind.SearchFindFactory();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(
                     typeof(TSearchFind).TypeHandle);
             }

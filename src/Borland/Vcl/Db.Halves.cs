@@ -105,7 +105,7 @@ namespace Borland.Vcl
     public partial class TFieldDefs
     {
         /// <summary>The definitions of a dataset (AOwner a TDataSet) or the child definitions of a field definition (AOwner a TFieldDef).</summary>
-        public TFieldDefs(MarshalByRefObject AOwner) : base(OwnerDataSet(AOwner), AOwner, TFieldDef.FieldDefFactory.Instance9)
+        public TFieldDefs(MarshalByRefObject AOwner) : base(OwnerDataSet(AOwner), AOwner, TFieldDef.FieldDefFactory.Instance)
         {
             FParentDef = AOwner as TFieldDef;
             if (FParentDef != null)

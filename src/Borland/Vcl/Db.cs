@@ -845,7 +845,7 @@ namespace Borland.Vcl {
         [ComVisible(false)]
         public class CurrencyFactory : TFloatField.FloatFactory {
             
-            public static TCurrencyField.CurrencyFactory SharedInstance2;
+            public static TCurrencyField.CurrencyFactory SharedInstance;
             
             public CurrencyFactory() {
                 this.FInstanceTypeHandle = typeof(TCurrencyField).TypeHandle;
@@ -862,7 +862,7 @@ namespace Borland.Vcl {
             }
             
             static CurrencyFactory() {
-                SharedInstance2 = new TCurrencyField.CurrencyFactory();
+                SharedInstance = new TCurrencyField.CurrencyFactory();
             }
         }
     }

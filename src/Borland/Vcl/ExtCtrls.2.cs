@@ -1315,7 +1315,7 @@ namespace Borland.Vcl
 		[ComVisible(false), System.CLSCompliant(false)]
 		public class RadioGroupClassFactory : TCustomRadioGroup.CustomRadioGroupClassFactory
 		{
-			public static TRadioGroup.RadioGroupClassFactory Prototype2;
+			public static TRadioGroup.RadioGroupClassFactory Prototype;
 
 			public RadioGroupClassFactory()
 			{
@@ -1325,7 +1325,7 @@ namespace Borland.Vcl
 
 			static RadioGroupClassFactory()
 			{
-				Prototype2 = new TRadioGroup.RadioGroupClassFactory();
+				Prototype = new TRadioGroup.RadioGroupClassFactory();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TRadioGroup).TypeHandle);
 			}
 

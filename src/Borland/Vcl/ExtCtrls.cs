@@ -265,9 +265,9 @@ namespace Borland.Vcl {
           FInstanceTypeHandle = typeof(TRowItem).TypeHandle;
           FClassParent = TCellItem.TCellItemClass.Instance;
         }
-      public static TRowItemClass Instance15;
+      public static TRowItemClass Instance;
       static TRowItemClass() {
-        Instance15=new TRowItemClass();
+        Instance=new TRowItemClass();
         #pragma warning disable 219
         RuntimeHelpers.RunClassConstructor(typeof(TRowItem).TypeHandle);
         #pragma warning restore 219
@@ -298,9 +298,9 @@ namespace Borland.Vcl {
           FInstanceTypeHandle = typeof(TColumnItem).TypeHandle;
           FClassParent = TCellItem.TCellItemClass.Instance;
         }
-      public static TColumnItemClass Instance5;
+      public static TColumnItemClass Instance;
       static TColumnItemClass() {
-        Instance5=new TColumnItemClass();
+        Instance=new TColumnItemClass();
         #pragma warning disable 219
         RuntimeHelpers.RunClassConstructor(typeof(TColumnItem).TypeHandle);
         #pragma warning restore 219

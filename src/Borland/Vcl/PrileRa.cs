@@ -220,7 +220,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class EOleSysErrorMeta : EOleError.EOleErrorMeta
         {
-            public static EOleSysError.EOleSysErrorMeta Instance2;
+            public static EOleSysError.EOleSysErrorMeta Instance;
 
             public EOleSysErrorMeta()
             {
@@ -230,7 +230,7 @@ namespace Borland.Vcl
 
             static EOleSysErrorMeta()
             {
-                Instance2 = new EOleSysError.EOleSysErrorMeta();
+                Instance = new EOleSysError.EOleSysErrorMeta();
                 RuntimeHelpers.RunClassConstructor(typeof(EOleSysError).TypeHandle);
             }
 

@@ -17,7 +17,7 @@ namespace Borland.Vcl
 		public class AdtFieldMetaclass : TObjectField.ObjectFieldFactory
 		{
 	
-			public static AdtFieldMetaclass Instance3 = new AdtFieldMetaclass();
+			public static AdtFieldMetaclass Instance = new AdtFieldMetaclass();
 			public AdtFieldMetaclass () 
 			{ 
 				FInstanceTypeHandle = typeof(TADTField).TypeHandle;

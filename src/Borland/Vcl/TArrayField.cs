@@ -17,7 +17,7 @@ namespace Borland.Vcl
 		public class ArrayFieldMetaclass : TObjectField.ObjectFieldFactory
 		{
 	
-			public static ArrayFieldMetaclass Instance4 = new ArrayFieldMetaclass();
+			public static ArrayFieldMetaclass Instance = new ArrayFieldMetaclass();
 			public ArrayFieldMetaclass () 
 			{ 
 				FInstanceTypeHandle = typeof(TArrayField).TypeHandle;

@@ -15,7 +15,7 @@ namespace Borland.Vcl
         [ComVisible(false)]
         public class DataSetFieldMeta : TObjectField.ObjectFieldFactory
         {
-            public static TDataSetField.DataSetFieldMeta Instance6 = new TDataSetField.DataSetFieldMeta();
+            public static TDataSetField.DataSetFieldMeta Instance = new TDataSetField.DataSetFieldMeta();
             
             #region Constructors (2)
             public DataSetFieldMeta()

@@ -235,7 +235,7 @@ namespace Borland.Vcl {
     }
     [CLSCompliantAttribute(false), ComVisibleAttribute(false)]
     public class FieldDefFactory : TNamedItem.NamedItemMetaclass {
-      public static TFieldDef.FieldDefFactory Instance9;
+      public static TFieldDef.FieldDefFactory Instance;
 
       public FieldDefFactory() {
         FInstanceTypeHandle = typeof(TFieldDef).TypeHandle;
@@ -252,7 +252,7 @@ namespace Borland.Vcl {
         return Result;
       }
       static FieldDefFactory() {
-        Instance9 = new TFieldDef.FieldDefFactory();
+        Instance = new TFieldDef.FieldDefFactory();
         RuntimeHelpers.RunClassConstructor(typeof(TFieldDef).TypeHandle);
       }
     }

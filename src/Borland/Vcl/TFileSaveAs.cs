@@ -20,7 +20,7 @@ namespace Borland.Vcl
 		[CLSCompliant(false), ComVisible(false)]
 		public class FileSaveAsClass : TFileAction.FileActionClass
 		{
-			public static TFileSaveAs.FileSaveAsClass Instance2;
+			public static TFileSaveAs.FileSaveAsClass Instance;
 			public FileSaveAsClass()
 			: base()
 			{
@@ -29,7 +29,7 @@ namespace Borland.Vcl
 			}
 			static FileSaveAsClass()
 			{
-				Instance2 = new TFileSaveAs.FileSaveAsClass();
+				Instance = new TFileSaveAs.FileSaveAsClass();
 				RuntimeHelpers.RunClassConstructor(typeof(TFileSaveAs).TypeHandle);
 			}
 			public override object CreateInstance([In] Component AOwner)

@@ -19,7 +19,7 @@ namespace Borland.Vcl
 		public class GuidFieldMetaclass : TStringField.StringFieldMeta
 		{
 	
-			public static GuidFieldMetaclass Instance11 = new GuidFieldMetaclass();
+			public static GuidFieldMetaclass Instance = new GuidFieldMetaclass();
 			public GuidFieldMetaclass () 
 			{ 
 				FInstanceTypeHandle = typeof(TGuidField).TypeHandle;

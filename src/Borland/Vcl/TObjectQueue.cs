@@ -23,9 +23,9 @@ public class TObjectQueue : TQueue {
 
         public override object CreateInstance() => new TObjectQueue();
 
-        public static ObjectQueueClass Instance12;
+        public static ObjectQueueClass Instance;
         static ObjectQueueClass() {
-            Instance12 = new ObjectQueueClass();
+            Instance = new ObjectQueueClass();
             RuntimeHelpers.RunClassConstructor(typeof(TObjectQueue).TypeHandle);
         }
 

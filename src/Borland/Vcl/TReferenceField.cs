@@ -18,11 +18,11 @@ namespace Borland.Vcl
 		public class ReferenceFieldMetaclass : TDataSetField.DataSetFieldMeta
 		{
 	
-			public static ReferenceFieldMetaclass Instance13 = new ReferenceFieldMetaclass();
+			public static ReferenceFieldMetaclass Instance = new ReferenceFieldMetaclass();
 			public ReferenceFieldMetaclass () 
 			{ 
 				FInstanceTypeHandle = typeof(TReferenceField).TypeHandle;
-				FClassParent = TDataSetField.DataSetFieldMeta.Instance6;
+				FClassParent = TDataSetField.DataSetFieldMeta.Instance;
 			}
 
 			public override object NewObjectField(System.ComponentModel.Component AOwner)

@@ -39,7 +39,7 @@ namespace Borland.Vcl
 			RuntimeHelpers.RunClassConstructor(typeof( Borland.Vcl.Units.ExtCtrls).TypeHandle);
 		}
 		public TRowCollection(System.MarshalByRefObject AOwner) : 
-			base(AOwner, TRowItem.TRowItemClass.Instance15)
+			base(AOwner, TRowItem.TRowItemClass.Instance)
 		{
 		}
 	}

@@ -21,18 +21,18 @@ namespace Borland.Vcl
         [ComVisible(false), System.CLSCompliant(false)]
         public class SearchFindFirstClassInfo : TSearchFind.SearchFindFactory
         {
-            public static TSearchFindFirst.SearchFindFirstClassInfo Instance17;
+            public static TSearchFindFirst.SearchFindFirstClassInfo Instance;
             
             public SearchFindFirstClassInfo()
                 : base()
             {
                 FInstanceTypeHandle = typeof(TSearchFindFirst).TypeHandle;
-                FClassParent = TSearchFind.SearchFindFactory.Instance16;
+                FClassParent = TSearchFind.SearchFindFactory.Instance;
             }
             
             static SearchFindFirstClassInfo()
             {
-                Instance17 = new TSearchFindFirst.SearchFindFirstClassInfo();
+                Instance = new TSearchFindFirst.SearchFindFirstClassInfo();
                 RuntimeHelpers.RunClassConstructor(typeof(TSearchFindFirst).TypeHandle);
             }
             

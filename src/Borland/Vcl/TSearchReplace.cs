@@ -384,7 +384,7 @@ namespace Borland.Vcl
         [ComVisible(false), System.CLSCompliant(false)]
         public class SearchReplaceClassInfo : TSearchAction.SearchActionFactory
         {
-            public static TSearchReplace.SearchReplaceClassInfo Instance18;
+            public static TSearchReplace.SearchReplaceClassInfo Instance;
             
             public SearchReplaceClassInfo()
                 : base()
@@ -395,7 +395,7 @@ namespace Borland.Vcl
             
             static SearchReplaceClassInfo()
             {
-                Instance18 = new TSearchReplace.SearchReplaceClassInfo();
+                Instance = new TSearchReplace.SearchReplaceClassInfo();
                 RuntimeHelpers.RunClassConstructor(typeof(TSearchReplace).TypeHandle);
             }
             

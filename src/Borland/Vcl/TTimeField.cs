@@ -17,7 +17,7 @@ namespace Borland.Vcl
 		public class TimeFieldMetaclass : TDateTimeField.DateTimeFieldMetaclass
 		{
 	
-			public static TimeFieldMetaclass Instance19 = new TimeFieldMetaclass();
+			public static TimeFieldMetaclass Instance = new TimeFieldMetaclass();
 			public TimeFieldMetaclass () 
 			{ 
 				FInstanceTypeHandle = typeof(TTimeField).TypeHandle;

@@ -546,7 +546,7 @@ namespace Borland.Vcl
         public class FMTBCDFieldFactory : TNumericField.NumericFieldFactory
         {
             // static public RTTI singleton field
-            public static TFMTBCDField.FMTBCDFieldFactory Instance8;
+            public static TFMTBCDField.FMTBCDFieldFactory Instance;
             /// <summary>Public constructor</summary>
             public FMTBCDFieldFactory()
             {
@@ -557,7 +557,7 @@ namespace Borland.Vcl
             // static private RTTI class constructor
             static FMTBCDFieldFactory()
             {
-                Instance8 = new TFMTBCDField.FMTBCDFieldFactory();
+                Instance = new TFMTBCDField.FMTBCDFieldFactory();
                 Type type = typeof (TFMTBCDField);
                 RuntimeHelpers.RunClassConstructor(type.TypeHandle);
             }

@@ -735,7 +735,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class Win32ThreadClass : TThread.ThreadClass
         {
-            public static Win32ThreadClass SharedInstance3;
+            public static Win32ThreadClass SharedInstance;
             public Win32ThreadClass() : base()
             {
                 FInstanceTypeHandle = typeof(TWin32Thread).TypeHandle;
@@ -744,7 +744,7 @@ namespace Borland.Vcl
 
             static Win32ThreadClass()
             {
-                SharedInstance3 = new Win32ThreadClass();
+                SharedInstance = new Win32ThreadClass();
                 RuntimeHelpers.RunClassConstructor(typeof(TWin32Thread).TypeHandle);
             }
 
@@ -791,7 +791,7 @@ namespace Borland.Vcl
         [CLSCompliant(false)]
         public class Win32ThreadStarterClass : ThreadStarter.ThreadStarterClass
         {
-            public static Win32ThreadStarterClass SharedInstance4;
+            public static Win32ThreadStarterClass SharedInstance;
             public Win32ThreadStarterClass() : base()
             {
                 FInstanceTypeHandle = typeof(Win32ThreadStarter).TypeHandle;
@@ -800,7 +800,7 @@ namespace Borland.Vcl
 
             static Win32ThreadStarterClass()
             {
-                SharedInstance4 = new Win32ThreadStarterClass();
+                SharedInstance = new Win32ThreadStarterClass();
                 RuntimeHelpers.RunClassConstructor(typeof(Win32ThreadStarter).TypeHandle);
             }
 

@@ -279,7 +279,7 @@ namespace Borland.Vcl
             public TIndexDefsCreator()
             {
                 FInstanceTypeHandle = typeof(TIndexDefs).TypeHandle;
-                FClassParent = TDefCollection.DefCollectionMetaclass.Instance7;
+                FClassParent = TDefCollection.DefCollectionMetaclass.Instance;
             }
             static TIndexDefsCreator()
             {

@@ -694,12 +694,12 @@ namespace Borland.Vcl
         [ComVisible(false), CLSCompliant(false)]
         public class FieldDefsMetaclass : TDefCollection.DefCollectionMetaclass
         {
-            public static FieldDefsMetaclass Instance10 = new FieldDefsMetaclass();
+            public static FieldDefsMetaclass Instance = new FieldDefsMetaclass();
             public FieldDefsMetaclass()
                 : base()
             {
                 FInstanceTypeHandle = typeof(TFieldDefs).TypeHandle;
-                FClassParent = TDefCollection.DefCollectionMetaclass.Instance7;
+                FClassParent = TDefCollection.DefCollectionMetaclass.Instance;
             }
             static FieldDefsMetaclass()
             {
@@ -868,7 +868,7 @@ namespace Borland.Vcl
         [ComVisible(false), CLSCompliant(false)]
         public class DefCollectionMetaclass : TOwnedCollection.OwnedCollectionMetaclass
         {
-            public static DefCollectionMetaclass Instance7 = new DefCollectionMetaclass();
+            public static DefCollectionMetaclass Instance = new DefCollectionMetaclass();
 			public DefCollectionMetaclass()
 				: base()
 			{
