@@ -108,8 +108,7 @@ namespace WebReference {
             
             public virtual object NewInstance()
             {
-                object result = new COUNTER_TYPE();
-                return result;
+                return new COUNTER_TYPE();
             }
         }
     }

@@ -102,8 +102,7 @@ namespace WebReference {
             
             public virtual object NewInstance()
             {
-                object result = new JOB_COUNT_TYPE();
-                return result;
+                return new JOB_COUNT_TYPE();
             }
         }
     }

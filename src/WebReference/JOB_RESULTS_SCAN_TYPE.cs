@@ -34,8 +34,7 @@ namespace WebReference {
             
             public virtual object CreateInstance()
             {
-                object result = new JOB_RESULTS_SCAN_TYPE();
-                return result;
+                return new JOB_RESULTS_SCAN_TYPE();
             }
         }
     }

@@ -103,8 +103,7 @@ namespace WebReference {
             
             public virtual object NewInstance()
             {
-                object result = new LIMIT_TYPE();
-                return result;
+                return new LIMIT_TYPE();
             }
         }
     }

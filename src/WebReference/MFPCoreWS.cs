@@ -43,8 +43,7 @@ namespace WebReference
 
             public virtual object CreateInstance()
             {
-                object b = new SECURITY_SOAPHEADER_TYPE();
-                return b;
+                return new SECURITY_SOAPHEADER_TYPE();
             }
         }
     }
@@ -144,8 +143,7 @@ namespace WebReference
 
             public virtual object CreateInstance()
             {
-                object b = new ACL_DOC_TYPE();
-                return b;
+                return new ACL_DOC_TYPE();
             }
         }
     }
@@ -249,8 +247,7 @@ namespace WebReference
 
             public virtual object CreateInstance()
             {
-                object b = new ACL_MAIN_FEATURE_TYPE();
-                return b;
+                return new ACL_MAIN_FEATURE_TYPE();
             }
         }
     }
@@ -350,8 +347,7 @@ namespace WebReference
 
             public virtual object CreateInstance()
             {
-                object b = new ACL_PROPERTY_TYPE();
-                return b;
+                return new ACL_PROPERTY_TYPE();
             }
         }
     }
@@ -451,8 +447,7 @@ namespace WebReference
 
             public virtual object CreateInstance()
             {
-                object b = new ACL_SETTING_TYPE();
-                return b;
+                return new ACL_SETTING_TYPE();
             }
         }
     }
@@ -554,8 +549,7 @@ namespace WebReference
 
             public virtual object CreateInstance()
             {
-                object b = new ACL_SUB_FEATURE_TYPE();
-                return b;
+                return new ACL_SUB_FEATURE_TYPE();
             }
         }
     }
@@ -655,8 +649,7 @@ namespace WebReference
 
             public virtual object CreateInstance()
             {
-                object b = new ACL_DETAIL_TYPE();
-                return b;
+                return new ACL_DETAIL_TYPE();
             }
         }
     }
@@ -756,8 +749,7 @@ namespace WebReference
 
             public virtual object CreateInstance()
             {
-                object b = new ACCESS_POINT_TYPE();
-                return b;
+                return new ACCESS_POINT_TYPE();
             }
         }
     }

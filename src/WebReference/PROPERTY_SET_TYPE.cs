@@ -102,8 +102,7 @@ namespace WebReference {
             
             public virtual object NewInstance()
             {
-                object result = new PROPERTY_SET_TYPE();
-                return result;
+                return new PROPERTY_SET_TYPE();
             }
         }
     }

@@ -36,8 +36,7 @@ namespace WebReference {
             
             public virtual object CreateInstance()
             {
-                object result = new RESOURCE_LIST_COPY_TYPE();
-                return result;
+                return new RESOURCE_LIST_COPY_TYPE();
             }
         }
     }

@@ -32,8 +32,7 @@ namespace WebReference {
             
             public virtual object CreateInstance()
             {
-                object result = new RESOURCE_LIST_PRINT_TYPE();
-                return result;
+                return new RESOURCE_LIST_PRINT_TYPE();
             }
         }
     }

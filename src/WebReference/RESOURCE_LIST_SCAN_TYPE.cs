@@ -38,8 +38,7 @@ namespace WebReference {
             
             public virtual object CreateInstance()
             {
-                object result = new RESOURCE_LIST_SCAN_TYPE();
-                return result;
+                return new RESOURCE_LIST_SCAN_TYPE();
             }
         }
     }

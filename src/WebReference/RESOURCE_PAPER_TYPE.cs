@@ -111,8 +111,7 @@ namespace WebReference {
             
             public virtual object NewInstance()
             {
-                object result = new RESOURCE_PAPER_TYPE();
-                return result;
+                return new RESOURCE_PAPER_TYPE();
             }
         }
     }

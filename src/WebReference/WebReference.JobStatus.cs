@@ -33,8 +33,7 @@ namespace WebReference
 
 			public virtual object CreateInstance()
 			{
-				object instance = new RAW_DATA();
-				return instance;
+				return new RAW_DATA();
 			}
 		}
 
@@ -135,8 +134,7 @@ namespace WebReference
 
 			public virtual object CreateInstance()
 			{
-				object instance = new TDSTAMP_TYPE();
-				return instance;
+				return new TDSTAMP_TYPE();
 			}
 		}
 
@@ -231,8 +229,7 @@ namespace WebReference
 
 			public virtual object CreateInstance()
 			{
-				object instance = new DEVICE_INFO_TYPE();
-				return instance;
+				return new DEVICE_INFO_TYPE();
 			}
 		}
 
@@ -341,8 +338,7 @@ namespace WebReference
 
 			public virtual object CreateInstance()
 			{
-				object instance = new JOB_RESULTS_ABSTRACT_TYPE();
-				return instance;
+				return new JOB_RESULTS_ABSTRACT_TYPE();
 			}
 		}
 
@@ -437,8 +433,7 @@ namespace WebReference
 
 			public virtual object CreateInstance()
 			{
-				object instance = new JOB_STATUS_DETAILS_ABSTRACT_TYPE();
-				return instance;
+				return new JOB_STATUS_DETAILS_ABSTRACT_TYPE();
 			}
 		}
 
@@ -534,8 +529,7 @@ namespace WebReference
 
 			public virtual object CreateInstance()
 			{
-				object instance = new JOB_STATUS_DETAILS_READY_TYPE();
-				return instance;
+				return new JOB_STATUS_DETAILS_READY_TYPE();
 			}
 		}
 
@@ -567,8 +561,7 @@ namespace WebReference
 
 			public virtual object CreateInstance()
 			{
-				object instance = new JOB_STATUS_DETAILS_ERROR_TYPE();
-				return instance;
+				return new JOB_STATUS_DETAILS_ERROR_TYPE();
 			}
 		}
 
@@ -603,8 +596,7 @@ namespace WebReference
 
 			public virtual object CreateInstance()
 			{
-				object instance = new JOB_STATUS_DETAILS_CANCELED_TYPE();
-				return instance;
+				return new JOB_STATUS_DETAILS_CANCELED_TYPE();
 			}
 		}
 
@@ -638,8 +630,7 @@ namespace WebReference
 
 			public virtual object CreateInstance()
 			{
-				object instance = new JOB_STATUS_DETAILS_STARTED_TYPE();
-				return instance;
+				return new JOB_STATUS_DETAILS_STARTED_TYPE();
 			}
 		}
 
@@ -676,8 +667,7 @@ namespace WebReference
 
 			public virtual object CreateInstance()
 			{
-				object instance = new JOB_STATUS_DETAILS_QUEUED_TYPE();
-				return instance;
+				return new JOB_STATUS_DETAILS_QUEUED_TYPE();
 			}
 		}
 
@@ -714,8 +704,7 @@ namespace WebReference
 
 			public virtual object CreateInstance()
 			{
-				object instance = new JOB_STATUS_DETAILS_SUSPENDED_TYPE();
-				return instance;
+				return new JOB_STATUS_DETAILS_SUSPENDED_TYPE();
 			}
 		}
 

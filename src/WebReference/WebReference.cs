@@ -34,8 +34,7 @@ namespace WebReference {
 			}
 
 			public virtual object CreateInstance() {
-				object b = new RESOURCE_LIST_DOCFILING_TYPE();
-				return b;
+				return new RESOURCE_LIST_DOCFILING_TYPE();
 			}
 		}
 	}
@@ -123,8 +122,7 @@ namespace WebReference {
 			}
 
 			public virtual object CreateInstance() {
-				object b = new RESOURCE_LIST_ABSTRACT_TYPE();
-				return b;
+				return new RESOURCE_LIST_ABSTRACT_TYPE();
 			}
 		}
 	}
@@ -214,8 +212,7 @@ namespace WebReference {
 			}
 
 			public virtual object CreateInstance() {
-				object b = new RESOURCE_ACCESSPOINT_TYPE();
-				return b;
+				return new RESOURCE_ACCESSPOINT_TYPE();
 			}
 		}
 	}
@@ -253,8 +250,7 @@ namespace WebReference {
 			}
 
 			public virtual object CreateInstance() {
-				object b = new ACCESS_POINT_FTP_TYPE();
-				return b;
+				return new ACCESS_POINT_FTP_TYPE();
 			}
 		}
 	}
@@ -288,8 +284,7 @@ namespace WebReference {
 			}
 
 			public virtual object CreateInstance() {
-				object b = new CREDENTIALS_TYPE();
-				return b;
+				return new CREDENTIALS_TYPE();
 			}
 		}
 	}
@@ -378,8 +373,7 @@ namespace WebReference {
 			}
 
 			public virtual object CreateInstance() {
-				object b = new OPAQUE_DATA_TYPE();
-				return b;
+				return new OPAQUE_DATA_TYPE();
 			}
 		}
 	}
@@ -467,8 +461,7 @@ namespace WebReference {
 			}
 
 			public virtual object CreateInstance() {
-				object b = new CREDENTIALS_BASE_TYPE();
-				return b;
+				return new CREDENTIALS_BASE_TYPE();
 			}
 		}
 	}
@@ -503,8 +496,7 @@ namespace WebReference {
 			}
 
 			public virtual object CreateInstance() {
-				object b = new ACCESS_POINT_MAILTO_TYPE();
-				return b;
+				return new ACCESS_POINT_MAILTO_TYPE();
 			}
 		}
 	}
@@ -590,8 +582,7 @@ namespace WebReference {
 			}
 
 			public virtual object CreateInstance() {
-				object b = new ACCESS_POINT_ABSTRACT_TYPE();
-				return b;
+				return new ACCESS_POINT_ABSTRACT_TYPE();
 			}
 		}
 	}
@@ -625,8 +616,7 @@ namespace WebReference {
 			}
 
 			public virtual object CreateInstance() {
-				object b = new JOB_RESULTS_DOCFILING_TYPE();
-				return b;
+				return new JOB_RESULTS_DOCFILING_TYPE();
 			}
 		}
 	}
@@ -660,8 +650,7 @@ namespace WebReference {
 			}
 
 			public virtual object CreateInstance() {
-				object b = new JOB_RESULTS_PRINT_TYPE();
-				return b;
+				return new JOB_RESULTS_PRINT_TYPE();
 			}
 		}
 	}

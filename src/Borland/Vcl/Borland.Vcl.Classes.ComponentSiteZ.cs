@@ -110,8 +110,7 @@ namespace Borland.Vcl
     }
 
     protected internal object GetService(Type serviceType){
-	object Result = default(object);
-	return Result;
+	return default(object);
     }
 
     object System.IServiceProvider.GetService(Type serviceType){
@@ -198,8 +197,7 @@ namespace Borland.Vcl
 
         public virtual object CreateSite(System.ComponentModel.Component AInstance, System.ComponentModel.Component AOwner)
         {
-            object Result = new TComponentSite(AInstance, AOwner);
-            return Result;
+            return new TComponentSite(AInstance, AOwner);
         }
     }
   }

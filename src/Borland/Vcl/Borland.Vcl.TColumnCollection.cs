@@ -32,8 +32,7 @@ namespace Borland.Vcl
             
             public virtual object CreateCollection(System.MarshalByRefObject AOwner)
             {
-                object result = new TColumnCollection(AOwner);
-                return result;
+                return new TColumnCollection(AOwner);
             }
         }
         
@@ -79,8 +78,7 @@ namespace Borland.Vcl
         /// </returns>
         public TColumnItem Add()
         {
-            TColumnItem result = (base.Add() as TColumnItem);
-            return result;
+            return (base.Add() as TColumnItem);
         }
     }
 }

@@ -34,8 +34,7 @@ namespace Borland.Vcl
         {
             get
             {
-                int result = FCount;
-                return result;
+                return FCount;
             }
         }
         
@@ -44,8 +43,7 @@ namespace Borland.Vcl
         {
             get
             {
-                NewLocation[] result = FNewLocations;
-                return result;
+                return FNewLocations;
             }
         }
         
@@ -143,8 +141,7 @@ namespace Borland.Vcl
             
             public virtual object CreateLocationList()
             {
-                object result = new NewLocationList();
-                return result;
+                return new NewLocationList();
             }
         }
     }

@@ -310,8 +310,7 @@ namespace Borland.Vcl
 
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object obj1 = new TFilePageSetup(AOwner);
-                return obj1;
+                return new TFilePageSetup(AOwner);
             }
         }
 
@@ -555,8 +554,7 @@ namespace Borland.Vcl
 
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object obj1 = new TFileExit(AOwner);
-                return obj1;
+                return new TFileExit(AOwner);
             }
         }
     }
@@ -684,8 +682,7 @@ namespace Borland.Vcl
 
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object obj1 = new TSearchAction(AOwner);
-                return obj1;
+                return new TSearchAction(AOwner);
             }
         }
     }
@@ -998,8 +995,7 @@ namespace Borland.Vcl
 
             public override object CreateInstance(System.ComponentModel.Component AOwner)
             {
-                object obj1 = new TSearchFind(AOwner);
-                return obj1;
+                return new TSearchFind(AOwner);
             }
         }
     }

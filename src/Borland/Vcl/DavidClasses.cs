@@ -156,8 +156,7 @@ namespace Borland.Vcl
 
     public bool ReadBool(String Section, String Ident, bool Default)
     {
-      bool Result = ReadInteger(Section, Ident, Convert.ToInt32(Default)) != 0;
-      return Result;
+      return ReadInteger(Section, Ident, Convert.ToInt32(Default)) != 0;
     }
 
     public void WriteBool(String Section, String Ident, bool Value)
@@ -448,8 +447,7 @@ namespace Borland.Vcl
 
     public override string ReadString(String Section, String Ident, String Default)
     {
-      string Result = FRegIniFile.ReadString(Section, Ident, Default);
-      return Result;
+      return FRegIniFile.ReadString(Section, Ident, Default);
     }
 
     public override Borland.Delphi.TDateTime ReadTime(String Section, String Name, Borland.Delphi.TDateTime Default)

@@ -24,8 +24,7 @@ public class DelphiComponent : Component, IComponentLifecycle, IPersistentOwner 
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TComponentListNexusEvent get_OnFreeNotify() {
-        TComponentListNexusEvent result = FOnFreeNotify;
-        return result;
+        return FOnFreeNotify;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]

@@ -130,20 +130,17 @@ namespace Borland.Vcl
 
 			public virtual object CreateInstance()
 			{
-				object objectResult = new EDatabaseError();
-				return objectResult;
+				return new EDatabaseError();
 			}
 
 			public virtual object CreateInstance(string message)
 			{
-				object objectResult = new EDatabaseError(message);
-				return objectResult;
+				return new EDatabaseError(message);
 			}
 
 			public virtual object CreateInstance(string message, Exception innerException)
 			{
-				object objectResult = new EDatabaseError(message, innerException);
-				return objectResult;
+				return new EDatabaseError(message, innerException);
 			}
 		}
 	}

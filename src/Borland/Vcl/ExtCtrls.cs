@@ -197,8 +197,7 @@ namespace Borland.Vcl {
     
     protected internal int Size {
       get {
-        int resul = FSize;
-        return resul;
+        return FSize;
       }
       set {
         FSize = value;
@@ -207,8 +206,7 @@ namespace Borland.Vcl {
     
     protected internal bool AutoAdded {
       get {
-        bool resul = FAutoAdded;
-        return resul;
+        return FAutoAdded;
       }
       set {
         FAutoAdded = value;
@@ -223,8 +221,7 @@ namespace Borland.Vcl {
     [DefaultValue(TSizeStyle.ssPercent)]
     public TSizeStyle SizeStyle {
       get {
-        TSizeStyle resul = FSizeStyle;
-        return resul;
+        return FSizeStyle;
       }
       set {
         SetSizeStyle(value);
@@ -234,8 +231,7 @@ namespace Borland.Vcl {
     [BrowsableAttribute(true)]
     public double Value {
       get {
-        double resul = FValue;
-        return resul;
+        return FValue;
       }
       set {
         SetValue(value);

@@ -391,8 +391,7 @@ namespace Borland.Vcl
     [TMethod(4u)]
     public static bool SupportsClipboardFormat(TPicture.PictureMetaclass Self, ushort AFormat)
     {
-      bool Result = Borland.Vcl.Units.Graphics.GetClipboardFormats().FindFormat(AFormat) != null;
-      return Result;
+      return Borland.Vcl.Units.Graphics.GetClipboardFormats().FindFormat(AFormat) != null;
     }
 
     #region TPersistent
@@ -455,8 +454,7 @@ namespace Borland.Vcl
     {
       get
       {
-        TBitmap Result = GetBitmap();
-        return Result;
+        return GetBitmap();
       }
       set
       {
@@ -469,8 +467,7 @@ namespace Borland.Vcl
     {
       get
       {
-        TGraphic Result = FGraphic;
-        return Result;
+        return FGraphic;
       }
       set
       {
@@ -483,8 +480,7 @@ namespace Borland.Vcl
     {
       get
       {
-        IChangeNotifier Result = FNotify;
-        return Result;
+        return FNotify;
       }
       set
       {
@@ -497,8 +493,7 @@ namespace Borland.Vcl
     {
       get
       {
-        int Result = GetHeight();
-        return Result;
+        return GetHeight();
       }
     }
 
@@ -507,8 +502,7 @@ namespace Borland.Vcl
     {
       get
       {
-        TIcon Result = GetIcon();
-        return Result;
+        return GetIcon();
       }
       set
       {
@@ -521,8 +515,7 @@ namespace Borland.Vcl
     {
       get
       {
-        TMetafile Result = GetMetafile();
-        return Result;
+        return GetMetafile();
       }
       set
       {
@@ -535,16 +528,14 @@ namespace Borland.Vcl
     {
       get
       {
-        int Result = GetWidth();
-        return Result;
+        return GetWidth();
       }
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TNotifyEvent get_OnChange()
     {
-      TNotifyEvent Result = FOnChange;
-      return Result;
+      return FOnChange;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -574,8 +565,7 @@ namespace Borland.Vcl
     [MethodImpl(MethodImplOptions.Synchronized)]
     public TProgressEvent get_OnProgress()
     {
-      TProgressEvent Result = FOnProgress;
-      return Result;
+      return FOnProgress;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
@@ -964,8 +954,7 @@ namespace Borland.Vcl
 
     protected internal System.ComponentModel.Component GetItems(int Index)
     {
-      System.ComponentModel.Component Result = base[Index] as System.ComponentModel.Component;
-      return Result;
+      return base[Index] as System.ComponentModel.Component;
     }
 
     protected internal void SetItems(int Index, System.ComponentModel.Component AComponent)
@@ -992,38 +981,32 @@ namespace Borland.Vcl
     #endregion
     public int Add(System.ComponentModel.Component AComponent)
     {
-      int Result = base.Add(AComponent);
-      return Result;
+      return base.Add(AComponent);
     }
 
     public System.ComponentModel.Component Extract(System.ComponentModel.Component Item)
     {
-      System.ComponentModel.Component Result = base.Extract(Item) as System.ComponentModel.Component;
-      return Result;
+      return base.Extract(Item) as System.ComponentModel.Component;
     }
 
     public int Remove(System.ComponentModel.Component AComponent)
     {
-      int Result = base.Remove(AComponent);
-      return Result;
+      return base.Remove(AComponent);
     }
 
     public int IndexOf(System.ComponentModel.Component AComponent)
     {
-      int Result = base.IndexOf(AComponent);
-      return Result;
+      return base.IndexOf(AComponent);
     }
 
     public System.ComponentModel.Component First()
     {
-      System.ComponentModel.Component Result = base.First() as System.ComponentModel.Component;
-      return Result;
+      return base.First() as System.ComponentModel.Component;
     }
 
     public System.ComponentModel.Component Last()
     {
-      System.ComponentModel.Component Result = base.Last() as System.ComponentModel.Component;
-      return Result;
+      return base.Last() as System.ComponentModel.Component;
     }
 
     public void Insert(int Index, System.ComponentModel.Component AComponent)

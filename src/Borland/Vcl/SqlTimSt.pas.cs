@@ -256,8 +256,7 @@ namespace Borland.Vcl
 		
 		public static TSQLTimeStamp Parse([In] string AText)
 		{
-			TSQLTimeStamp Result = TSQLTimeStamp.Parse(AText, (IFormatProvider)(null));
-			return Result;
+			return TSQLTimeStamp.Parse(AText, (IFormatProvider)(null));
 		}
 		
 		public static TSQLTimeStamp Parse([In] string AText, [In] IFormatProvider AProvider)
@@ -292,8 +291,7 @@ namespace Borland.Vcl
 		
 		public override string ToString()
 		{
-			string Result = this.ToString((IFormatProvider)(null));
-			return Result;
+			return this.ToString((IFormatProvider)(null));
 		}
 		
 		public string ToString([In] string Format)
@@ -350,33 +348,28 @@ namespace Borland.Vcl
 		
 		public static bool Equals([In] TSQLTimeStamp Left, [In] TSQLTimeStamp Right)
 		{
-			bool Result = Left == Right;
-			return Result;
+			return Left == Right;
 		}
 		
 		public override bool Equals(Object AValue)
 		{
-			bool Result = ((AValue is TSQLTimeStamp) && ((TSQLTimeStamp)(this) == (TSQLTimeStamp)(AValue)));
-			return Result;
+			return ((AValue is TSQLTimeStamp) && ((TSQLTimeStamp)(this) == (TSQLTimeStamp)(AValue)));
 		}
 		
 		public bool IsEmpty()
 		{
-			bool Result = this == TSQLTimeStamp.Empty();
-			return Result;
+			return this == TSQLTimeStamp.Empty();
 		}
 		
 		public static TSQLTimeStamp Empty()
 		{
-			TSQLTimeStamp Result = default(TSQLTimeStamp);
-			return Result;
+			return default(TSQLTimeStamp);
 		}
 		
 		[SpecialName]
 		public static Int64 op_Trunc([In] TSQLTimeStamp Value)
 		{
-			Int64 Result = TDateTime.op_Trunc((TDateTime)(Value));
-			return Result;
+			return TDateTime.op_Trunc((TDateTime)(Value));
 		}
 		
 		public static TSQLTimeStamp operator +(TSQLTimeStamp Left, TSQLTimeStamp Right)
@@ -777,8 +770,7 @@ namespace Borland.Vcl
 		
 		public TypeCode GetTypeCode()
 		{
-			TypeCode Result = TypeCode.Object;
-			return Result;
+			return TypeCode.Object;
 		}
 		
 		public object ToType(Type AType, IFormatProvider AProvider)
@@ -872,8 +864,7 @@ namespace Borland.Vcl
 		
 		public Char ToChar(IFormatProvider AProvider)
 		{
-			Char Result = ToString(AProvider)[unchecked(1 - 1)];
-			return Result;
+			return ToString(AProvider)[unchecked(1 - 1)];
 		}
 		
 		public DateTime ToDateTime(IFormatProvider AProvider)
@@ -908,14 +899,12 @@ namespace Borland.Vcl
 		
 		public Decimal ToDecimal(IFormatProvider AProvider)
 		{
-			Decimal Result = Convert.ToDecimal(this.ToDateTime(AProvider).ToOADate());
-			return Result;
+			return Convert.ToDecimal(this.ToDateTime(AProvider).ToOADate());
 		}
 		
 		public Double ToDouble(IFormatProvider AProvider)
 		{
-			Double Result = Convert.ToDouble(this.ToDateTime(AProvider).ToOADate());
-			return Result;
+			return Convert.ToDouble(this.ToDateTime(AProvider).ToOADate());
 		}
 		
 		public Int16 ToInt16(IFormatProvider AProvider)
@@ -952,8 +941,7 @@ namespace Borland.Vcl
 		
 		public Int64 ToInt64(IFormatProvider AProvider)
 		{
-			Int64 Result = (Int64)(global::System.Math.Round(this.ToDouble(AProvider)));
-			return Result;
+			return (Int64)(global::System.Math.Round(this.ToDouble(AProvider)));
 		}
 		
 		public SByte ToSByte(IFormatProvider AProvider)
@@ -1029,8 +1017,7 @@ namespace Borland.Vcl
 		
 		public UInt64 ToUInt64(IFormatProvider AProvider)
 		{
-			UInt64 Result = Convert.ToUInt64(this.ToDateTime(AProvider));
-			return Result;
+			return Convert.ToUInt64(this.ToDateTime(AProvider));
 		}
 		
 		static TSQLTimeStamp()

@@ -26,8 +26,7 @@ namespace Borland.Vcl
 
 			public override object NewObjectField(System.ComponentModel.Component AOwner)
 			{
-				object result = new TArrayField(AOwner);
-				return result;
+				return new TArrayField(AOwner);
 			}
 
 		}

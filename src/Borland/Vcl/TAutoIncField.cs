@@ -25,8 +25,7 @@ namespace Borland.Vcl
 
 			public override object CreateField(System.ComponentModel.Component AOwner)
 			{
-				object result = new TAutoIncField(AOwner);
-				return result;
+				return new TAutoIncField(AOwner);
 			}
 
 		}

@@ -82,8 +82,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				System.String b = FCustomConstraint;
-				return b;
+				return FCustomConstraint;
 			}
 			[param: In]
 			set
@@ -97,8 +96,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				System.String b = FErrorMessage;
-				return b;
+				return FErrorMessage;
 			}
 			[param: In]
 			set
@@ -112,8 +110,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool b = FFromDictionary;
-				return b;
+				return FFromDictionary;
 			}
 			set
 			{
@@ -126,8 +123,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				System.String b = FImportedConstraint;
-				return b;
+				return FImportedConstraint;
 			}
 			[param: In]
 			set
@@ -152,8 +148,7 @@ namespace Borland.Vcl
 			}
 			public override object CreateItem(TCollection Collection)
 			{
-				object result = new TCheckConstraint(Collection);
-				return result;
+				return new TCheckConstraint(Collection);
 			}
 		}
 	}

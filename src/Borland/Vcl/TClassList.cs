@@ -10,42 +10,35 @@ namespace Borland.Vcl;
 public class TClassList : TList {
     [return: TAliasType(typeof(ClassReference))]
     protected internal ClassReference GetItems(int Index) {
-        ClassReference Result = Borland.Delphi.Units.System.MetaclassOf(base[Index]);
-        return Result;
+        return Borland.Delphi.Units.System.MetaclassOf(base[Index]);
     }
 
     protected internal void SetItems(int Index, [TAliasType(typeof(ClassReference))] ClassReference AClass) => base[Index] = AClass;
     public int Add([TAliasType(typeof(ClassReference))] ClassReference AClass) {
-        int Result = base.Add(AClass);
-        return Result;
+        return base.Add(AClass);
     }
 
     [return: TAliasType(typeof(ClassReference))]
     public ClassReference Extract([TAliasType(typeof(ClassReference))] ClassReference Item) {
-        ClassReference Result = Borland.Delphi.Units.System.MetaclassOf(base.Extract(Item));
-        return Result;
+        return Borland.Delphi.Units.System.MetaclassOf(base.Extract(Item));
     }
 
     public int Remove([TAliasType(typeof(ClassReference))] ClassReference AClass) {
-        int Result = base.Remove(AClass);
-        return Result;
+        return base.Remove(AClass);
     }
 
     public int IndexOf([TAliasType(typeof(ClassReference))] ClassReference AClass) {
-        int Result = base.IndexOf(AClass);
-        return Result;
+        return base.IndexOf(AClass);
     }
 
     [return: TAliasType(typeof(ClassReference))]
     public ClassReference First() {
-        ClassReference Result = Borland.Delphi.Units.System.MetaclassOf(base.First());
-        return Result;
+        return Borland.Delphi.Units.System.MetaclassOf(base.First());
     }
 
     [return: TAliasType(typeof(ClassReference))]
     public ClassReference Last() {
-        ClassReference Result = Borland.Delphi.Units.System.MetaclassOf(base.Last());
-        return Result;
+        return Borland.Delphi.Units.System.MetaclassOf(base.Last());
     }
 
     public void Insert(int Index, [TAliasType(typeof(ClassReference))] ClassReference AClass) => base.Insert(Index, AClass);

@@ -21,8 +21,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TCanvas result = base.Canvas;
-				return result;
+				return base.Canvas;
 			}
 		}
 
@@ -32,8 +31,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TAlign result = base.Align;
-				return result;
+				return base.Align;
 			}
 			set
 			{
@@ -45,8 +43,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TAnchors result = base.Anchors;
-				return result;
+				return base.Anchors;
 			}
 			set
 			{
@@ -56,8 +53,7 @@ namespace Borland.Vcl
 
 		public new bool stored_Anchors()
 		{
-			bool result = base.stored_Anchors();
-			return result;
+			return base.stored_Anchors();
 		}
 
 		[DefaultValue((short) -1)]
@@ -66,8 +62,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool result = base.AutoDock;
-				return result;
+				return base.AutoDock;
 			}
 			set
 			{
@@ -81,8 +76,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool result = base.AutoDrag;
-				return result;
+				return base.AutoDrag;
 			}
 			set
 			{
@@ -96,8 +90,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool result = base.AutoSize;
-				return result;
+				return base.AutoSize;
 			}
 			set
 			{
@@ -111,8 +104,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TBevelEdges result = base.BevelEdges;
-				return result;
+				return base.BevelEdges;
 			}
 			[param: In]
 			set
@@ -127,8 +119,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TBevelCut result = base.BevelInner;
-				return result;
+				return base.BevelInner;
 			}
 			[param: In]
 			set
@@ -143,8 +134,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TBevelCut result = base.BevelOuter;
-				return result;
+				return base.BevelOuter;
 			}
 			[param: In]
 			set
@@ -159,8 +149,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TBevelKind result = base.BevelKind;
-				return result;
+				return base.BevelKind;
 			}
 			[param: In]
 			set
@@ -175,8 +164,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TBevelWidth result = base.BevelWidth;
-				return result;
+				return base.BevelWidth;
 			}
 			[param: In]
 			set
@@ -191,8 +179,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TBorderWidth result = base.BorderWidth;
-				return result;
+				return base.BorderWidth;
 			}
 			set
 			{
@@ -204,8 +191,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TColor result = base.Color;
-				return result;
+				return base.Color;
 			}
 			set
 			{
@@ -215,8 +201,7 @@ namespace Borland.Vcl
 
 		public new bool stored_Color()
 		{
-			bool result = base.stored_Color();
-			return result;
+			return base.stored_Color();
 		}
 
 		[Browsable(true)]
@@ -224,8 +209,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TSizeConstraints result = base.Constraints;
-				return result;
+				return base.Constraints;
 			}
 			[param: In]
 			set
@@ -240,8 +224,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TCornerEdge result = base.CornerEdge;
-				return result;
+				return base.CornerEdge;
 			}
 			set
 			{
@@ -255,8 +238,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool result = base.DockSite;
-				return result;
+				return base.DockSite;
 			}
 			set
 			{
@@ -270,8 +252,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TCursor result = base.DragCursor;
-				return result;
+				return base.DragCursor;
 			}
 			set
 			{
@@ -285,8 +266,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TDragKind result = base.DragKind;
-				return result;
+				return base.DragKind;
 			}
 			set
 			{
@@ -300,8 +280,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TDragMode result = base.DragMode;
-				return result;
+				return base.DragMode;
 			}
 			set
 			{
@@ -315,8 +294,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TBandDrawingStyle result = base.DrawingStyle;
-				return result;
+				return base.DrawingStyle;
 			}
 			[param: In]
 			set
@@ -329,8 +307,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool result = base.Enabled;
-				return result;
+				return base.Enabled;
 			}
 			set
 			{
@@ -340,8 +317,7 @@ namespace Borland.Vcl
 
 		public new bool stored_Enabled()
 		{
-			bool result = base.stored_Enabled();
-			return result;
+			return base.stored_Enabled();
 		}
 
 		[DefaultValue((short) 1)]
@@ -350,8 +326,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TGradientDirection result = base.GradientDirection;
-				return result;
+				return base.GradientDirection;
 			}
 			set
 			{
@@ -363,8 +338,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TColor result = base.GradientEndColor;
-				return result;
+				return base.GradientEndColor;
 			}
 			set
 			{
@@ -374,8 +348,7 @@ namespace Borland.Vcl
 
 		public new bool stored_GradientEndColor()
 		{
-			bool result = base.stored_GradientEndColor();
-			return result;
+			return base.stored_GradientEndColor();
 		}
 
 		[Browsable(true)]
@@ -384,8 +357,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TColor result = base.GradientStartColor;
-				return result;
+				return base.GradientStartColor;
 			}
 			set
 			{
@@ -399,8 +371,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool result = base.ParentBackground;
-				return result;
+				return base.ParentBackground;
 			}
 			set
 			{
@@ -414,8 +385,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool result = base.ParentColor;
-				return result;
+				return base.ParentColor;
 			}
 			set
 			{
@@ -429,8 +399,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool result = base.ParentCtl3D;
-				return result;
+				return base.ParentCtl3D;
 			}
 			set
 			{
@@ -444,8 +413,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool result = base.ParentFont;
-				return result;
+				return base.ParentFont;
 			}
 			set
 			{
@@ -459,8 +427,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool result = base.ParentShowHint;
-				return result;
+				return base.ParentShowHint;
 			}
 			set
 			{
@@ -473,8 +440,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TPicture result = base.Picture;
-				return result;
+				return base.Picture;
 			}
 			[param: In]
 			set
@@ -488,8 +454,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TPopupMenu result = base.PopupMenu;
-				return result;
+				return base.PopupMenu;
 			}
 			set
 			{
@@ -503,8 +468,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TRowSize result = base.RowSize;
-				return result;
+				return base.RowSize;
 			}
 			set
 			{
@@ -518,8 +482,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool result = base.RowSnap;
-				return result;
+				return base.RowSnap;
 			}
 			set
 			{
@@ -531,8 +494,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool result = base.ShowHint;
-				return result;
+				return base.ShowHint;
 			}
 			set
 			{
@@ -542,8 +504,7 @@ namespace Borland.Vcl
 
 		public new bool stored_ShowHint()
 		{
-			bool result = base.stored_ShowHint();
-			return result;
+			return base.stored_ShowHint();
 		}
 
 		[DefaultValue((short) -1)]
@@ -552,8 +513,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TTabOrder result = base.TabOrder;
-				return result;
+				return base.TabOrder;
 			}
 			set
 			{
@@ -567,8 +527,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool result = base.TabStop;
-				return result;
+				return base.TabStop;
 			}
 			set
 			{
@@ -580,8 +539,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool result = base.Visible;
-				return result;
+				return base.Visible;
 			}
 			set
 			{
@@ -591,15 +549,13 @@ namespace Borland.Vcl
 
 		public new bool stored_Visible()
 		{
-			bool result = base.stored_Visible();
-			return result;
+			return base.stored_Visible();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TAlignInsertBeforeEvent get_OnAlignInsertBefore()
 		{
-			TAlignInsertBeforeEvent result = base.get_OnAlignInsertBefore();
-			return result;
+			return base.get_OnAlignInsertBefore();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -625,8 +581,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TAlignPositionEvent get_OnAlignPosition()
 		{
-			TAlignPositionEvent result = base.get_OnAlignPosition();
-			return result;
+			return base.get_OnAlignPosition();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -652,8 +607,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TBandDragEvent get_OnBandDrag()
 		{
-			TBandDragEvent result = base.get_OnBandDrag();
-			return result;
+			return base.get_OnBandDrag();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -679,8 +633,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TBandInfoEvent get_OnBandInfo()
 		{
-			TBandInfoEvent result = base.get_OnBandInfo();
-			return result;
+			return base.get_OnBandInfo();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -706,8 +659,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TBandMoveEvent get_OnBandMove()
 		{
-			TBandMoveEvent result = base.get_OnBandMove();
-			return result;
+			return base.get_OnBandMove();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -733,8 +685,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TBandPaintEvent get_OnBandPaint()
 		{
-			TBandPaintEvent result = base.get_OnBandPaint();
-			return result;
+			return base.get_OnBandPaint();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -760,8 +711,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TBeginBandMoveEvent get_OnBeginBandMove()
 		{
-			TBeginBandMoveEvent result = base.get_OnBeginBandMove();
-			return result;
+			return base.get_OnBeginBandMove();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -787,8 +737,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TEndBandMoveEvent get_OnEndBandMove()
 		{
-			TEndBandMoveEvent result = base.get_OnEndBandMove();
-			return result;
+			return base.get_OnEndBandMove();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -814,8 +763,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TCanResizeEvent get_OnCanResize()
 		{
-			TCanResizeEvent result = base.get_OnCanResize();
-			return result;
+			return base.get_OnCanResize();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -841,8 +789,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnClick()
 		{
-			TNotifyEvent result = base.get_OnClick();
-			return result;
+			return base.get_OnClick();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -868,15 +815,13 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new bool stored_OnClick()
 		{
-			bool result = base.stored_OnClick();
-			return result;
+			return base.stored_OnClick();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TConstrainedResizeEvent get_OnConstrainedResize()
 		{
-			TConstrainedResizeEvent result = base.get_OnConstrainedResize();
-			return result;
+			return base.get_OnConstrainedResize();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -902,8 +847,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TContextPopupEvent get_OnContextPopup()
 		{
-			TContextPopupEvent result = base.get_OnContextPopup();
-			return result;
+			return base.get_OnContextPopup();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -929,8 +873,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TDockDropEvent get_OnDockDrop()
 		{
-			TDockDropEvent result = base.get_OnDockDrop();
-			return result;
+			return base.get_OnDockDrop();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -956,8 +899,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TDockOverEvent get_OnDockOver()
 		{
-			TDockOverEvent result = base.get_OnDockOver();
-			return result;
+			return base.get_OnDockOver();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -983,8 +925,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnDblClick()
 		{
-			TNotifyEvent result = base.get_OnDblClick();
-			return result;
+			return base.get_OnDblClick();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1010,8 +951,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TDragDropEvent get_OnDragDrop()
 		{
-			TDragDropEvent result = base.get_OnDragDrop();
-			return result;
+			return base.get_OnDragDrop();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1037,8 +977,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TDragOverEvent get_OnDragOver()
 		{
-			TDragOverEvent result = base.get_OnDragOver();
-			return result;
+			return base.get_OnDragOver();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1064,8 +1003,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TEndDragEvent get_OnEndDock()
 		{
-			TEndDragEvent result = base.get_OnEndDock();
-			return result;
+			return base.get_OnEndDock();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1091,8 +1029,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TEndDragEvent get_OnEndDrag()
 		{
-			TEndDragEvent result = base.get_OnEndDrag();
-			return result;
+			return base.get_OnEndDrag();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1118,8 +1055,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnEnter()
 		{
-			TNotifyEvent result = base.get_OnEnter();
-			return result;
+			return base.get_OnEnter();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1145,8 +1081,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnExit()
 		{
-			TNotifyEvent result = base.get_OnExit();
-			return result;
+			return base.get_OnExit();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1172,8 +1107,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TGetSiteInfoEvent get_OnGetSiteInfo()
 		{
-			TGetSiteInfoEvent result = base.get_OnGetSiteInfo();
-			return result;
+			return base.get_OnGetSiteInfo();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1199,8 +1133,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TMouseActivateEvent get_OnMouseActivate()
 		{
-			TMouseActivateEvent result = base.get_OnMouseActivate();
-			return result;
+			return base.get_OnMouseActivate();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1226,8 +1159,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TMouseEvent get_OnMouseDown()
 		{
-			TMouseEvent result = base.get_OnMouseDown();
-			return result;
+			return base.get_OnMouseDown();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1253,8 +1185,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnMouseEnter()
 		{
-			TNotifyEvent result = base.get_OnMouseEnter();
-			return result;
+			return base.get_OnMouseEnter();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1280,8 +1211,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnMouseLeave()
 		{
-			TNotifyEvent result = base.get_OnMouseLeave();
-			return result;
+			return base.get_OnMouseLeave();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1307,8 +1237,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TMouseMoveEvent get_OnMouseMove()
 		{
-			TMouseMoveEvent result = base.get_OnMouseMove();
-			return result;
+			return base.get_OnMouseMove();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1334,8 +1263,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TMouseEvent get_OnMouseUp()
 		{
-			TMouseEvent result = base.get_OnMouseUp();
-			return result;
+			return base.get_OnMouseUp();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1361,8 +1289,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnPaint()
 		{
-			TNotifyEvent result = base.get_OnPaint();
-			return result;
+			return base.get_OnPaint();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1388,8 +1315,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TNotifyEvent get_OnResize()
 		{
-			TNotifyEvent result = base.get_OnResize();
-			return result;
+			return base.get_OnResize();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1415,8 +1341,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TStartDockEvent get_OnStartDock()
 		{
-			TStartDockEvent result = base.get_OnStartDock();
-			return result;
+			return base.get_OnStartDock();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1442,8 +1367,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TStartDragEvent get_OnStartDrag()
 		{
-			TStartDragEvent result = base.get_OnStartDrag();
-			return result;
+			return base.get_OnStartDrag();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1469,8 +1393,7 @@ namespace Borland.Vcl
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public new TUnDockEvent get_OnUnDock()
 		{
-			TUnDockEvent result = base.get_OnUnDock();
-			return result;
+			return base.get_OnUnDock();
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -1523,8 +1446,7 @@ namespace Borland.Vcl
 
 			public override object CreateInstance(Component AOwner)
 			{
-				object result = new TControlBar(AOwner);
-				return result;
+				return new TControlBar(AOwner);
 			}
 		}
 	}

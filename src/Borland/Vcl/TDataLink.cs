@@ -49,8 +49,7 @@ namespace Borland.Vcl
 
 			public virtual object CreateDataLink()
 			{
-				object obj = new TDataLink();
-				return obj;
+				return new TDataLink();
 			}
 		}
 
@@ -317,20 +316,17 @@ namespace Borland.Vcl
 
 		protected internal virtual bool GetBOF()
 		{
-			bool bof = this.DataSet.Bof;
-			return bof;
+			return this.DataSet.Bof;
 		}
 
 		protected internal virtual int GetBufferCount()
 		{
-			int fBufferCount = this.FBufferCount;
-			return fBufferCount;
+			return this.FBufferCount;
 		}
 
 		protected internal virtual bool GetEOF()
 		{
-			bool eof = this.DataSet.Eof;
-			return eof;
+			return this.DataSet.Eof;
 		}
 
 		protected internal virtual int GetRecordCount()
@@ -359,8 +355,7 @@ namespace Borland.Vcl
 
 		protected internal virtual int MoveBy(int Distance)
 		{
-			int num = this.DataSet.MoveBy(Distance);
-			return num;
+			return this.DataSet.MoveBy(Distance);
 		}
 
 		protected internal virtual void RecordChanged(TField Field)
@@ -401,8 +396,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool fVisualControl = this.FVisualControl;
-				return fVisualControl;
+				return this.FVisualControl;
 			}
 			set
 			{
@@ -436,8 +430,7 @@ namespace Borland.Vcl
 			{
 				this.DataSource.Edit();
 			}
-			bool fEditing = this.FEditing;
-			return fEditing;
+			return this.FEditing;
 		}
 
 		public virtual bool ExecuteAction(TBasicAction Action)
@@ -489,8 +482,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool fActive = this.FActive;
-				return fActive;
+				return this.FActive;
 			}
 		}
 
@@ -499,8 +491,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				int activeRecord = this.GetActiveRecord();
-				return activeRecord;
+				return this.GetActiveRecord();
 			}
 			set
 			{
@@ -514,8 +505,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool bOF = this.GetBOF();
-				return bOF;
+				return this.GetBOF();
 			}
 		}
 
@@ -524,8 +514,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				int fBufferCount = this.FBufferCount;
-				return fBufferCount;
+				return this.FBufferCount;
 			}
 			set
 			{
@@ -539,8 +528,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TDataSet dataSet = this.GetDataSet();
-				return dataSet;
+				return this.GetDataSet();
 			}
 		}
 
@@ -549,8 +537,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TDataSource fDataSource = this.FDataSource;
-				return fDataSource;
+				return this.FDataSource;
 			}
 			set
 			{
@@ -564,8 +551,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool fDataSourceFixed = this.FDataSourceFixed;
-				return fDataSourceFixed;
+				return this.FDataSourceFixed;
 			}
 			set
 			{
@@ -579,8 +565,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool fEditing = this.FEditing;
-				return fEditing;
+				return this.FEditing;
 			}
 		}
 
@@ -589,8 +574,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool eOF = this.GetEOF();
-				return eOF;
+				return this.GetEOF();
 			}
 		}
 
@@ -599,8 +583,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool fReadOnly = this.FReadOnly;
-				return fReadOnly;
+				return this.FReadOnly;
 			}
 			set
 			{
@@ -614,8 +597,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				int recordCount = this.GetRecordCount();
-				return recordCount;
+				return this.GetRecordCount();
 			}
 		}
 
@@ -645,14 +627,12 @@ namespace Borland.Vcl
 
 		protected internal virtual MarshalByRefObject GetOwner()
 		{
-			MarshalByRefObject owner = TPersistentHelper.GetOwner(this);
-			return owner;
+			return TPersistentHelper.GetOwner(this);
 		}
 
 		MarshalByRefObject IPersistentOwner.GetOwner()
 		{
-			MarshalByRefObject owner = this.GetOwner();
-			return owner;
+			return this.GetOwner();
 		}
 
 		public virtual void Assign(MarshalByRefObject Source)
@@ -663,14 +643,12 @@ namespace Borland.Vcl
 
 		public virtual string GetNamePath()
 		{
-			string namePath = TPersistentHelper.GetNamePath(this);
-			return namePath;
+			return TPersistentHelper.GetNamePath(this);
 		}
 
 		public virtual IDesignerNotify GetRootDesigner()
 		{
-			IDesignerNotify rootDesigner = TPersistentHelper.GetRootDesigner(this);
-			return rootDesigner;
+			return TPersistentHelper.GetRootDesigner(this);
 		}
 
 		public void Free()
@@ -682,64 +660,55 @@ namespace Borland.Vcl
 		[return: TAliasType(typeof(ClassReference))]
 		public ClassReference ClassType()
 		{
-			ClassReference mVar = TObjectHelper.ClassType(this);
-			return mVar;
+			return TObjectHelper.ClassType(this);
 		}
 
 		[TMethod(TMethodKind.Fields)]
 		public static string ClassName(TDataLink.DataLinkFactory Self)
 		{
-			string str = TObjectHelper.ClassName(Self);
-			return str;
+			return TObjectHelper.ClassName(Self);
 		}
 
 		[TMethod(TMethodKind.Fields)]
 		public static bool ClassNameIs(TDataLink.DataLinkFactory Self, [In] string Name)
 		{
-			bool className = TObjectHelper.ClassNameIs(Self, Name);
-			return className;
+			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 
 		[TMethod(TMethodKind.Fields)]
 		[return: TAliasType(typeof(ClassReference))]
 		public static ClassReference ClassParent(TDataLink.DataLinkFactory Self)
 		{
-			ClassReference mVar = TObjectHelper.ClassParent(Self);
-			return mVar;
+			return TObjectHelper.ClassParent(Self);
 		}
 
 		[TMethod(TMethodKind.Fields)]
 		public static Type ClassInfo(TDataLink.DataLinkFactory Self)
 		{
-			Type type = TObjectHelper.ClassInfo(Self);
-			return type;
+			return TObjectHelper.ClassInfo(Self);
 		}
 
 		[TMethod(TMethodKind.Fields)]
 		public static bool InheritsFrom(TDataLink.DataLinkFactory Self, ClassReference AClass)
 		{
-			bool b = TObjectHelper.InheritsFrom(Self, AClass);
-			return b;
+			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
 
 		[TMethod(TMethodKind.Fields)]
 		public static MemberInfo MethodAddress(TDataLink.DataLinkFactory Self, [In] string AName)
 		{
-			MemberInfo memberInfo = TObjectHelper.MethodAddress(Self, AName);
-			return memberInfo;
+			return TObjectHelper.MethodAddress(Self, AName);
 		}
 
 		[TMethod(TMethodKind.Fields)]
 		public static string MethodName(TDataLink.DataLinkFactory Self, MemberInfo ACode)
 		{
-			string str = TObjectHelper.MethodName(Self, ACode);
-			return str;
+			return TObjectHelper.MethodName(Self, ACode);
 		}
 
 		public object FieldAddress([In] string AName)
 		{
-			object obj = TObjectHelper.FieldAddress(this, AName);
-			return obj;
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 
 		public void Dispatch(ref object Message)

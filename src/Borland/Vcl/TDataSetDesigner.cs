@@ -56,8 +56,7 @@ namespace Borland.Vcl {
     [BrowsableAttribute(false)]
     public TDataSet DataSet {
       get {
-        TDataSet _Temp1 = FDataSet;
-        return _Temp1;
+        return FDataSet;
       }
     }
 
@@ -73,8 +72,7 @@ namespace Borland.Vcl {
       }
 
       public virtual object NewDataSetDesigner(TDataSet DataSet) {
-        object Result = new TDataSetDesigner(DataSet);
-        return Result;
+        return new TDataSetDesigner(DataSet);
       }
       static DataSetDesignerFactory() {
         Instance = new TDataSetDesigner.DataSetDesignerFactory();

@@ -27,8 +27,7 @@ namespace Borland.Vcl
 
 			public override object CreateField(System.ComponentModel.Component AOwner)
 			{
-				object result = new TDateTimeField(AOwner);
-				return result;
+				return new TDateTimeField(AOwner);
 			}
 
 		}

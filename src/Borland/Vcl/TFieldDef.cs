@@ -81,13 +81,11 @@ namespace Borland.Vcl {
     }
 
     internal TFieldDef GetParentDef() {
-      TFieldDef Result = (Collection as TFieldDefs).ParentDef;
-      return Result;
+      return (Collection as TFieldDefs).ParentDef;
     }
 
     internal bool GetRequired() {
-      bool Result = (Attributes & TFieldAttributes.faRequired) != 0;
-      return Result;
+      return (Attributes & TFieldAttributes.faRequired) != 0;
     }
 
     internal int GetSize() {
@@ -155,8 +153,7 @@ namespace Borland.Vcl {
     }
 
     public TFieldDef AddChild() {
-      TFieldDef Result = get_ChildDefs().AddFieldDef();
-      return Result;
+      return get_ChildDefs().AddFieldDef();
     }
 
     public override void Assign(System.MarshalByRefObject Source) {
@@ -230,8 +227,7 @@ namespace Borland.Vcl {
     }
 
     public bool HasChildDefs() {
-      bool Result = (FChildDefs != null)  && (FChildDefs.Count > 0) ;
-      return Result;
+      return (FChildDefs != null)  && (FChildDefs.Count > 0) ;
     }
     [CLSCompliantAttribute(false), ComVisibleAttribute(false)]
     public class FieldDefFactory : TNamedItem.NamedItemMetaclass {
@@ -243,13 +239,11 @@ namespace Borland.Vcl {
       }
 
       public virtual object NewFieldDef(TFieldDefs Owner, [In] string Name, TFieldType DataType, int Size, bool Required, int FieldNo) {
-        object Result = new TFieldDef(Owner, Name, DataType, Size, Required, FieldNo);
-        return Result;
+        return new TFieldDef(Owner, Name, DataType, Size, Required, FieldNo);
       }
 
       public override object NewFieldDefInCollection(TCollection Collection) {
-        object Result = new TFieldDef(Collection);
-        return Result;
+        return new TFieldDef(Collection);
       }
       static FieldDefFactory() {
         Instance = new TFieldDef.FieldDefFactory();
@@ -258,13 +252,11 @@ namespace Borland.Vcl {
     }
 
     public bool stored_FieldNo() {
-      bool Result = false;
-      return Result;
+      return false;
     }
 
     public int get_FieldNo() {
-      int Result = GetFieldNo();
-      return Result;
+      return GetFieldNo();
     }
 
     public void set_FieldNo(int Value) {
@@ -272,13 +264,11 @@ namespace Borland.Vcl {
     }
 
     public bool stored_ChildDefs() {
-      bool Result = HasChildDefs();
-      return Result;
+      return HasChildDefs();
     }
 
     public TFieldDefs get_ChildDefs() {
-      TFieldDefs Result = GetChildDefs();
-      return Result;
+      return GetChildDefs();
     }
 
     public void set_ChildDefs(TFieldDefs Value) {
@@ -288,22 +278,19 @@ namespace Borland.Vcl {
     public TField.FieldClass FieldClass {
       [return: TAliasType(typeof(TField.FieldClass))]
       get {
-        TField.FieldClass Result = GetFieldClass();
-        return Result;
+        return GetFieldClass();
       }
     }
     [BrowsableAttribute(false)]
     public TFieldDef ParentDef {
       get {
-        TFieldDef Result = GetParentDef();
-        return Result;
+        return GetParentDef();
       }
     }
     [BrowsableAttribute(false)]
     public bool Required {
       get {
-        bool Result = GetRequired();
-        return Result;
+        return GetRequired();
       }
       set {
         SetRequired(value);
@@ -312,8 +299,7 @@ namespace Borland.Vcl {
     [BrowsableAttribute(true), DefaultValueAttribute((short)0)]
     public TFieldAttributes Attributes {
       get {
-        TFieldAttributes _Temp1 = FAttributes;
-        return _Temp1;
+        return FAttributes;
       }
       set {
         SetAttributes(value);
@@ -322,8 +308,7 @@ namespace Borland.Vcl {
     [BrowsableAttribute(true), DefaultValueAttribute((short)0)]
     public TFieldType DataType {
       get {
-        TFieldType Result = FDataType;
-        return Result;
+        return FDataType;
       }
       set {
         SetDataType(value);
@@ -332,8 +317,7 @@ namespace Borland.Vcl {
     [BrowsableAttribute(false)]
     public bool InternalCalcField {
       get {
-        bool Result = FInternalCalcField;
-        return Result;
+        return FInternalCalcField;
       }
       set {
         FInternalCalcField = value;
@@ -342,8 +326,7 @@ namespace Borland.Vcl {
     [BrowsableAttribute(true), DefaultValueAttribute(0)]
     public int Precision {
       get {
-        int Result = FPrecision;
-        return Result;
+        return FPrecision;
       }
       set {
         SetPrecision(value);
@@ -352,8 +335,7 @@ namespace Borland.Vcl {
     [BrowsableAttribute(true), DefaultValueAttribute(0)]
     public int Size {
       get {
-        int Result = GetSize();
-        return Result;
+        return GetSize();
       }
       set {
         SetSize(value);

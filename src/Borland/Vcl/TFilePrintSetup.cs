@@ -34,8 +34,7 @@ namespace Borland.Vcl
 			}
 			public override object CreateInstance([In] Component AOwner)
 			{
-				object Result = new TFilePrintSetup(AOwner);
-				return Result;
+				return new TFilePrintSetup(AOwner);
 			}
 		}
 
@@ -46,15 +45,13 @@ namespace Borland.Vcl
 
 		internal TPrinterSetupDialog GetDialog()
 		{
-			TPrinterSetupDialog Result = FDialog as TPrinterSetupDialog;
-			return Result;
+			return FDialog as TPrinterSetupDialog;
 		}
 
 		[return: TAliasType(typeof(Borland.Vcl.TCommonDialog.DialogClass))]
 		protected internal override Borland.Vcl.TCommonDialog.DialogClass GetDialogClass()
 		{
-			TCommonDialog.DialogClass Result = TPrinterSetupDialog.PrinterSetupDialogClass.Instance;
-			return Result;
+			return TPrinterSetupDialog.PrinterSetupDialogClass.Instance;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -207,8 +204,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string Result = base.Caption;
-				return Result;
+				return base.Caption;
 			}
 			[param: In]
 			set
@@ -223,8 +219,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TPrinterSetupDialog Result = GetDialog();
-				return Result;
+				return GetDialog();
 			}
 		}
 
@@ -234,8 +229,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool Result = base.Enabled;
-				return Result;
+				return base.Enabled;
 			}
 			set
 			{
@@ -250,8 +244,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				THelpContext Result = base.HelpContext;
-				return Result;
+				return base.HelpContext;
 			}
 			set
 			{
@@ -265,8 +258,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string Result = base.HelpKeyword;
-				return Result;
+				return base.HelpKeyword;
 			}
 			[param: In]
 			set
@@ -282,8 +274,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				THelpType Result = base.HelpType;
-				return Result;
+				return base.HelpType;
 			}
 			set
 			{
@@ -297,8 +288,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string Result = base.Hint;
-				return Result;
+				return base.Hint;
 			}
 			[param: In]
 			set
@@ -322,8 +312,7 @@ namespace Borland.Vcl
 			[return: TImageIndex]
 			get
 			{
-				int Result = base.ImageIndex;
-				return Result;
+				return base.ImageIndex;
 			}
 		}
 
@@ -333,8 +322,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TShortCut Result = base.ShortCut;
-				return Result;
+				return base.ShortCut;
 			}
 			set
 			{
@@ -346,8 +334,7 @@ namespace Borland.Vcl
 		[SpecialName]
 		public TShortCutList get_SecondaryShortCuts()
 		{
-			TShortCutList Result = base.SecondaryShortCuts;
-			return Result;
+			return base.SecondaryShortCuts;
 		}
 
 		[SpecialName]
@@ -359,8 +346,7 @@ namespace Borland.Vcl
 
 		public bool stored_SecondaryShortCuts()
 		{
-			bool Result = base.stored_SecondaryShortCuts();
-			return Result;
+			return base.stored_SecondaryShortCuts();
 		}
 
 		[DefaultValue((short)(-1))]
@@ -369,8 +355,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool Result = base.Visible;
-				return Result;
+				return base.Visible;
 			}
 			set
 			{

@@ -34,8 +34,7 @@ namespace Borland.Vcl
 			}
 			public override object CreateInstance([In] Component AOwner)
 			{
-				object Result = new TFileSaveAs(AOwner);
-				return Result;
+				return new TFileSaveAs(AOwner);
 			}
 		}
 
@@ -47,15 +46,13 @@ namespace Borland.Vcl
 
 		internal TSaveDialog GetSaveDialog()
 		{
-			TSaveDialog Result = FDialog as TSaveDialog;
-			return Result;
+			return FDialog as TSaveDialog;
 		}
 
 		[return: TAliasType(typeof(Borland.Vcl.TCommonDialog.DialogClass))]
 		protected internal override Borland.Vcl.TCommonDialog.DialogClass GetDialogClass()
 		{
-			TCommonDialog.DialogClass Result = TSaveDialog.SaveDialogClass.Instance;
-			return Result;
+			return TSaveDialog.SaveDialogClass.Instance;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -208,8 +205,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string Result = base.Caption;
-				return Result;
+				return base.Caption;
 			}
 			[param: In]
 			set
@@ -224,8 +220,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TSaveDialog Result = GetSaveDialog();
-				return Result;
+				return GetSaveDialog();
 			}
 		}
 
@@ -235,8 +230,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool Result = base.Enabled;
-				return Result;
+				return base.Enabled;
 			}
 			set
 			{
@@ -251,8 +245,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				THelpContext Result = base.HelpContext;
-				return Result;
+				return base.HelpContext;
 			}
 			set
 			{
@@ -266,8 +259,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				string Result = base.Hint;
-				return Result;
+				return base.Hint;
 			}
 			[param: In]
 			set
@@ -291,8 +283,7 @@ namespace Borland.Vcl
 			[return: TImageIndex]
 			get
 			{
-				int Result = base.ImageIndex;
-				return Result;
+				return base.ImageIndex;
 			}
 		}
 
@@ -302,8 +293,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TShortCut Result = base.ShortCut;
-				return Result;
+				return base.ShortCut;
 			}
 			set
 			{
@@ -315,8 +305,7 @@ namespace Borland.Vcl
 		[SpecialName]
 		public TShortCutList get_SecondaryShortCuts()
 		{
-			TShortCutList Result = base.SecondaryShortCuts;
-			return Result;
+			return base.SecondaryShortCuts;
 		}
 
 		[SpecialName]
@@ -328,8 +317,7 @@ namespace Borland.Vcl
 
 		public bool stored_SecondaryShortCuts()
 		{
-			bool Result = base.stored_SecondaryShortCuts();
-			return Result;
+			return base.stored_SecondaryShortCuts();
 		}
 
 		[DefaultValue((short)(-1))]
@@ -338,8 +326,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool Result = base.Visible;
-				return Result;
+				return base.Visible;
 			}
 			set
 			{

@@ -35,8 +35,7 @@ namespace Borland.Vcl
 
 			public virtual object CreateFlatList(TDataSet ADataSet)
 			{
-				object obj = Activator.CreateInstance(typeof(TFlatList), new object[] { ADataSet });
-				return obj;
+				return Activator.CreateInstance(typeof(TFlatList), new object[] { ADataSet });
 			}
 		}
 
@@ -82,22 +81,19 @@ namespace Borland.Vcl
 			{
 				this.Update();
 			}
-			int count = base.GetCount();
-			return count;
+			return base.GetCount();
 		}
 
 		protected internal virtual bool GetUpdated()
 		{
-			bool fUpdated = this.FUpdated;
-			return fUpdated;
+			return this.FUpdated;
 		}
 
 		protected internal bool Updated
 		{
 			get
 			{
-				bool b = this.GetUpdated();
-				return b;
+				return this.GetUpdated();
 			}
 			set
 			{
@@ -110,8 +106,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				bool fLocked = this.FLocked;
-				return fLocked;
+				return this.FLocked;
 			}
 			set
 			{
@@ -153,8 +148,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TDataSet fDataSet = this.FDataSet;
-				return fDataSet;
+				return this.FDataSet;
 			}
 		}
 

@@ -36,8 +36,7 @@ namespace Borland.Vcl
 
 			public override object CreateField(System.ComponentModel.Component AOwner)
 			{
-				object result = new TGuidField(AOwner);
-				return result;
+				return new TGuidField(AOwner);
 			}
 
 		}

@@ -44,13 +44,11 @@ namespace Borland.Vcl {
       }
 
       public virtual object NewLookupList() {
-        object Result = new TLookupList();
-        return Result;
+        return new TLookupList();
       }
 
       public virtual object NewOwningLookupList(bool AOwnsObjects) {
-        object Result = new TLookupList(AOwnsObjects);
-        return Result;
+        return new TLookupList(AOwnsObjects);
       }
       static LookupListFactory() {
         Instance = new TLookupList.LookupListFactory();

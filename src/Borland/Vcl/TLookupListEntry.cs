@@ -25,8 +25,7 @@ namespace Borland.Vcl
 			[return: Variant]
 			get
 			{
-				object tmp1 = FKey;
-				return tmp1;
+				return FKey;
 			}
 			[param: Variant]
 			set
@@ -42,8 +41,7 @@ namespace Borland.Vcl
 			[return: Variant]
 			get
 			{
-				object tmp3 = FValue;
-				return tmp3;
+				return FValue;
 			}
 			[param: Variant]
 			set
@@ -138,8 +136,7 @@ namespace Borland.Vcl
 
 			public virtual object CreateInstance([In] [Variant] object AKey, [In] [Variant] object AValue)
 			{
-				object tmp5 = new TLookupListEntry(AKey, AValue);
-				return tmp5;
+				return new TLookupListEntry(AKey, AValue);
 			}
 		}
 	}

@@ -26,8 +26,7 @@ namespace Borland.Vcl
 
 			public override object CreateField(System.ComponentModel.Component AOwner)
 			{
-				object result = new TMemoField(AOwner);
-				return result;
+				return new TMemoField(AOwner);
 			}
 
 		}

@@ -112,18 +112,15 @@ namespace Borland.Vcl {
     }
 
     protected internal int GetFieldCount() {
-      int Result = this.Fields.Count;
-      return Result;
+      return this.Fields.Count;
     }
 
     protected internal virtual TFields GetFields() {
-      TFields Result = FFields;
-      return Result;
+      return FFields;
     }
     [return: Variant]
     protected internal virtual object GetFieldValue(int Index) {
-      object Result = FFields[Index].Value;
-      return Result;
+      return FFields[Index].Value;
     }
 
     protected internal override bool GetHasConstraints() {
@@ -266,8 +263,7 @@ namespace Borland.Vcl {
       }
 
       public override object NewObjectField(System.ComponentModel.Component AOwner) {
-        object Result = new TObjectField(AOwner);
-        return Result;
+        return new TObjectField(AOwner);
       }
       static ObjectFieldFactory() {
         Instance = new TObjectField.ObjectFieldFactory();
@@ -277,15 +273,13 @@ namespace Borland.Vcl {
     [BrowsableAttribute(false)]
     public int FieldCount {
       get {
-        int Result = GetFieldCount();
-        return Result;
+        return GetFieldCount();
       }
     }
     [BrowsableAttribute(false)]
     public TFields Fields {
       get {
-        TFields Result = GetFields();
-        return Result;
+        return GetFields();
       }
     }
     [BrowsableAttribute(false), IndexerNameAttribute("FieldValues")]
@@ -303,15 +297,13 @@ namespace Borland.Vcl {
     [BrowsableAttribute(false)]
     public bool UnNamed {
       get {
-        bool Result = FUnNamed;
-        return Result;
+        return FUnNamed;
       }
     }
     [BrowsableAttribute(true)]
     public string ObjectType {
       get {
-        string Result = FObjectType;
-        return Result;
+        return FObjectType;
       }
       set {
         FObjectType = value;

@@ -58,8 +58,7 @@ namespace Borland.Vcl
 		[return: TCaption()]
 		public new  string get_Caption()
 		{
-			string Result = base.Caption;
-			return Result;
+			return base.Caption;
 		}
 
 		public new  void set_Caption(
@@ -72,14 +71,12 @@ namespace Borland.Vcl
 
 		public new  bool stored_Caption()
 		{
-			bool Result = base.stored_Caption();
-			return Result;
+			return base.stored_Caption();
 		}
 
 		public new  int get_Height()
 		{
-			int Result = base.Height;
-			return Result;
+			return base.Height;
 		}
 
 		public new  void set_Height(
@@ -91,14 +88,12 @@ namespace Borland.Vcl
 
 		public new  bool stored_Height()
 		{
-			bool Result = false;
-			return Result;
+			return false;
 		}
 
 		public new  TTabOrder get_TabOrder()
 		{
-			TTabOrder Result = base.TabOrder;
-			return Result;
+			return base.TabOrder;
 		}
 
 		public new  void set_TabOrder(
@@ -110,14 +105,12 @@ namespace Borland.Vcl
 
 		public new  bool stored_TabOrder()
 		{
-			bool Result = false;
-			return Result;
+			return false;
 		}
 
 		public new  bool get_Visible()
 		{
-			bool Result = base.Visible;
-			return Result;
+			return base.Visible;
 		}
 
 		public new  void set_Visible(
@@ -129,14 +122,12 @@ namespace Borland.Vcl
 
 		public new  bool stored_Visible()
 		{
-			bool Result = false;
-			return Result;
+			return false;
 		}
 
 		public new  int get_Width()
 		{
-			int Result = base.Width;
-			return Result;
+			return base.Width;
 		}
 
 		public new  void set_Width(
@@ -148,15 +139,13 @@ namespace Borland.Vcl
 
 		public new  bool stored_Width()
 		{
-			bool Result = false;
-			return Result;
+			return false;
 		}
 
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new  Borland.Vcl.TAlignInsertBeforeEvent get_OnAlignInsertBefore()
 		{
-			Borland.Vcl.TAlignInsertBeforeEvent Result = base.get_OnAlignInsertBefore();
-			return Result;
+			return base.get_OnAlignInsertBefore();
 		}
 
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -185,8 +174,7 @@ namespace Borland.Vcl
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public new  Borland.Vcl.TAlignPositionEvent get_OnAlignPosition()
 		{
-			Borland.Vcl.TAlignPositionEvent Result = base.get_OnAlignPosition();
-			return Result;
+			return base.get_OnAlignPosition();
 		}
 
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]

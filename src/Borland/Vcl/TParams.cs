@@ -334,8 +334,7 @@ namespace Borland.Vcl
 		{
 			get
 			{
-				TParam result = GetItem(Index);
-				return result;
+				return GetItem(Index);
 			}
 			set
 			{
@@ -360,8 +359,7 @@ namespace Borland.Vcl
 		[return: Variant]
 		public object get_ParamValues([In] string ParamName)
 		{
-			object result = GetParamValue(ParamName);
-			return result;
+			return GetParamValue(ParamName);
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
@@ -386,8 +384,7 @@ namespace Borland.Vcl
 
 		protected internal override System.MarshalByRefObject GetOwner()
 		{
-			System.MarshalByRefObject result = FOwner;
-			return result;
+			return FOwner;
 		}
 
 		protected internal override void Update(TCollectionItem Item)
@@ -450,18 +447,15 @@ namespace Borland.Vcl
 			}
 			public virtual object CreateParams(MarshalByRefObject Owner)
 			{
-				object result = new TParams(Owner);
-				return result;
+				return new TParams(Owner);
 			}
 			public virtual object CreateParams()
 			{
-				object result = new TParams();
-				return result;
+				return new TParams();
 			}
 			public virtual object CreateParams([TAliasType(typeof(TCollectionItem.CollectionItemClass))] TCollectionItem.CollectionItemClass ItemClass)
 			{
-				object result = new TParams(ItemClass);
-				return result;
+				return new TParams(ItemClass);
 			}
 		}
 	}

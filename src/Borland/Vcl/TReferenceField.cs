@@ -27,8 +27,7 @@ namespace Borland.Vcl
 
 			public override object NewObjectField(System.ComponentModel.Component AOwner)
 			{
-				object result = new TReferenceField(AOwner);
-				return result;
+				return new TReferenceField(AOwner);
 			}
 
 		}

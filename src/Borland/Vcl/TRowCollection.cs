@@ -31,8 +31,7 @@ namespace Borland.Vcl
 		}
 		public TRowItem Add()
 		{
-			TRowItem Result = base.Add() as TRowItem;
-			return Result;
+			return base.Add() as TRowItem;
 		}
 		static TRowCollection()
 		{
@@ -61,8 +60,7 @@ namespace Borland.Vcl
 			}
 			public virtual object CreateInstance(System.MarshalByRefObject AOwner)
 			{
-				object Result = new TRowCollection(AOwner);
-				return Result;
+				return new TRowCollection(AOwner);
 			}
 		}
 	}

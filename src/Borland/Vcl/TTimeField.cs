@@ -26,8 +26,7 @@ namespace Borland.Vcl
 
 			public override object CreateField(System.ComponentModel.Component AOwner)
 			{
-				object result = new TTimeField(AOwner);
-				return result;
+				return new TTimeField(AOwner);
 			}
 
 		}

@@ -81,8 +81,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string result = this.FDisplayFormat;
-                return result;
+                return this.FDisplayFormat;
             }
             [param: In]
             set
@@ -96,8 +95,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string result = this.FEditFormat;
-                return result;
+                return this.FEditFormat;
             }
             [param: In]
             set
@@ -131,8 +129,7 @@ namespace Borland.Vcl
             /// <summary>Tclass method</summary>
             public override object CreateInstance(Component AOwner)
             {
-                object result = new TNumericField(AOwner);
-                return result;
+                return new TNumericField(AOwner);
             }
         }
     }
@@ -230,8 +227,7 @@ namespace Borland.Vcl
         /// <summary>Tfield method</summary>
         protected internal override Currency GetAsCurrency()
         {
-            Currency result = (Currency) this.GetAsFloat();
-            return result;
+            return (Currency) this.GetAsFloat();
         }
 
         /// <summary>Tfield method</summary>
@@ -265,8 +261,7 @@ namespace Borland.Vcl
         /// <summary>Tfield method</summary>
         protected internal override int GetAsInteger()
         {
-            int result = (int) checked((long) global::System.Math.Round(this.GetAsFloat()));
-            return result;
+            return (int) checked((long) global::System.Math.Round(this.GetAsFloat()));
         }
 
         /// <summary>Tfield method</summary>
@@ -305,8 +300,7 @@ namespace Borland.Vcl
         /// <summary>Tfield method</summary>
         protected internal override int GetDataSize()
         {
-            int result = 34;
-            return result;
+            return 34;
         }
 
         /// <summary>Tfield method</summary>
@@ -469,8 +463,7 @@ namespace Borland.Vcl
         {
             get
             {
-                bool result = this.FCurrency;
-                return result;
+                return this.FCurrency;
             }
             set
             {
@@ -574,8 +567,7 @@ namespace Borland.Vcl
             /// <summary>Tfield method</summary>
             public override object CreateInstance(Component AOwner)
             {
-                object result = new TFMTBCDField(AOwner);
-                return result;
+                return new TFMTBCDField(AOwner);
             }
         }
     }
@@ -683,24 +675,21 @@ namespace Borland.Vcl
         [return: TAliasType(typeof (ClassReference))]
         public ClassReference ClassType()
         {
-            ClassReference result = TObjectHelper.ClassType(this);
-            return result;
+            return TObjectHelper.ClassType(this);
         }
 
         /// <summary>TObject method</summary>
         [TMethodAttribute(4)]
         public static string ClassName(TDBBufferList.DBBufferListFactory Self)
         {
-            string result = TObjectHelper.ClassName(Self);
-            return result;
+            return TObjectHelper.ClassName(Self);
         }
 
         /// <summary>TObject method</summary>
         [TMethodAttribute(4)]
         public static bool ClassNameIs(TDBBufferList.DBBufferListFactory Self, [In] string Name)
         {
-            bool result = TObjectHelper.ClassNameIs(Self, Name);
-            return result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
 
         /// <summary>TObject method</summary>
@@ -708,47 +697,41 @@ namespace Borland.Vcl
         [return: TAliasType(typeof (ClassReference))]
         public static ClassReference ClassParent(TDBBufferList.DBBufferListFactory Self)
         {
-            ClassReference result = TObjectHelper.ClassParent(Self);
-            return result;
+            return TObjectHelper.ClassParent(Self);
         }
 
         /// <summary>TObject method</summary>
         [TMethodAttribute(4)]
         public static Type ClassInfo(TDBBufferList.DBBufferListFactory Self)
         {
-            Type result = TObjectHelper.ClassInfo(Self);
-            return result;
+            return TObjectHelper.ClassInfo(Self);
         }
 
         /// <summary>TObject method</summary>
         [TMethodAttribute(4)]
         public static bool InheritsFrom(TDBBufferList.DBBufferListFactory Self, ClassReference AClass)
         {
-            bool result = TObjectHelper.InheritsFrom(Self, AClass);
-            return result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         /// <summary>TObject method</summary>
         [TMethodAttribute(4)]
         public static MemberInfo MethodAddress(TDBBufferList.DBBufferListFactory Self, [In] string AName)
         {
-            MemberInfo result = TObjectHelper.MethodAddress(Self, AName);
-            return result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
 
         /// <summary>TObject method</summary>
         [TMethodAttribute(4)]
         public static string MethodName(TDBBufferList.DBBufferListFactory Self, MemberInfo ACode)
         {
-            string result = TObjectHelper.MethodName(Self, ACode);
-            return result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
 
         /// <summary>TObject method</summary>
         public object FieldAddress([In] string AName)
         {
-            object result = TObjectHelper.FieldAddress(this, AName);
-            return result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
 
         /// <summary>TObject method</summary>
@@ -787,8 +770,7 @@ namespace Borland.Vcl
             /// <summary>Tclass method</summary>
             public virtual object CreateInstance()
             {
-                object result = new TDBBufferList();
-                return result;
+                return new TDBBufferList();
             }
         }
     }
@@ -799,8 +781,7 @@ namespace Borland.Vcl
     {
         protected internal virtual TDataSet GetDetailDataSet()
         {
-            TDataSet result = null;
-            return result;
+            return null;
         }
 
         /// <summary>TDataSet object its linked to</summary>
@@ -809,8 +790,7 @@ namespace Borland.Vcl
         {
             get
             {
-                TDataSet result = this.GetDetailDataSet();
-                return result;
+                return this.GetDetailDataSet();
             }
         }
 
@@ -849,8 +829,7 @@ namespace Borland.Vcl
             /// <summary>Tclass method</summary>
             public virtual object CreateDataLink()
             {
-                object result = new TDetailDataLink();
-                return result;
+                return new TDetailDataLink();
             }
         }
     }

@@ -8,8 +8,7 @@ namespace Borland.Vcl
 	{
 		public static Type GetImplType()
 		{
-			Type Result = typeof(string);
-			return Result;
+			return typeof(string);
 		}
 	}
 }

@@ -165,8 +165,7 @@ namespace Borland.Vcl
         {
             get
             {
-                int Result = FReturnValue;
-                return Result;
+                return FReturnValue;
             }
             set
             {
@@ -179,8 +178,7 @@ namespace Borland.Vcl
         {
             get
             {
-                bool Result = FTerminated;
-                return Result;
+                return FTerminated;
             }
         }
 
@@ -337,8 +335,7 @@ namespace Borland.Vcl
         {
             get
             {
-                object Result = FFatalException;
-                return Result;
+                return FFatalException;
             }
         }
 
@@ -348,8 +345,7 @@ namespace Borland.Vcl
         {
             get
             {
-                bool Result = FFreeOnTerminate;
-                return Result;
+                return FFreeOnTerminate;
             }
             set
             {
@@ -363,8 +359,7 @@ namespace Borland.Vcl
         {
             get
             {
-                System.Threading.Thread Result = FHandle;
-                return Result;
+                return FHandle;
             }
         }
 
@@ -374,8 +369,7 @@ namespace Borland.Vcl
         {
             get
             {
-                TThreadPriority Result = GetPriority();
-                return Result;
+                return GetPriority();
             }
             set
             {
@@ -389,8 +383,7 @@ namespace Borland.Vcl
         {
             get
             {
-                bool Result = FSuspended;
-                return Result;
+                return FSuspended;
             }
             set
             {
@@ -402,8 +395,7 @@ namespace Borland.Vcl
         [MethodImpl(MethodImplOptions.Synchronized)]
         public TNotifyEvent get_OnTerminate()
         {
-            TNotifyEvent Result = FOnTerminate;
-            return Result;
+            return FOnTerminate;
         }
 
 
@@ -529,8 +521,7 @@ namespace Borland.Vcl
 
             public virtual object CreateInstance(bool CreateSuspended)
             {
-                object Result = Activator.CreateInstance(typeof(Borland.Vcl.TThread), CreateSuspended);
-                return Result;
+                return Activator.CreateInstance(typeof(Borland.Vcl.TThread), CreateSuspended);
             }
         }
     }
@@ -677,8 +668,7 @@ namespace Borland.Vcl
 
             public virtual object CreateInstance(TThread AThread)
             {
-                object Result = new Borland.Vcl.ThreadStarter(AThread);
-                return Result;
+                return new Borland.Vcl.ThreadStarter(AThread);
             }
         }
     }
@@ -714,8 +704,7 @@ namespace Borland.Vcl
         {
             get
             {
-                int Result = FThreadID;
-                return Result;
+                return FThreadID;
             }
         }
 
@@ -750,8 +739,7 @@ namespace Borland.Vcl
 
             public new virtual object CreateInstance(bool CreateSuspended)
             {
-                object Result = Activator.CreateInstance(typeof(Borland.Vcl.TWin32Thread), CreateSuspended);
-                return Result;
+                return Activator.CreateInstance(typeof(Borland.Vcl.TWin32Thread), CreateSuspended);
             }
         }
     }
@@ -806,8 +794,7 @@ namespace Borland.Vcl
 
             public new virtual object CreateInstance(TThread AThread)
             {
-                object Result = new Borland.Vcl.Win32ThreadStarter(AThread);
-                return Result;
+                return new Borland.Vcl.Win32ThreadStarter(AThread);
             }
         }
     }
@@ -941,18 +928,15 @@ namespace Borland.Vcl
 
             public virtual object CreateInstance()
             {
-                object Result = new Borland.Vcl.EIniFileException();
-                return Result;
+                return new Borland.Vcl.EIniFileException();
             }
             public virtual object CreateInstance(string message)
             {
-                object Result = new Borland.Vcl.EIniFileException(message);
-                return Result;
+                return new Borland.Vcl.EIniFileException(message);
             }
             public virtual object CreateInstance(string message, Exception innerException)
             {
-                object Result = new Borland.Vcl.EIniFileException(message, innerException);
-                return Result;
+                return new Borland.Vcl.EIniFileException(message, innerException);
             }
         }
     }

@@ -154,8 +154,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string result = FFieldExpression;
-                return result;
+                return FFieldExpression;
             }
         }
         [Browsable(true)]
@@ -163,8 +162,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string result = FCaseInsFields;
-                return result;
+                return FCaseInsFields;
             }
             [param: In]
             set
@@ -177,8 +175,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string result = FDescFields;
-                return result;
+                return FDescFields;
             }
             [param: In]
             set
@@ -191,8 +188,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string result = GetExpression();
-                return result;
+                return GetExpression();
             }
             [param: In]
             set
@@ -205,8 +201,7 @@ namespace Borland.Vcl
         {
             get
             {
-                string result = GetFields();
-                return result;
+                return GetFields();
             }
             [param: In]
             set
@@ -246,8 +241,7 @@ namespace Borland.Vcl
         {
             get
             {
-                int result = FGroupingLevel;
-                return result;
+                return FGroupingLevel;
             }
             set
             {
@@ -294,8 +288,7 @@ namespace Borland.Vcl
         }
         internal TIndexDef GetIndexDef(int Index)
         {
-            TIndexDef result = base[Index] as TIndexDef;
-            return result;
+            return base[Index] as TIndexDef;
         }
         internal void SetIndexDef(int Index, TIndexDef Value)
         {
@@ -307,8 +300,7 @@ namespace Borland.Vcl
         }
         public TIndexDef AddIndexDef()
         {
-            TIndexDef result = Add() as TIndexDef;
-            return result;
+            return Add() as TIndexDef;
         }
         public TIndexDef Find([In] string Name)
         {
@@ -560,8 +552,7 @@ namespace Borland.Vcl
         internal int FActualSize;
         protected internal override int GetDataSize()
         {
-            int result = Size + 2;
-            return result;
+            return Size + 2;
         }
         protected internal override void SetAsByteArray([In] byte[] Value)
         {
@@ -740,8 +731,7 @@ namespace Borland.Vcl
         [return: Variant]
         protected internal override object GetAsVariant()
         {
-            object result = GetAsByteArray();
-            return result;
+            return GetAsByteArray();
         }
         protected internal override void SetAsString([In] string Value)
         {
@@ -782,8 +772,7 @@ namespace Borland.Vcl
         {
             get
             {
-                int result = base.Size;
-                return result;
+                return base.Size;
             }
             set
             {
@@ -911,13 +900,11 @@ namespace Borland.Vcl
         }
         protected internal override double GetAsFloat()
         {
-            double result = (double)GetAsCurrency();
-            return result;
+            return (double)GetAsCurrency();
         }
         protected internal override int GetAsInteger()
         {
-            int result = (int)Currency.op_Round(GetAsCurrency());
-            return result;
+            return (int)Currency.op_Round(GetAsCurrency());
         }
         protected internal override string GetAsString()
         {
@@ -950,8 +937,7 @@ namespace Borland.Vcl
         }
         protected internal override int GetDataSize()
         {
-            int result = 34;
-            return result;
+            return 34;
         }
         protected internal override int GetDefaultWidth()
         {
@@ -1115,8 +1101,7 @@ namespace Borland.Vcl
         {
             get
             {
-                Currency result = GetAsCurrency();
-                return result;
+                return GetAsCurrency();
             }
             set
             {
@@ -1128,8 +1113,7 @@ namespace Borland.Vcl
         {
             get
             {
-                bool result = FCurrency;
-                return result;
+                return FCurrency;
             }
             set
             {
@@ -1141,8 +1125,7 @@ namespace Borland.Vcl
         {
             get
             {
-                Currency result = FMaxValue;
-                return result;
+                return FMaxValue;
             }
             set
             {
@@ -1154,8 +1137,7 @@ namespace Borland.Vcl
         {
             get
             {
-                Currency result = FMinValue;
-                return result;
+                return FMinValue;
             }
             set
             {
@@ -1167,8 +1149,7 @@ namespace Borland.Vcl
         {
             get
             {
-                int result = FPrecision;
-                return result;
+                return FPrecision;
             }
             set
             {
@@ -1180,8 +1161,7 @@ namespace Borland.Vcl
         {
             get
             {
-                int result = base.Size;
-                return result;
+                return base.Size;
             }
             set
             {

@@ -64,14 +64,12 @@ namespace Borland.Vcl.Units
 		
 		public static object VarSQLTimeStampCreate(string AValue)
 		{
-			object Result = TSQLTimeStamp.Parse(AValue);
-			return Result;
+			return TSQLTimeStamp.Parse(AValue);
 		}
 		
 		public static object VarSQLTimeStampCreate(Borland.Delphi.TDateTime AValue)
 		{
-			object Result = new TSQLTimeStamp(AValue);
-			return Result;
+			return new TSQLTimeStamp(AValue);
 		}
 		
 		public static void VarSQLTimeStampCreate(ref object aDest, TSQLTimeStamp ASQLTimeStamp)
@@ -95,32 +93,27 @@ namespace Borland.Vcl.Units
 		
 		public static int VarSQLTimeStamp()
 		{
-			int Result = SqlTimSt.FVarType;
-			return Result;
+			return SqlTimSt.FVarType;
 		}
 		
 		public static bool VarIsSQLTimeStamp(object aValue)
 		{
-			bool Result = aValue is TSQLTimeStamp;
-			return Result;
+			return aValue is TSQLTimeStamp;
 		}
 		
 		public static TSQLTimeStamp VarToSQLTimeStamp(object aValue)
 		{
-			TSQLTimeStamp Result = TSQLTimeStamp.op_Implicit(aValue);
-			return Result;
+			return TSQLTimeStamp.op_Implicit(aValue);
 		}
 		
 		public static string SQLTimeStampToStr(string Format, TSQLTimeStamp DateTime)
 		{
-			string Result = DateTime.ToString(Format);
-			return Result;
+			return DateTime.ToString(Format);
 		}
 		
 		public static bool TryStrToSQLTimeStamp(string S, ref TSQLTimeStamp TimeStamp)
 		{
-			bool Result = TSQLTimeStamp.TryParse(S, ref TimeStamp);
-			return Result;
+			return TSQLTimeStamp.TryParse(S, ref TimeStamp);
 		}
 		
 		private class StampHolder
@@ -130,26 +123,22 @@ namespace Borland.Vcl.Units
 		
 		public static TSQLTimeStamp StrToSQLTimeStamp(string S)
 		{
-			TSQLTimeStamp Result = TSQLTimeStamp.Parse(S);
-			return Result;
+			return TSQLTimeStamp.Parse(S);
 		}
 		
 		public static TSQLTimeStamp DateTimeToSQLTimeStamp(Borland.Delphi.TDateTime DateTime)
 		{
-			TSQLTimeStamp Result = (TSQLTimeStamp)DateTime;
-			return Result;
+			return (TSQLTimeStamp)DateTime;
 		}
 		
 		public static Borland.Delphi.TDateTime SQLTimeStampToDateTime(TSQLTimeStamp DateTime)
 		{
-			Borland.Delphi.TDateTime Result = (Borland.Delphi.TDateTime)DateTime;
-			return Result;
+			return (Borland.Delphi.TDateTime)DateTime;
 		}
 		
 		public static int SQLDayOfWeek(TSQLTimeStamp DateTime)
 		{
-			int Result = DateTime.DayOfWeek();
-			return Result;
+			return DateTime.DayOfWeek();
 		}
 		
 		public static void CheckSqlTimeStamp(TSQLTimeStamp ASQLTimeStamp)
@@ -159,8 +148,7 @@ namespace Borland.Vcl.Units
 		
 		public static TSQLTimeStamp NullSQLTimeStamp()
 		{
-			TSQLTimeStamp Result = TSQLTimeStamp.Empty();
-			return Result;
+			return TSQLTimeStamp.Empty();
 		}
 		
 		public static void RegisterVariantType()
