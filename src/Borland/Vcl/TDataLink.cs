@@ -129,28 +129,28 @@ namespace Borland.Vcl
 
 		internal void UpdateRange()
 		{
-			int num;
-			int num1 = this.DataSet.FActiveRecord - this.FBufferCount + 1;
-			if (num1 < 0)
+			int Max;
+			int Min = this.DataSet.FActiveRecord - this.FBufferCount + 1;
+			if (Min < 0)
 			{
-				num1 = 0;
+				Min = 0;
 			}
-			num = this.DataSet.FBufferCount - this.FBufferCount;
-			if (num < 0)
+			Max = this.DataSet.FBufferCount - this.FBufferCount;
+			if (Max < 0)
 			{
-				num = 0;
+				Max = 0;
 			}
-			if (num > this.DataSet.FActiveRecord)
+			if (Max > this.DataSet.FActiveRecord)
 			{
-				num = this.DataSet.FActiveRecord;
+				Max = this.DataSet.FActiveRecord;
 			}
-			if (this.FFirstRecord < num1)
+			if (this.FFirstRecord < Min)
 			{
-				this.FFirstRecord = num1;
+				this.FFirstRecord = Min;
 			}
-			if (this.FFirstRecord > num)
+			if (this.FFirstRecord > Max)
 			{
-				this.FFirstRecord = num;
+				this.FFirstRecord = Max;
 			}
 			if (this.FFirstRecord != 0)
 			{
@@ -164,25 +164,8 @@ namespace Borland.Vcl
 
 		internal void UpdateState()
 		{
-			int num;
-			if (this.DataSource != null && (this.DataSource.State != TDataSetState.dsInactive))
-			{
-				num = 1;
-			}
-			else
-			{
-				num = 0;
-			}
-			this.SetActive(num != 0);
-			if ((this.DataSource != null) && ((this.DataSource.State >= TDataSetState.dsEdit) && ((this.DataSource.State < TDataSetState.dsCalcFields) && !this.FReadOnly)))
-			{
-				num = 1;
-			}
-			else
-			{
-				num = 0;
-			}
-			this.SetEditing(num != 0);
+			this.SetActive(this.DataSource != null && (this.DataSource.State != TDataSetState.dsInactive));
+			this.SetEditing((this.DataSource != null) && ((this.DataSource.State >= TDataSetState.dsEdit) && ((this.DataSource.State < TDataSetState.dsCalcFields) && !this.FReadOnly)));
 			return;
 		}
 
@@ -219,24 +202,24 @@ namespace Borland.Vcl
 					case TDataEvent.deDataSetScroll:
 					case TDataEvent.deLayoutChange:
 					{
-						int num = 0;
+						int Count = 0;
 						if (this.DataSource.State != TDataSetState.dsSetKey)
 						{
-							int fFirstRecord = this.DataSource.DataSet.FActiveRecord;
-							int value = this.FFirstRecord + (int)Info;
-							int num1 = (value + this.FBufferCount) - 1;
-							if (fFirstRecord <= num1)
+							int Active = this.DataSource.DataSet.FActiveRecord;
+							int First = this.FFirstRecord + (int)Info;
+							int Last = (First + this.FBufferCount) - 1;
+							if (Active <= Last)
 							{
-								if (fFirstRecord < value)
+								if (Active < First)
 								{
-									num = fFirstRecord - value;
+									Count = Active - First;
 								}
 							}
 							else
 							{
-								num = fFirstRecord - num1;
+								Count = Active - Last;
 							}
-							this.FFirstRecord = value + num;
+							this.FFirstRecord = First + Count;
 						}
 						switch (Event)
 						{
@@ -247,7 +230,7 @@ namespace Borland.Vcl
 							}
 							case TDataEvent.deDataSetScroll:
 							{
-								this.DataSetScrolled(num);
+								this.DataSetScrolled(Count);
 								break;
 							}
 							case TDataEvent.deLayoutChange:
@@ -302,16 +285,16 @@ namespace Borland.Vcl
 
 		protected internal virtual int GetActiveRecord()
 		{
-			int num;
+			int Result;
 			if (this.DataSource.State != TDataSetState.dsSetKey)
 			{
-				num = this.DataSource.DataSet.FActiveRecord - this.FFirstRecord;
+				Result = this.DataSource.DataSet.FActiveRecord - this.FFirstRecord;
 			}
 			else
 			{
-				num = 0;
+				Result = 0;
 			}
-			return num;
+			return Result;
 		}
 
 		protected internal virtual bool GetBOF()
@@ -331,20 +314,20 @@ namespace Borland.Vcl
 
 		protected internal virtual int GetRecordCount()
 		{
-			int num;
+			int Result;
 			if (this.DataSource.State != TDataSetState.dsSetKey)
 			{
-				num = this.DataSource.DataSet.FRecordCount;
-				if (num > this.FBufferCount)
+				Result = this.DataSource.DataSet.FRecordCount;
+				if (Result > this.FBufferCount)
 				{
-					num = this.FBufferCount;
+					Result = this.FBufferCount;
 				}
 			}
 			else
 			{
-				num = 1;
+				Result = 1;
 			}
-			return num;
+			return Result;
 		}
 
 		protected internal virtual void LayoutChanged()

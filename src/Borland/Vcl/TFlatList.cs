@@ -56,11 +56,11 @@ namespace Borland.Vcl
 			{
 				this.Update();
 			}
-			int num = this.IndexOf(Name);
+			int Index = this.IndexOf(Name);
 			object obj;
-			if (num > -1)
+			if (Index > -1)
 			{
-				obj = this.GetObject(num);
+				obj = this.GetObject(Index);
 			}
 			else
 			{

@@ -209,9 +209,7 @@ namespace Borland.Vcl
         /// <summary>FMTBCDField support UpdateCheckRange procedure </summary>
         internal void UpdateCheckRange()
         {
-            TFMTBCDField local1 = this;
-            int num1 = ((Borland.Delphi.Units.System.String_Compare(this.FMinValue, "") != 0) || (Borland.Delphi.Units.System.String_Compare(this.FMaxValue, "") != 0)) ? 1 : 0;
-            local1.FCheckRange = num1 != 0;
+            this.FCheckRange = (Borland.Delphi.Units.System.String_Compare(this.FMinValue, "") != 0) || (Borland.Delphi.Units.System.String_Compare(this.FMaxValue, "") != 0);
         }
 
         /// <summary>Tfield method</summary>
