@@ -37,7 +37,7 @@ public class ActionsTests
     }
 
     [Fact]
-    public void J24_FindFindNextAndReplaceAllInTheFocusedEdit()
+    public void FindFindNextAndReplaceAllInTheFocusedEdit()
     {
         TEdit Edit = FocusedEdit("one two one two");
         TSearchFind Find = new TSearchFind(null);
@@ -69,7 +69,7 @@ public class ActionsTests
     }
 
     [Fact]
-    public void J25_DialogActionsRunOnAcceptWithTheDialogsValues()
+    public void DialogActionsRunOnAcceptWithTheDialogsValues()
     {
         List<object> Seen = new List<object>();
         TColorSelect Color = new TColorSelect(null);
@@ -98,7 +98,7 @@ public class ActionsTests
     }
 
     [Fact]
-    public void J26_FileExitClosesTheMainForm()
+    public void FileExitClosesTheMainForm()
     {
         Forms.Application.CreateForm(TObjectHelper.ClassOf(typeof(TForm)), out object Form);
         Assert.Same(Form, Forms.Application.MainForm);
@@ -107,7 +107,7 @@ public class ActionsTests
     }
 
     [Fact]
-    public void J26_RegistrationCallsTheHooksInOrderWithTheirArguments()
+    public void RegistrationCallsTheHooksInOrderWithTheirArguments()
     {
         List<string> Calls = new List<string>();
         TBasicAction.ActionClass[] Classes = { TSearchFind.SearchFindFactory.Instance };

@@ -41,7 +41,7 @@ public class ControlsTests
     }
 
     [Fact]
-    public void J16_RadioGroupMakesButtonsInColumnsAndKeepsItemIndexInStep()
+    public void RadioGroupMakesButtonsInColumnsAndKeepsItemIndexInStep()
     {
         TRadioGroup Group = ControlsTests.Group("Red", "Green", "Blue", "Cyan");
         int Clicks = 0;
@@ -82,7 +82,7 @@ public class ControlsTests
     }
 
     [Fact]
-    public void J17_SplitterDragWidensTheNeighbourAndTheClientGivesWay()
+    public void SplitterDragWidensTheNeighbourAndTheClientGivesWay()
     {
         TSplitter Splitter = ControlsTests.Splitter(out TCustomControl Panel, out TCustomControl Client);
         int Moved = 0;
@@ -134,7 +134,7 @@ public class ControlsTests
     }
 
     [Fact]
-    public void J18_NotebookShowsOneNamedPageAtATime()
+    public void NotebookShowsOneNamedPageAtATime()
     {
         TNotebook Notebook = new TNotebook(null);
         TStringList Names = new TStringList();
@@ -171,7 +171,7 @@ public class ControlsTests
     }
 
     [Fact]
-    public void J19_PictureLoadsSavesAndStreamsABitmap()
+    public void PictureLoadsSavesAndStreamsABitmap()
     {
         string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ControlsTests.Instance");
         using (System.Drawing.Bitmap Image = new System.Drawing.Bitmap(20, 10))

@@ -48,7 +48,7 @@ public class DbTests
     }
 
     [Fact]
-    public void J8_TypedFieldsWriteAndReadTheirRecords()
+    public void TypedFieldsWriteAndReadTheirRecords()
     {
         TDataSet DataSet = Orders();
         Guid Key = Guid.NewGuid();
@@ -193,7 +193,7 @@ public class DbTests
     }
 
     [Fact]
-    public void J9_DefinitionsMakeFieldsAndIndexesAreFound()
+    public void DefinitionsMakeFieldsAndIndexesAreFound()
     {
         TDataSet DataSet = Orders();
         Assert.Equal(8, DataSet.FieldCount);
@@ -230,7 +230,7 @@ public class DbTests
     }
 
     [Fact]
-    public void J10_LookupListConstraintsAndDatabaseErrors()
+    public void LookupListConstraintsAndDatabaseErrors()
     {
         TLookupList Lookup = new TLookupList();
         Lookup.Add(1, "one");
@@ -277,7 +277,7 @@ public class DbTests
     }
 
     [Fact]
-    public void J11_DataSourceHandsDataSetEventsToItsLinks()
+    public void DataSourceHandsDataSetEventsToItsLinks()
     {
         TDataSet DataSet = Orders();
         for (int I = 1; I <= 4; I++)
@@ -354,7 +354,7 @@ public class DbTests
     }
 
     [Fact]
-    public void J12_SqlTextUtilities()
+    public void SqlTextUtilities()
     {
         const string Sql = "select a.x, b.y from orders a join items b on a.id=b.id where x=:p order by 2";
         List<string> Tokens = new List<string>();

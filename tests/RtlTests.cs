@@ -11,7 +11,7 @@ public class RtlTests
     static string Stamp(TSQLTimeStamp Value) => SqlTimSt.SQLTimeStampToStr("yyyy-mm-dd hh:nn:ss", Value);
 
     [Fact]
-    public void J6_SqlTimeStampParsesAddsFormatsComparesAndConverts()
+    public void SqlTimeStampParsesAddsFormatsComparesAndConverts()
     {
         TSQLTimeStamp T = SqlTimSt.StrToSQLTimeStamp("2024-02-28 23:59:30");
         TSQLTimeStamp OneDay = new TSQLTimeStamp(1), TwoMinutes = default(TSQLTimeStamp);
@@ -127,7 +127,7 @@ public class RtlTests
     }
 
     [Fact]
-    public void J7_ParamsParseSqlFindAssignAndCompare()
+    public void ParamsParseSqlFindAssignAndCompare()
     {
         TParams Params = new TParams((MarshalByRefObject)null);
         string Sql = Params.ParseSQL("select * from T where A = :A and B = :\"B C\" and C = '::x'", true);

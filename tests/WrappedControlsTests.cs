@@ -16,7 +16,7 @@ public class WrappedControlsTests
         ShellAPI.NotifyIcons().Where(Icon => Icon.Wnd == Tray.Data.Wnd).Cast<_NOTIFYICONDATA?>().SingleOrDefault();
 
     [Fact]
-    public void J20_ColourBoxesListColoursByStyleAndSelectThemByColour()
+    public void ColourBoxesListColoursByStyleAndSelectThemByColour()
     {
         TForm Form = new TForm(null);
         TColorBox Box = new TColorBox(Form) { Style = TColorBoxStyle.cbStandardColors | TColorBoxStyle.cbPrettyNames, Parent = Form };
@@ -78,7 +78,7 @@ public class WrappedControlsTests
     }
 
     [Fact]
-    public void J21_GridPanelPlacesControlsCellByCellAndAddsARowForMore()
+    public void GridPanelPlacesControlsCellByCellAndAddsARowForMore()
     {
         TForm Form = new TForm(null);
         TGridPanel Grid = new TGridPanel(Form) { Parent = Form };
@@ -134,7 +134,7 @@ public class WrappedControlsTests
     }
 
     [Fact]
-    public void J22_ControlBarPutsControlsInBandsInRowsAndMovesThem()
+    public void ControlBarPutsControlsInBandsInRowsAndMovesThem()
     {
         TForm Form = new TForm(null);
         TControlBar Bar = new TControlBar(Form) { Parent = Form, AutoSize = true };
@@ -167,9 +167,9 @@ public class WrappedControlsTests
     }
 
     [Fact]
-    public void J23_TrayIconShowsInTheNotificationAreaAndHearsClicks()
+    public void TrayIconShowsInTheNotificationAreaAndHearsClicks()
     {
-        string IconFile = Path.Combine(Path.GetTempPath(), "J23.ico");
+        string IconFile = Path.Combine(Path.GetTempPath(), "TrayIcon.ico");
         using (FileStream File = System.IO.File.Create(IconFile))
             System.Drawing.SystemIcons.Application.Save(File);
         TTrayIcon Tray = new TTrayIcon(null) { Hint = "Fax service" };
