@@ -146,18 +146,18 @@ namespace Borland.Vcl
         internal int FPrecision;
 
         /// <summary>FMTBCDField support BcdRangeError procedure </summary>
-        internal void BcdRangeError([Variant] object Value, string Max, string Min)
+        internal void BcdRangeError([Variant] object Value, string Min, string Max)
         {
             string msg = Borland.Delphi.Units.System.LoadResString(typeof (Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SBcdFieldRangeError");
-            Db.DatabaseErrorFmt(msg, new object[] { Value, this.FieldName, Max, Min }, null);
+            Db.DatabaseErrorFmt(msg, new object[] { Value, this.FieldName, Min, Max }, null);
         }
 
         /// <summary>FMTBCDField support BcdRangeError procedure (overload no 2)</summary>
-        internal void BcdRangeError(TBcd Value, string Max, string Min)
+        internal void BcdRangeError(TBcd Value, string Min, string Max)
         {
             Value.__Initialize__();
             string msg = Borland.Delphi.Units.System.LoadResString(typeof (Borland.Vcl.Units.DBConsts), "Borland.Vcl.DBConsts:SBcdFieldRangeError");
-            Db.DatabaseErrorFmt(msg, new object[] { Value.ToString(), this.FieldName, Max, Min }, null);
+            Db.DatabaseErrorFmt(msg, new object[] { Value.ToString(), this.FieldName, Min, Max }, null);
         }
 
         /// <summary>FMTBCDField support SetCurrency procedure </summary>
