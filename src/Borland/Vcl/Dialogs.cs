@@ -249,7 +249,7 @@ namespace Borland.Vcl
 
         private TFindOptions OptionIf(uint Flag, TFindOptions Option)
         {
-            return (FFindReplace.Flags & Flag) != 0 ? Option : (TFindOptions)0;
+            return (FFindReplace.Flags & Flag) != 0 ? Option : 0;
         }
 
         private void ReadBackDialog()
