@@ -173,7 +173,7 @@ public class ControlsTests
     [Fact]
     public void PictureLoadsSavesAndStreamsABitmap()
     {
-        string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ControlsTests.Instance");
+        string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ControlsTests.bmp");
         using (System.Drawing.Bitmap Image = new System.Drawing.Bitmap(20, 10))
         {
             Image.SetPixel(3, 4, System.Drawing.Color.Red);

@@ -393,7 +393,7 @@ namespace Borland.Vcl
         }
     }
 
-    /// <summary>A bitmap held as a System.Drawing image; streams as a .Instance file.</summary>
+    /// <summary>A bitmap held as a System.Drawing image; streams as a .bmp file.</summary>
     [TUnitName("Borland.Vcl.Graphics")]
     public partial class TBitmap : TGraphic
     {
@@ -437,7 +437,7 @@ namespace Borland.Vcl
             SetImage(Image);
         }
 
-        /// <summary>Reads a .Instance file: its header tells how many bytes it has.</summary>
+        /// <summary>Reads a .bmp file: its header tells how many bytes it has.</summary>
         public override void LoadFromStream(TStream Stream)
         {
             byte[] Header = new byte[14];

@@ -135,7 +135,7 @@ namespace Borland.Vcl.Units
                 FileFormats.Add("wmf", "", "Borland.Vcl.Consts:SVMetafiles", TMetafile.MetafileClass.Instance);
                 FileFormats.Add("emf", "", "Borland.Vcl.Consts:SVEnhMetafiles", TMetafile.MetafileClass.Instance);
                 FileFormats.Add("ico", "", "Borland.Vcl.Consts:SVIcons", TIcon.IconClass.Instance);
-                FileFormats.Add("Instance", "", "Borland.Vcl.Consts:SVBitmaps", TBitmap.BitmapClass.Instance);
+                FileFormats.Add("bmp", "", "Borland.Vcl.Consts:SVBitmaps", TBitmap.BitmapClass.Instance);
             }
             return FileFormats;
         }
