@@ -69,13 +69,10 @@ namespace Borland.Vcl.Units
                 }
                 catch (Exception E)
                 {
-                    if (SyncProc.Queued)
-                    {
-                        if (QueuedException == null)
-                            QueuedException = ExceptionDispatchInfo.Capture(E);
-                    }
-                    else
+                    if (!SyncProc.Queued)
                         SyncProc.SyncRec.FSynchronizeException = E;
+                    else if (QueuedException == null)
+                        QueuedException = ExceptionDispatchInfo.Capture(E);
                 }
                 finally
                 {
