@@ -134,6 +134,8 @@ public class DbTests
         Rates.Append();
         Rates.FieldByName("Rate").AsString = "3.141593";
         Assert.Equal("3.141593", Rates.FieldByName("Rate").DisplayText);
+        Rates.FieldByName("Rate").Value = 2.25;
+        Assert.Equal("2.25", Rates.FieldByName("Rate").AsString);
         ((TFMTBCDField)Rates.FieldByName("Rate")).MaxValue = "10";
         Rates.FieldByName("Rate").AsString = "-2.5";
         Assert.Equal("-2.5", Rates.FieldByName("Rate").AsString);

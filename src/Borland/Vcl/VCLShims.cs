@@ -421,7 +421,7 @@ namespace Borland.Vcl
         /// <summary>Tfield method</summary>
         protected internal override void SetVarValue([In] [Variant] object Value)
         {
-            this.SetAsBCD((TBcd) Value);
+            this.SetAsBCD(Value is TBcd ? (TBcd) Value : TBcd.Parse(Variants.VarToStr(Value)));
         }
 
         /// <summary>Tfield method</summary>
