@@ -178,6 +178,15 @@ namespace Borland.Vcl.Units
             return Window != null;
         }
 
+        /// <summary>The window needs no painting until it is invalidated again (lpRect IntPtr.Zero: all of it).</summary>
+        public static bool ValidateRect(uint hWnd, IntPtr lpRect)
+        {
+            TWindow Window = WindowOf(hWnd);
+            if (Window != null)
+                Window.Invalid = false;
+            return Window != null;
+        }
+
         /// <summary>A window that was marked for painting is sent WM_PAINT now.</summary>
         public static bool UpdateWindow(uint hWnd)
         {

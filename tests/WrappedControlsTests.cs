@@ -164,6 +164,10 @@ public class WrappedControlsTests
         Bar.HandleNeeded();
         Bar.Repaint();
         Assert.Equal(3, Bands);
+        Bar.Invalidate();
+        Bar.Perform(Messages.WM_PAINT, 0, 0);
+        Bar.Update();
+        Assert.Equal(6, Bands);
     }
 
     [Fact]

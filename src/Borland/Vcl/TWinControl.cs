@@ -521,7 +521,10 @@ namespace Borland.Vcl
             finally
             {
                 if (Message.WParam == 0)
+                {
                     Windows.ReleaseDC(FHandle, DC);
+                    Windows.ValidateRect(FHandle, IntPtr.Zero);
+                }
             }
         }
 
