@@ -283,7 +283,7 @@ namespace Borland.Vcl
   }
 
   [ComImport]
-  [Guid("00000000-0000-0000-0000-000000000000")]
+  [Guid("D82BE2B1-5764-11D0-A96E-00C04FD705A2")]
   [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
   public interface IShellChangeNotify
   {
