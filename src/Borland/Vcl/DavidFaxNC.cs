@@ -325,7 +325,7 @@ namespace Borland.Vcl
 		
 		[MethodImpl(MethodImplOptions.PreserveSig)]
         [return: HRESULT]
-		int Exec([In, MarshalAs(UnmanagedType.LPStruct)]  Guid CmdGroup, [In]  uint nCmdID, [In]  uint nCmdexecopt, [In]  IntPtr vaIn, [In, Out]  ref IntPtr vaOut);
+		int Exec([In, MarshalAs(UnmanagedType.LPStruct)]  Guid CmdGroup, [In]  uint nCmdID, [In]  uint nCmdexecopt, [In]  IntPtr vaIn, [In]  IntPtr vaOut);
     }
     
 	[ComImport]
