@@ -20,7 +20,7 @@ namespace Borland.Vcl
         [MethodImpl(MethodImplOptions.PreserveSig)]
         [return: HRESULT]
         [SuppressMessage("Microsoft.Design", "CA1059:MembersShouldNotExposeCertainConcreteTypes")]
-        int GetPriority(out object nPriority);
+        int GetPriority(out int nPriority);
 
         [PreserveSig]
         [MethodImpl(MethodImplOptions.PreserveSig)]
