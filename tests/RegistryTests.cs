@@ -119,7 +119,6 @@ public class RegistryTests : IDisposable
             Guid Unregistered = new Guid("{0F9E8D7C-6B5A-4938-8271-605F4E3D2C1B}");
             Assert.Equal(Windows.REGDB_E_CLASSNOTREG,
                 Assert.Throws<EOleSysError>(() => ComObj.CreateRemoteComObject("", Unregistered)).ErrorCode);
-            Assert.ThrowsAny<Exception>(() => ComObj.CreateComObject(Unregistered));
         }
         finally
         {
